@@ -1,21 +1,21 @@
 using ReactiveUI;
-using ReactiveUI.Fody.Helpers;
+using ReactiveUI.SourceGenerators;
 
 namespace BrareVia.Core.Models
 {
     /// <summary>
     /// [Reactive] makes each setter raise change notifications for bindings.
     /// </summary>
-    public class FacebookProfile : ReactiveObject
+    public partial class FacebookProfile : ReactiveObject
     {
-		[Reactive] public string FirstName { get; set; }
+		[Reactive] public partial string FirstName { get; set; }
 		
-		[Reactive] public string LastName { get; set; }
+		[Reactive] public partial string LastName { get; set; }
 		
-		[Reactive] public string Email { get; set; }
+		[Reactive] public partial string Email { get; set; }
 		
-		[Reactive] public string Token { get; set; }
+		[Reactive] public partial string Token { get; set; }
 		
-		[Reactive] public string PictureSource { get; set; }
+		[Reactive] public partial string PictureSource { get; set; }
     }
 }

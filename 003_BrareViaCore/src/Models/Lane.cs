@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 using ReactiveUI;
-using ReactiveUI.Fody.Helpers;
+using ReactiveUI.SourceGenerators;
 
 namespace BrareVia.Core.Models
 {
@@ -9,32 +9,32 @@ namespace BrareVia.Core.Models
     /// Lane detected by beacons. Properties marked Reactive raise change notifications; the rest
     /// change silently.
     /// </summary>
-    public class Lane : ReactiveObject
+    public partial class Lane : ReactiveObject
     {
         public List<LaneBeacon> LaneBeacons { get; set; } = new List<LaneBeacon>();
         
         [Reactive]
-        public int LaneID { get; set; }
+        public partial int LaneID { get; set; }
         public int CarParkID { get; set; }
         public long RSSI { get; set; }
         
         [Reactive]
-        public LaneType Type { get; set; }
+        public partial LaneType Type { get; set; }
         
         public int LaneGroupID { get; set; }
         
         [Reactive]
-        public int? LaneGroupDelay { get; set; }
+        public partial int? LaneGroupDelay { get; set; }
         
         [Reactive]
-        public LaneDetectionType DetectionType { get; set; }
+        public partial LaneDetectionType DetectionType { get; set; }
         public int SortOrder { get; set; }
         
         [Reactive]
-        public string Name { get; set; }
+        public partial string Name { get; set; }
         
         [Reactive]
-        public string ShortName { get; set; }
+        public partial string ShortName { get; set; }
         public int BeaconSensitivity { get; set; }
         public int LaneSensitivity { get; set; }
         

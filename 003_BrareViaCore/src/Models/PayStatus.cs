@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using BrareVia.Core.Helpers;
 using ReactiveUI;
-using ReactiveUI.Fody.Helpers;
+using ReactiveUI.SourceGenerators;
 
 namespace BrareVia.Core.Models
 {
@@ -9,7 +9,7 @@ namespace BrareVia.Core.Models
     /// Times, amounts and seconds arrive as strings and must be parsed before any arithmetic. Only
     /// StartTime and Amount raise change notifications.
     /// </summary>
-    public class PayStatus : ReactiveObject
+    public partial class PayStatus : ReactiveObject
     {
         public int UserPayId { get; set; }
         public string StopTime { get; set; }
@@ -18,8 +18,8 @@ namespace BrareVia.Core.Models
         public string ServerTime { get; set; }
         public string SecondsActive { get; set; }
         public string AmountString { get; set; }
-        [Reactive] public string StartTime { get; set; }
-        [Reactive] public double? Amount { get; set; }
+        [Reactive] public partial string StartTime { get; set; }
+        [Reactive] public partial double? Amount { get; set; }
         public string VehicleID { get; set; }
         public string VehicleLicensePlate { get; set; }
         public string VehicleDescription { get; set; }

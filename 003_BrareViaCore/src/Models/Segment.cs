@@ -1,7 +1,7 @@
 using System.Collections.Generic;
 using GeoJSON.Net.Geometry;
 using ReactiveUI;
-using ReactiveUI.Fody.Helpers;
+using ReactiveUI.SourceGenerators;
 
 namespace BrareVia.Core.Models
 {
@@ -9,13 +9,13 @@ namespace BrareVia.Core.Models
     /// Street segment. Only ColorCode raises change notifications, so recolouring updates bound
     /// views while other changes do not.
     /// </summary>
-    public class Segment: ReactiveObject
+    public partial class Segment: ReactiveObject
     {
         public int Id { get; set; }
         public string Desc { get; set; }
         public double Latitude { get; set; }
         public double Longitude { get; set; }
-        [Reactive] public string ColorCode { get; set; }
+        [Reactive] public partial string ColorCode { get; set; }
         public MultiPolygon Polygon { get; set; }
         public List<VallaraPosition> Polyline { get; set; }
         public string Status { get; set; }

@@ -1,11 +1,11 @@
 using System.Collections.Generic;
 using ReactiveUI;
-using ReactiveUI.Fody.Helpers;
+using ReactiveUI.SourceGenerators;
 using System.Reactive.Linq;
 
 namespace BrareVia.Core.Models
 {
-    public class Station : ReactiveObject
+    public partial class Station : ReactiveObject
     {
         public int StationId { get; set; }
         public bool IsCheapest { get; set; }
@@ -15,7 +15,7 @@ namespace BrareVia.Core.Models
         public double Longitude { get; set; }
         public string BookingURL { get; set; }
         public string PhoneNumber { get; set; }
-        [Reactive] public double? Cost { get; set; }
+        [Reactive] public partial double? Cost { get; set; }
         public double? MaxClearance { get; set; }
         public List<int> PictureIds { get; set; }
         public string NotesHTML { get; set; }
@@ -46,17 +46,19 @@ namespace BrareVia.Core.Models
             }
         }
 
-        [Reactive] public bool IsOpen { get; set; }
-        [Reactive] public bool VallaraPayEnabled { get; set; }
-        [Reactive] public int VacantSpace { get; set; }
-        [Reactive] public bool ShowVacantSpace { get; set; }
-        [Reactive] public bool Connect { get; set; }
-        [Reactive] public bool IsCustomer { get; set; }
+        [Reactive] public partial bool IsOpen { get; set; }
+        [Reactive] public partial bool VallaraPayEnabled { get; set; }
+        [Reactive] public partial int VacantSpace { get; set; }
+        [Reactive] public partial bool ShowVacantSpace { get; set; }
+        [Reactive] public partial bool Connect { get; set; }
+        [Reactive] public partial bool IsCustomer { get; set; }
         public List<Rate> Rates { get; set; }
         public List<TradingHours> TradingHours { get; set; }
 
-        public bool IsFull { [ObservableAsProperty] get; }
-        public int ZIndex { [ObservableAsProperty] get; }
+        readonly ObservableAsPropertyHelper<bool> _isFull;
+        readonly ObservableAsPropertyHelper<int> _zIndex;
+        public bool IsFull => _isFull.Value;
+        public int ZIndex => _zIndex.Value;
 
         /// <summary>
         /// ZIndex and IsFull recompute whenever any of their inputs changes.
@@ -64,10 +66,10 @@ namespace BrareVia.Core.Models
         public Station()
         {
             this.WhenAnyValue(x => x.IsCustomer, x => x.VallaraPayEnabled, (isCustomer, payEnabled) => GetSiteZIndex(isCustomer, payEnabled))
-                .ToPropertyEx(this, x => x.ZIndex);
+                .ToProperty(this, x => x.ZIndex, out _zIndex);
 
             this.WhenAnyValue(x => x.ShowVacantSpace, x => x.Connect, x => x.IsCustomer, x => x.VacantSpace, (showVacant, connect, isCustomer, vacantSpace) => IsSiteFull(showVacant, connect, isCustomer, vacantSpace))
-                .ToPropertyEx(this, x => x.IsFull);
+                .ToProperty(this, x => x.IsFull, out _isFull);
         }
         /// <summary>
         /// payEnabled only raises the order for customer sites. A non-customer site gets 1 whatever

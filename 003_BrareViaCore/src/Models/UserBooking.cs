@@ -1,6 +1,6 @@
 using System;
 using BrareVia.Core.Services.Responses;
-using ReactiveUI.Fody.Helpers;
+using ReactiveUI.SourceGenerators;
 using ReactiveUI;
 
 namespace BrareVia.Core.Models
@@ -9,7 +9,7 @@ namespace BrareVia.Core.Models
     /// Booking shown in lists. Only NumberPlate raises change notifications, so edits to other
     /// properties do not refresh bound views.
     /// </summary>
-    public class UserBooking : ReactiveObject
+    public partial class UserBooking : ReactiveObject
     {
         public int Id { get; set; }
         public int CarParkId { get; set; }
@@ -24,7 +24,7 @@ namespace BrareVia.Core.Models
         public string ReservedBay { get; set; }
 
         [Reactive]
-        public string NumberPlate { get; set; }
+        public partial string NumberPlate { get; set; }
         public bool EditVehicle { get; set; }
 
         /// <summary>

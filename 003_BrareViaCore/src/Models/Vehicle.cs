@@ -1,6 +1,6 @@
 using System;
 using Newtonsoft.Json;
-using ReactiveUI.Fody.Helpers;
+using ReactiveUI.SourceGenerators;
 using ReactiveUI;
 using BrareVia.Core.Services.DTO;
 
@@ -9,28 +9,28 @@ namespace BrareVia.Core.Models
     /// <summary>
     /// Editable vehicle. All properties except VehicleId raise change notifications for bindings.
     /// </summary>
-    public class Vehicle : ReactiveObject
+    public partial class Vehicle : ReactiveObject
     {
         public int VehicleId { get; set; }
 
         [Reactive]
-        public int CountryId { get; set; }
+        public partial int CountryId { get; set; }
         [Reactive]
-        public string CountryName { get; set; }
+        public partial string CountryName { get; set; }
         [Reactive]
-        public int StateId { get; set; }
+        public partial int StateId { get; set; }
         [Reactive]
-        public string StateName { get; set; }
+        public partial string StateName { get; set; }
         [Reactive]
-        public string LicensePlate { get; set; }
+        public partial string LicensePlate { get; set; }
         [Reactive]
-        public bool IsActive { get; set; }
+        public partial bool IsActive { get; set; }
         [Reactive]
-        public string Desc { get; set; }
+        public partial string Desc { get; set; }
         [Reactive]
-        public int VehicleTypeId { get; set; }
+        public partial int VehicleTypeId { get; set; }
         [Reactive]
-        public string VehicleTypeName { get; set; }
+        public partial string VehicleTypeName { get; set; }
 
         /// <summary>
         /// CountryName, StateName and VehicleTypeName are not compared, so vehicles that differ

@@ -29,7 +29,8 @@ namespace BrareVia.Core.Services
             // "yyyy-MM-ddTHH:mm:ss" form, without an offset or fractions.
             var api = RestService.For<T>(httpClient,
                 new RefitSettings {
-                    ContentSerializer = new JsonContentSerializer(new JsonSerializerSettings
+                    TransportExceptionFactory = Helpers.RefitHelpers.TransportException,
+                    ContentSerializer = new NewtonsoftJsonContentSerializer(new JsonSerializerSettings
                     {
                         NullValueHandling = NullValueHandling.Ignore,
                         DateTimeZoneHandling = DateTimeZoneHandling.Local,

@@ -56,7 +56,7 @@ namespace BrareVia.Core.Services
             // when the result is Failed.
             return new SignMatchingResponse
             {
-                Result = Success ? Status.Success : Status.Failed,
+                Result = Success ? Status.Success : Status.Failure,
                 SignType = this.SignType,
                 DurationInSeconds = DurationInSeconds,
                 ParkingUntilTime = ParkingUntilTime,

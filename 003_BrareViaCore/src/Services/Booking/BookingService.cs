@@ -39,7 +39,7 @@ namespace BrareVia.Core.Services.Booking
             };
 
             var api = _apiManager.GetApiByPriority(priority);
-            return this.HandleTaskWithPolicyAndFallbackAsync(() => api.ChangeBookingNumberplate(request, cancellationToken), memberName: nameof(ChangeBookingNumberPlateAsync));
+            return this.HandleTaskWithPolicyAndFallbackAsync(() => api.ChangeBookingNumberplate(request, cancellationToken), callerMethod: nameof(ChangeBookingNumberPlateAsync));
         }
 
         public Task<BookingsResponse> GetBookingsAsync(CancellationToken cancellationToken = default(CancellationToken), Priority priority = Priority.UserInitiated)
@@ -48,7 +48,7 @@ namespace BrareVia.Core.Services.Booking
             // arguments.
             var request = new BaseApiRequest(_runtime);
             var api = _apiManager.GetApiByPriority(priority);
-            return HandleTaskWithPolicyAndFallbackAsync(() => api.GetBookings(request, cancellationToken), memberName: nameof(GetBookingsAsync)); ;
+            return HandleTaskWithPolicyAndFallbackAsync(() => api.GetBookings(request, cancellationToken), callerMethod: nameof(GetBookingsAsync)); ;
         }
 
     }

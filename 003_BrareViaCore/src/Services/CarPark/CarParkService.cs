@@ -62,11 +62,11 @@ namespace BrareVia.Core.Services.CarPark
             }
 
             var carparkapi = this._apiManager.GetApiByPriority(priority);
-            var carParkResponse = await base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.Detail(request, cancellationToken), token: nameof(this.GetCarParkDetailAsync)).ConfigureAwait(false);
+            var carParkResponse = await base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.Detail(request, cancellationToken), callerMethod: nameof(this.GetCarParkDetailAsync)).ConfigureAwait(false);
 
             // Only successful replies are cached, so an error is returned once and the next call
             // goes back to the API.
-            if (carParkResponse.Result == Enums.BaseResponseEnum.Success)
+            if (carParkResponse.Result == Status.Success)
             {
                 _barrel.TryAdd(cacheKey, carParkResponse, TimeSpan.FromDays(2));
             }
@@ -81,8 +81,8 @@ namespace BrareVia.Core.Services.CarPark
             // to 10 retries, not each attempt.
             var policyWrap = Policy.WrapAsync(
                     ApiPolicyHelper.GetTimeoutPolicy<BaseApiResponse>(DEFAULT_TIMEOUT_DURATION),
-                    ApiPolicyHelper.GetWaitAndRetryPolicy<BaseApiResponse>(10, retryMediumTimeSpan: TimeSpan.FromSeconds(1.5)));
-            return base.HandleTaskWithPolicyAndFallbackAsyncAndtimeout(() => carparkapi.BeaconPayload(request, cancellationToken), policyWrap, token: nameof(this.SendBeaconPayloadAsync));
+                    ApiPolicyHelper.GetWaitAndRetryPolicy<BaseApiResponse>(10, retryInterval: TimeSpan.FromSeconds(1.5)));
+            return base.HandleTaskWithPolicyAndFallbackAsyncAndtimeout(() => carparkapi.BeaconPayload(request, cancellationToken), policyWrap, callerMethod: nameof(this.SendBeaconPayloadAsync));
         }
 
         public Task<AccessEnterResponse> EnterAsync(int laneId, CancellationToken cancellationToken = default(CancellationToken), Priority priority = Priority.UserInitiated)
@@ -95,8 +95,8 @@ namespace BrareVia.Core.Services.CarPark
             // open the entry lane.
             var policyWrap = Policy.WrapAsync(
                     ApiPolicyHelper.GetTimeoutPolicy<AccessEnterResponse>(30 * 1000),
-                    ApiPolicyHelper.GetWaitAndRetryPolicy<AccessEnterResponse>(15, retryMediumTimeSpan: TimeSpan.FromSeconds(2)));
-            return base.HandleTaskWithPolicyAndFallbackAsyncAndtimeout(() => carparkapi.Enter(request, cancellationToken), policyWrap, token: nameof(this.EnterAsync));
+                    ApiPolicyHelper.GetWaitAndRetryPolicy<AccessEnterResponse>(15, retryInterval: TimeSpan.FromSeconds(2)));
+            return base.HandleTaskWithPolicyAndFallbackAsyncAndtimeout(() => carparkapi.Enter(request, cancellationToken), policyWrap, callerMethod: nameof(this.EnterAsync));
         }
 
         public Task<AccessExitResponse> ExitAsync(int laneId, CancellationToken cancellationToken = default(CancellationToken), Priority priority = Priority.UserInitiated)
@@ -109,8 +109,8 @@ namespace BrareVia.Core.Services.CarPark
             // exit lane.
             var policyWrap = Policy.WrapAsync(
                     ApiPolicyHelper.GetTimeoutPolicy<AccessExitResponse>(30 * 1000),
-                    ApiPolicyHelper.GetWaitAndRetryPolicy<AccessExitResponse>(15, retryMediumTimeSpan: TimeSpan.FromSeconds(2)));
-            return base.HandleTaskWithPolicyAndFallbackAsyncAndtimeout(() => carparkapi.Exit(request, cancellationToken), policyWrap, token: nameof(this.ExitAsync));
+                    ApiPolicyHelper.GetWaitAndRetryPolicy<AccessExitResponse>(15, retryInterval: TimeSpan.FromSeconds(2)));
+            return base.HandleTaskWithPolicyAndFallbackAsyncAndtimeout(() => carparkapi.Exit(request, cancellationToken), policyWrap, callerMethod: nameof(this.ExitAsync));
         }
 
 
@@ -118,13 +118,13 @@ namespace BrareVia.Core.Services.CarPark
         {
             var request = new RequestDictionary(_runtime);
             var carparkapi = this._apiManager.GetApiByPriority(priority);
-            return base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.AccessList(request, cancellationToken), token: nameof(this.GetAccessCarParksAsync));
+            return base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.AccessList(request, cancellationToken), callerMethod: nameof(this.GetAccessCarParksAsync));
         }
 
         public Task<NoticeResponse> GetNotificationsAsync(NoticeRequest request, CancellationToken cancellationToken = default(CancellationToken), Priority priority = Priority.UserInitiated)
         {
             var carparkapi = this._apiManager.GetApiByPriority(priority);
-            return base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.GetNotifications(request, cancellationToken), token: nameof(this.GetNotificationsAsync));
+            return base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.GetNotifications(request, cancellationToken), callerMethod: nameof(this.GetNotificationsAsync));
         }
 
         /// <summary>
@@ -135,7 +135,7 @@ namespace BrareVia.Core.Services.CarPark
             var request = new RequestDictionary(_runtime);
             request.Add("carParkId", carParkId.ToString());
             var carparkapi = this._apiManager.GetApiByPriority(priority);
-            return await base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.Bays(request, cancellationToken), token: nameof(this.GetCarParkBaysAsync1));
+            return await base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.Bays(request, cancellationToken), callerMethod: nameof(this.GetCarParkBaysAsync1));
         }
 
         /// <summary>
@@ -151,7 +151,7 @@ namespace BrareVia.Core.Services.CarPark
             var policyWrap = Policy.WrapAsync(
                     ApiPolicyHelper.GetTimeoutPolicy<CarParkBaysResponse>(10 * 1000),
                     ApiPolicyHelper.GetWaitAndRetryPolicy<CarParkBaysResponse>(3));
-            return base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.Bays(request, cancellationToken), policyWrap, token: nameof(this.GetCarParkBaysAsync));
+            return base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.Bays(request, cancellationToken), policyWrap, callerMethod: nameof(this.GetCarParkBaysAsync));
         }
 
         /// <summary>
@@ -162,7 +162,7 @@ namespace BrareVia.Core.Services.CarPark
             var request = new RequestDictionary(_runtime);
             request.Add("carParkId", carParkId.ToString());
             var carparkapi = this._apiManager.GetApiByPriority(priority);
-            return base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.BayStatus(request, cancellationToken), token: nameof(this.GetCarPayBayStatusAsync1));
+            return base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.BayStatus(request, cancellationToken), callerMethod: nameof(this.GetCarPayBayStatusAsync1));
         }
 
         /// <summary>
@@ -177,7 +177,7 @@ namespace BrareVia.Core.Services.CarPark
             var policyWrap = Policy.WrapAsync(
                     ApiPolicyHelper.GetTimeoutPolicy<CarParkBayStatusResponse>(10 * 1000),
                     ApiPolicyHelper.GetWaitAndRetryPolicy<CarParkBayStatusResponse>(3));
-            return base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.BayStatus(request, cancellationToken), policyWrap, token: nameof(this.GetCarPayBayStatusAsync));
+            return base.HandleTaskWithPolicyAndFallbackAsync(() => carparkapi.BayStatus(request, cancellationToken), policyWrap, callerMethod: nameof(this.GetCarPayBayStatusAsync));
         }
     }
 }

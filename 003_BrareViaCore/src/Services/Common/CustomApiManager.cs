@@ -69,7 +69,8 @@ namespace BrareVia.Core.Services.Common
         T CreateAPI(HttpClient httpClient) =>
             RestService.For<T>(httpClient, new RefitSettings
             {
-                ContentSerializer =  new JsonContentSerializer(
+                TransportExceptionFactory = Helpers.RefitHelpers.TransportException,
+                ContentSerializer =  new NewtonsoftJsonContentSerializer(
                     new JsonSerializerSettings 
                     { 
                         NullValueHandling = NullValueHandling.Ignore,

@@ -5,7 +5,7 @@ using GeoJSON.Net.Geometry;
 using Newtonsoft.Json;
 using Newtonsoft.Json.Linq;
 using ReactiveUI;
-using ReactiveUI.Fody.Helpers;
+using ReactiveUI.SourceGenerators;
 
 namespace BrareVia.Core.Services.DTO
 {
@@ -13,7 +13,7 @@ namespace BrareVia.Core.Services.DTO
     /// Street segment or car park for the map; it derives from ReactiveObject so that colour
     /// changes reach bound views.
     /// </summary>
-    public class SegmentDTO : ReactiveObject
+    public partial class SegmentDTO : ReactiveObject
     {
         [JsonProperty(PropertyName = "id")]
         public int Id { get; set; }
@@ -30,7 +30,7 @@ namespace BrareVia.Core.Services.DTO
         /// Reactive through Fody, so setting it raises a change notification that redraws the
         /// shape.
         /// </summary>
-        [Reactive,JsonProperty(PropertyName = "colour")] public string ColorCode { get; set; }
+        [Reactive,JsonProperty(PropertyName = "colour")] public partial string ColorCode { get; set; }
 
         /// <summary>
         /// Styling for the client only; it is not sent or received.

@@ -43,7 +43,7 @@ namespace BrareVia.Core.Services.Data
             {
                 // Any failure, retries included, ends as a null stream, so callers must check for
                 // null.
-                res = await HandleTaskWithPolicyAsync(() => api.GetAsset(assetId, request, cancellationToken), logger: null, "GetAssetAsync").ConfigureAwait(false);
+                res = await HandleTaskWithPolicyAsync(() => api.GetAsset(assetId, request, cancellationToken), asyncPolicy: null, "GetAssetAsync").ConfigureAwait(false);
             }
             catch (Exception)
             {
@@ -76,10 +76,10 @@ namespace BrareVia.Core.Services.Data
 
             var api = _apiManager.GetApiByPriority(priority);
 
-            var res = await HandleTaskWithPolicyAndFallbackAsync(() => api.GetStates(request, cancellationToken), logger: null, "GetStatesAsync");
+            var res = await HandleTaskWithPolicyAndFallbackAsync(() => api.GetStates(request, cancellationToken), asyncPolicy: null, "GetStatesAsync");
             // Only successful replies are cached, for 180 days; errors are returned but not
             // stored, so the next call tries again.
-            if (res.Result == Responses.BaseApiResponse.ErrorCode.Success)
+            if (res.Result == Status.Success)
             {
                 _barrel.TryAdd(cacheKey, res, TimeSpan.FromDays(180));
             }
@@ -103,8 +103,8 @@ namespace BrareVia.Core.Services.Data
 
             var api = _apiManager.GetApiByPriority(priority);
 
-            var res = await HandleTaskWithPolicyAndFallbackAsync(() => api.GetCountries(request, cancellationToken), logger: null, "GetCountriesAsync");
-            if (res.Result == Responses.BaseApiResponse.ErrorCode.Success)
+            var res = await HandleTaskWithPolicyAndFallbackAsync(() => api.GetCountries(request, cancellationToken), asyncPolicy: null, "GetCountriesAsync");
+            if (res.Result == Status.Success)
             {
                 _barrel.TryAdd(cacheKey, res, TimeSpan.FromDays(180));
             }
@@ -116,7 +116,7 @@ namespace BrareVia.Core.Services.Data
             var api = _apiManager.GetApiByPriority(priority);
 
             // Not cached; every call goes to the service.
-            return HandleTaskWithPolicyAndFallbackAsync(() => api.LogAuditEvent(request, cancellationToken), logger: null, "LogAuditEventAsync");
+            return HandleTaskWithPolicyAndFallbackAsync(() => api.LogAuditEvent(request, cancellationToken), asyncPolicy: null, "LogAuditEventAsync");
         }
 
     }

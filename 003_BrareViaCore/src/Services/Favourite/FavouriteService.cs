@@ -35,3 +35,42 @@ namespace BrareVia.Core.Services.Favourite
         Task<FavouritesResponse> GetFavouritesAsync(CancellationToken cancellationToken = default(CancellationToken), Priority priority = Priority.UserInitiated);
     }
 }
+
+namespace BrareVia.Core.Services.Favourite
+{
+    /// <summary>
+    /// The user's favourite car parks, through an API client chosen by request priority.
+    /// </summary>
+    public class FavouriteService : BaseService, IFavouriteService
+    {
+        private readonly IApiManager<IFavouriteApi> _apiManager;
+        private readonly IRuntimeEnvironment _runtime;
+
+        public FavouriteService(IApiManager<IFavouriteApi> apiManager, IRuntimeEnvironment runtime, ILogger logger) : base(logger)
+        {
+            _apiManager = apiManager;
+            _runtime = runtime;
+        }
+
+        public Task<BaseApiResponse> AddAsync(int stationId, CancellationToken cancellationToken = default(CancellationToken), Priority priority = Priority.UserInitiated)
+        {
+            var request = new RequestDictionary(_runtime) { { "stationId", stationId.ToString() } };
+            var api = _apiManager.GetApiByPriority(priority);
+            return HandleTaskWithPolicyAndFallbackAsync(() => api.Add(request, cancellationToken));
+        }
+
+        public Task<BaseApiResponse> DeleteAsync(int stationId, CancellationToken cancellationToken = default(CancellationToken), Priority priority = Priority.UserInitiated)
+        {
+            var request = new RequestDictionary(_runtime) { { "stationId", stationId.ToString() } };
+            var api = _apiManager.GetApiByPriority(priority);
+            return HandleTaskWithPolicyAndFallbackAsync(() => api.Delete(request, cancellationToken));
+        }
+
+        public Task<FavouritesResponse> GetFavouritesAsync(CancellationToken cancellationToken = default(CancellationToken), Priority priority = Priority.UserInitiated)
+        {
+            var request = new BaseApiRequest(_runtime);
+            var api = _apiManager.GetApiByPriority(priority);
+            return HandleTaskWithPolicyAndFallbackAsync(() => api.Get(request, cancellationToken));
+        }
+    }
+}

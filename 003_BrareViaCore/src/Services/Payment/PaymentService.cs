@@ -61,7 +61,7 @@ namespace BrareVia.Core.Services.Payment
 
             try
             {
-                var api = Refit.RestService.For<ICreditCardApi>(restApiUrl);
+                var api = Refit.RestService.For<ICreditCardApi>(restApiUrl, new Refit.RefitSettings { ContentSerializer = new Refit.NewtonsoftJsonContentSerializer(), TransportExceptionFactory = RefitHelpers.TransportException });
                 var tokenParam = new Dictionary<string, string>
                 {
                     { "card_token", token }

@@ -1,6 +1,5 @@
 using System.Collections.Generic;
 using Newtonsoft.Json;
-using BrareVia.Core.Helpers.Json;
 using BrareVia.Core.Services.DTO;
 
 namespace BrareVia.Core.Services.Responses

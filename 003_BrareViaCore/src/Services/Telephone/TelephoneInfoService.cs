@@ -260,8 +260,7 @@ namespace BrareVia.Core.Services.Telephone
         /// format, 'X' is a free digit and leading digits after '+' are a fixed prefix. Several
         /// countries share a dialling code, such as "+1" and "+7", so lookups match by region code,
         /// not dialling code. The list is sorted by name, which sets the order in which IsValid
-        /// tries candidates; OrderBy is stable, so the two "Congo" entries keep their relative
-        /// order.
+        /// tries candidates.
         /// </summary>
         private List<TelephoneInfo> _telephoneInfos = new List<TelephoneInfo>()
             {
@@ -276,7 +275,7 @@ namespace BrareVia.Core.Services.Telephone
                 new TelephoneInfo("ar","+54","+54XX-XXX-XXXX","Argentina"),
                 new TelephoneInfo("am","+374","+374-(XX)-XXX-XXXX","Armenia"),
                 new TelephoneInfo("aw","+297","+297XX-XXX-XXXX","Aruba"),
-                new TelephoneInfo("au","+61","+6104XX-XXX-XXX","Australia"),
+                new TelephoneInfo("au","+61","+614XX-XXX-XXX","Australia"),
                 new TelephoneInfo("at","+43","+43-(XXX)-XXX-XXXX","Austria"),
                 new TelephoneInfo("az","+994","+994-(XX)-XXX-XXXX","Azerbaijan"),
                 new TelephoneInfo("bs","+1","+1242X-XX-XXXX","Bahamas"),
@@ -309,7 +308,7 @@ namespace BrareVia.Core.Services.Telephone
                 new TelephoneInfo("cu","+53","+535XX-XXX-XXXX","Cuba"),
                 new TelephoneInfo("cy","+357","+357-(XX)-XXX-XXXX","Cyprus"),
                 new TelephoneInfo("cz","+420","+420-(XX)-XXX-XXXX","Czech Republic"),
-                new TelephoneInfo("cd","+243","+24381XX-XXX-XXXX","Congo"),
+                new TelephoneInfo("cd","+243","+24381XX-XXX-XXXX","Democratic Republic of the Congo"),
                 new TelephoneInfo("dk","+45","+45-(XX)-XXX-XXXX","Denmark"),
                 new TelephoneInfo("dj","+253","+2538XX-XXX-XXXX","Djibouti"),
                 new TelephoneInfo("dm","+1","+17672XX-XXXX","Dominica"),
@@ -325,7 +324,7 @@ namespace BrareVia.Core.Services.Telephone
                 new TelephoneInfo("fj","+679","+6799XX-XXX-XXXX","Fiji"),
                 new TelephoneInfo("fi","+358","+358-(XXX)-XXX-XXXX","Finland"),
                 new TelephoneInfo("fr","+33","+33-(XXX)-XXX-XXXX","France"),
-                new TelephoneInfo("pf","+262","+2626XX-XX-XXXX","French Polynesia"),
+                new TelephoneInfo("pf","+689","+6898X-XX-XXXX","French Polynesia"),
                 new TelephoneInfo("gf","+594","+5946XX-XX-XXXX","French Guiana"),
                 new TelephoneInfo("gm","+220","+2207XX-XXX-XXXX","Gambia"),
                 new TelephoneInfo("ge","+995","+995-(XXX)-XXX-XXXX","Georgia"),
@@ -357,7 +356,7 @@ namespace BrareVia.Core.Services.Telephone
                 new TelephoneInfo("jo","+962","+96278XX-XXX-XXXX","Jordan"),
                 new TelephoneInfo("kz","+7","+7700XX-XXX-XXXX","Kazakhstan"),
                 new TelephoneInfo("ke","+254","+25470XX-XXX-XXXX","Kenya"),
-                new TelephoneInfo("xk","+386","+38649XX-XXX-XXXX","Kosovo"),
+                new TelephoneInfo("xk","+383","+3834XX-XXX-XXXX","Kosovo"),
                 new TelephoneInfo("kw","+965","+9655XX-XXX-XXXX","Kuwait"),
                 new TelephoneInfo("kg","+996","+9965XX-XXX-XXXX","Kyrgyzstan"),
                 new TelephoneInfo("la","+856","+85620XX-XXX-XXXX","Laos"),
@@ -395,7 +394,7 @@ namespace BrareVia.Core.Services.Telephone
                 new TelephoneInfo("ng","+234","+234XXXX-XXX-XXXX","Nigeria"),
                 new TelephoneInfo("kp","+850","+850XX-XXX-XXXX","Democratic People's Republic of Korea"),
                 new TelephoneInfo("no","+47","+47-(XX)-XXX-XXXX","Norway"),
-                new TelephoneInfo("om","+968","+968968XX-XXX-XXXX","Oman"),
+                new TelephoneInfo("om","+968","+968XX-XXX-XXXX","Oman"),
                 new TelephoneInfo("pk","+92","+92-(XXX)-XXX-XXXX","Pakistan"),
                 new TelephoneInfo("ps","+970","+97056XX-XXX-XXXX","Palestine"),
                 new TelephoneInfo("pa","+507","+5076XX-XXX-XXXX","Panama"),

@@ -12,7 +12,7 @@ namespace BrareVia.Core.Services.User
     /// <summary>
     /// Refit contract for user endpoints; everything is sent as POST with a JSON body.
     /// </summary>
-    public interface IUserApi
+    public partial interface IUserApi
     {
         /// <summary>
         /// The login and registration calls carry the NoAuthHeader marker, since no signed-in
@@ -35,12 +35,6 @@ namespace BrareVia.Core.Services.User
 
         [Post("/user/logout")]
         Task<BaseApiResponse> Logout([Body] BaseApiRequest request, CancellationToken cancellationToken);
-
-        /// <summary>
-        /// Status is fetched fresh on every call by the user service.
-        /// </summary>
-        [Post("/user/status")]
-        Task<UserStatusResponse> GetStatus([Body] BaseApiRequest request, CancellationToken cancellationToken);
 
         [Post("/user/changePassword")]
         Task<BaseApiResponse> ChangePassword([Body] ChangePasswordRequest request, CancellationToken cancellationToken);

@@ -16,7 +16,7 @@ namespace BrareVia.Core.Services.User
     /// Every account call is a JSON POST, and the session data travels in the request body.
     /// </summary>
     [Headers("Content-Type: application/json")]
-    public interface IUserApi
+    public partial interface IUserApi
     {
         [Post("/user/resend")]
         Task<BaseApiResponse> Resend([Body] BaseApiRequest request, CancellationToken cancellationToken);

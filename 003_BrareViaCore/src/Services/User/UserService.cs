@@ -9,7 +9,6 @@ using BrareVia.Core.Services.Common;
 using BrareVia.Core.Services.DTO;
 using BrareVia.Core.Services.Requests;
 using BrareVia.Core.Services.Responses;
-using static BrareVia.Core.Services.Common.Constants;
 
 namespace BrareVia.Core.Services.User
 {
@@ -57,7 +56,7 @@ namespace BrareVia.Core.Services.User
             var api = _apiManager.GetApiByPriority(priority);
 
             // Wrap the post request.
-            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.Resend(request, cancellationToken), tag: nameof(ResendAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.Resend(request, cancellationToken), callerMethod: nameof(ResendAsync));
         }
 
         /// <summary>
@@ -73,7 +72,7 @@ namespace BrareVia.Core.Services.User
 
             // Return the API's VerifyEmail method wrapped by the Policy Async Wrapper.
             return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.VerifyEmail(requestData, cancellationToken),
-                tag: nameof(VerifyEmailAsync));
+                callerMethod: nameof(VerifyEmailAsync));
         }
 
         /// <summary>
@@ -95,7 +94,7 @@ namespace BrareVia.Core.Services.User
                 requestData.Add("password", password);
 
             // Return the API's Login method wrapped by the Policy Async Wrapper.
-            return HandleTaskWithPolicyAndFallbackAsync<LoginResponse>(() => api.Login(requestData, cancellationToken), tag: nameof(LoginAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<LoginResponse>(() => api.Login(requestData, cancellationToken), callerMethod: nameof(LoginAsync));
         }
 
         /// <summary>
@@ -120,7 +119,7 @@ namespace BrareVia.Core.Services.User
             requestData.Add("facebookAccessToken", facebookToken);
 
             return HandleTaskWithPolicyAndFallbackAsync<LoginResponse>(() => api.Login(requestData, cancellationToken),
-                tag: nameof(LoginWithFacebookAsync));
+                callerMethod: nameof(LoginWithFacebookAsync));
         }
 
         /// <summary>
@@ -143,7 +142,7 @@ namespace BrareVia.Core.Services.User
             requestData.Add("appleIdAccessToken", appleIdToken);
 
             return HandleTaskWithPolicyAndFallbackAsync<LoginResponse>(() => api.Login(requestData, cancellationToken),
-                tag: nameof(LoginWithAppleAsync));
+                callerMethod: nameof(LoginWithAppleAsync));
         }
 
         /// <summary>
@@ -173,7 +172,7 @@ namespace BrareVia.Core.Services.User
             var api = _apiManager.GetApiByPriority(priority);
             var requestData = new BaseApiRequest(_runtime);
 
-            var result = await HandleTaskWithPolicyAndFallbackAsync<UserDetailResponse>(() => api.UserDetail(requestData, cancellationToken), tag: nameof(GetUserDetailAsync));
+            var result = await HandleTaskWithPolicyAndFallbackAsync<UserDetailResponse>(() => api.UserDetail(requestData, cancellationToken), callerMethod: nameof(GetUserDetailAsync));
 
             // Only successful responses are cached, so a failure or fallback result is never
             // served from the cache. Entries live for seven days unless forceRefresh or
@@ -201,7 +200,7 @@ namespace BrareVia.Core.Services.User
             requestData.Add("email", email);
             requestData.Add("password", password);
 
-            return HandleTaskWithPolicyAndFallbackAsync<CreateUserResponse>(() => api.Create(requestData, cancellationToken), tag: nameof(CreateAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<CreateUserResponse>(() => api.Create(requestData, cancellationToken), callerMethod: nameof(CreateAsync));
         }
 
         /// <summary>
@@ -244,7 +243,7 @@ namespace BrareVia.Core.Services.User
             var policy = Policy.WrapAsync(ApiPolicyHelper.GetTimeoutPolicy<CreateUserResponse>(15000),
              ApiPolicyHelper.GetWaitAndRetryPolicy<CreateUserResponse>(3));
 
-            var createResult = await HandleTaskWithPolicyAndFallbackAsync(() => api.Create(request, cancellationToken), policy, tag: nameof(RegisterAsync));
+            var createResult = await HandleTaskWithPolicyAndFallbackAsync(() => api.Create(request, cancellationToken), policy, callerMethod: nameof(RegisterAsync));
 
             var response = new RegisterResponse
             {
@@ -291,7 +290,7 @@ namespace BrareVia.Core.Services.User
 
             var api = _apiManager.GetApiByPriority(priority);
 
-            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.ForgotPassword(request, cancellationToken), tag: nameof(ForgotPassswordAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.ForgotPassword(request, cancellationToken), callerMethod: nameof(ForgotPassswordAsync));
         }
 
         /// <summary>
@@ -308,7 +307,7 @@ namespace BrareVia.Core.Services.User
             };
             var api = _apiManager.GetApiByPriority(priority);
 
-            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.ChangePassword(request, cancellationToken), tag: nameof(ChangePassswordAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.ChangePassword(request, cancellationToken), callerMethod: nameof(ChangePassswordAsync));
         }
 
         /// <summary>
@@ -323,7 +322,7 @@ namespace BrareVia.Core.Services.User
             };
             var api = _apiManager.GetApiByPriority(priority);
 
-            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.ChangeCarPark(request, cancellationToken), tag: nameof(ChangeCarParkAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.ChangeCarPark(request, cancellationToken), callerMethod: nameof(ChangeCarParkAsync));
         }
 
         /// <summary>
@@ -335,7 +334,7 @@ namespace BrareVia.Core.Services.User
             var request = new BaseApiRequest(_runtime);
             var api = _apiManager.GetApiByPriority(priority);
 
-            return HandleTaskWithPolicyAndFallbackAsync<TransactionResponse>(() => api.GetTransactions(request, cancellationToken), tag: nameof(GetTransactionsAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<TransactionResponse>(() => api.GetTransactions(request, cancellationToken), callerMethod: nameof(GetTransactionsAsync));
         }
 
         /// <summary>
@@ -352,7 +351,7 @@ namespace BrareVia.Core.Services.User
                 ApiPolicyHelper.GetWaitAndRetryPolicy <CardTokenResponse>(3));
 
             return HandleTaskWithPolicyAndFallbackAsync<CardTokenResponse>(() => api.GenerateCardToken(request, cancellationToken), policy,
-                tag: nameof(GenerateCardTokenAsync));
+                callerMethod: nameof(GenerateCardTokenAsync));
         }
 
         /// <summary>
@@ -380,7 +379,7 @@ namespace BrareVia.Core.Services.User
 
             return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.AddCard(request, cancellationToken),
                 policy,
-                tag: nameof(AddCardAsync));
+                callerMethod: nameof(AddCardAsync));
         }
 
         /// <summary>
@@ -393,7 +392,7 @@ namespace BrareVia.Core.Services.User
             var request = new BaseApiRequest(_runtime);
             var api = _apiManager.GetApiByPriority(priority);
 
-            return HandleTaskWithPolicyAndFallbackAsync<CreditCardResponse>(() => api.GetCard(request, cancellationToken), tag: nameof(GetCardAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<CreditCardResponse>(() => api.GetCard(request, cancellationToken), callerMethod: nameof(GetCardAsync));
         }
 
         /// <summary>
@@ -406,7 +405,7 @@ namespace BrareVia.Core.Services.User
             var request = new BaseApiRequest(_runtime);
             var api = _apiManager.GetApiByPriority(priority);
 
-            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.DeleteCard(request, cancellationToken), tag: nameof(DeleteCardAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.DeleteCard(request, cancellationToken), callerMethod: nameof(DeleteCardAsync));
         }
 
         /// <summary>
@@ -440,7 +439,7 @@ namespace BrareVia.Core.Services.User
 
             var api = _apiManager.GetApiByPriority(priority);
 
-            var result = await HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.Update(request, cancellationToken), tag: nameof(UpdateAsync));
+            var result = await HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.Update(request, cancellationToken), callerMethod: nameof(UpdateAsync));
 
             // On failure the cache is left alone and may still hold the details that were there
             // before the update.
@@ -469,7 +468,7 @@ namespace BrareVia.Core.Services.User
             var policy = Policy.WrapAsync(ApiPolicyHelper.GetTimeoutPolicy<UserStatusResponse>(DEFAULT_TIMEOUT_DURATION),
                 ApiPolicyHelper.GetWaitAndRetryPolicy<UserStatusResponse>(10, TimeSpan.FromSeconds(1.5)));
 
-            return HandleTaskWithPolicyAndFallbackAsync<UserStatusResponse>(() => api.GetStatus(request, cancellationToken), policy, tag: nameof(GetUserStatusAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<UserStatusResponse>(() => api.GetStatus(request, cancellationToken), policy, callerMethod: nameof(GetUserStatusAsync));
         }
 
         /// <summary>
@@ -483,7 +482,7 @@ namespace BrareVia.Core.Services.User
 
             // A single try with fallback, for callers that must not wait through the retry loop
             // above.
-            return HandleTaskWithFallbackAsyncNoRepeat<UserStatusResponse>(() => api.GetStatus(request, cancellationToken), tag: nameof(GetUserStatusAsyncNoRepeat));
+            return HandleTaskWithFallbackAsyncNoRepeat<UserStatusResponse>(() => api.GetStatus(request, cancellationToken), callerMethod: nameof(GetUserStatusAsyncNoRepeat));
         }
 
         /// <summary>
@@ -495,7 +494,7 @@ namespace BrareVia.Core.Services.User
             var request = new BaseApiRequest(_runtime);
             var api = _apiManager.GetApiByPriority(priority);
 
-            return HandleTaskWithPolicyAndFallbackAsync<ParkingQueryResponse>(() => api.GetLastParkingSession(request, cancellationToken), tag: nameof(GetLastParkingSessionAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<ParkingQueryResponse>(() => api.GetLastParkingSession(request, cancellationToken), callerMethod: nameof(GetLastParkingSessionAsync));
         }
 
         /// <summary>
@@ -517,7 +516,7 @@ namespace BrareVia.Core.Services.User
             var policy = Policy.WrapAsync(ApiPolicyHelper.GetTimeoutPolicy<ReserveBayResponse>(3000),
               ApiPolicyHelper.GetWaitAndRetryPolicy<ReserveBayResponse>(3));
 
-            return HandleTaskWithPolicyAndFallbackAsync<ReserveBayResponse>(() => api.ReserveBay(request, cancellationToken), policy, tag: nameof(ReserveBayAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<ReserveBayResponse>(() => api.ReserveBay(request, cancellationToken), policy, callerMethod: nameof(ReserveBayAsync));
         }
 
         /// <summary>
@@ -529,7 +528,7 @@ namespace BrareVia.Core.Services.User
             var request = new BaseApiRequest(_runtime);
             var api = _apiManager.GetApiByPriority(priority);
 
-            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.VerifyUser(request, cancellationToken), tag: nameof(VerifyUserAsync));
+            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.VerifyUser(request, cancellationToken), callerMethod: nameof(VerifyUserAsync));
         }
 
         /// <summary>
@@ -546,7 +545,7 @@ namespace BrareVia.Core.Services.User
             var policy = Policy.WrapAsync(ApiPolicyHelper.GetTimeoutPolicy<ValidateResponse>(3000),
              ApiPolicyHelper.GetWaitAndRetryPolicy<ValidateResponse>(3));
 
-            return HandleTaskWithPolicyAndFallbackAsync<ValidateResponse>(() => api.Validate(request, cancellationToken), policy, tag: nameof(Validate));
+            return HandleTaskWithPolicyAndFallbackAsync<ValidateResponse>(() => api.Validate(request, cancellationToken), policy, callerMethod: nameof(Validate));
         }
 
         #endregion User Methods
