@@ -92,12 +92,11 @@ namespace BrareVia.Core.Services.Navigation
             {
                 var points = _googleMapService.DecodePolyline(step.Polyline.Points).ToList();
                 var extraPoints = new List<VallaraPosition>();
-                // Division binds before the subtraction, so this is duration * 1000 / count, minus
-                // 1. Example: 30 s over 10 points gives 3000 - 1 = 2999.
-                double distance = step.DurationToNextStep.ValueInSecs * 1000d / points.Count - 1;
+                // Milliseconds per segment. Example: 30 s over 10 points (9 segments) gives 3333.
+                double distance = step.DurationToNextStep.ValueInSecs * 1000d / (points.Count - 1);
                 var stepWithPoints = new StepWithPoints { Step = step, OriginalPoints = points };
                 // Above 450 each original segment is split into equal latitude/longitude steps.
-                // Example: 2999 / 450 rounds up to 7, giving the start point plus 6 interpolated
+                // Example: 3333 / 450 rounds up to 8, giving the start point plus 7 interpolated
                 // points per segment.
                 if (distance > 450)
                 {
