@@ -445,10 +445,9 @@ namespace BrareVia.Core.Services.User
             // before the update.
             if (result.Result == Status.Success)
             {
-                // The key is built from the passed user's id, not the runtime id, so only that
-                // user's cached details are cleared. The next GetUserDetailAsync then fetches
-                // fresh data.
-                var cacheKey = $"User-{user.UserId}";
+                // The key GetUserDetailAsync stored the details under, so the next
+                // GetUserDetailAsync fetches fresh data.
+                var cacheKey = $"User-{_runtime.UserId}";
                 _barrel.TryEmpty(cacheKey);
             }
 
