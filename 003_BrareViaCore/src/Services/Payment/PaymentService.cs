@@ -61,7 +61,16 @@ namespace BrareVia.Core.Services.Payment
 
             try
             {
-                var api = Refit.RestService.For<ICreditCardApi>(restApiUrl, new Refit.RefitSettings { ContentSerializer = new Refit.NewtonsoftJsonContentSerializer(), TransportExceptionFactory = RefitHelpers.TransportException });
+                var api = Refit.RestService.For<ICreditCardApi>(restApiUrl, new Refit.RefitSettings
+                {
+                    TransportExceptionFactory = RefitHelpers.TransportException,
+                    ContentSerializer = new Refit.NewtonsoftJsonContentSerializer(new Newtonsoft.Json.JsonSerializerSettings
+                    {
+                        NullValueHandling = Newtonsoft.Json.NullValueHandling.Ignore,
+                        DateTimeZoneHandling = Newtonsoft.Json.DateTimeZoneHandling.Local,
+                        DateFormatString = "yyyy-MM-ddTHH:mm:ss"
+                    })
+                });
                 var tokenParam = new Dictionary<string, string>
                 {
                     { "card_token", token }
