@@ -45,7 +45,7 @@ namespace Com.Stripe.Android.Velritec.Exceptions {
 
 			// Wraps another runtime exception as its cause; null is sent as a Java null. There is
 			// no GC.KeepAlive here, unlike the other constructors.
-			var __o = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			var __o = new JniArgumentValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/RuntimeException;)V", GetType (), &__o);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/RuntimeException;)V", this, &__o);

@@ -46,7 +46,7 @@ namespace Com.Stripe.Android.Velritec.Exceptions {
 				return;
 
 			// The inner runtime exception is passed by handle, or as a Java null when it is null.
-			var __o = new JniArgumentValue (((global::Java.Lang.Object) p0) == null ? IntPtr.Zero : ((global::Java.Lang.Object) p0).Handle);
+			var __o = new JniArgumentValue (p0 == null ? IntPtr.Zero : p0.Handle);
 			var __r = _members.InstanceMethods.StartCreateInstance ("(Ljava/lang/RuntimeException;)V", GetType (), &__o);
 			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
 			_members.InstanceMethods.FinishCreateInstance ("(Ljava/lang/RuntimeException;)V", this, &__o);

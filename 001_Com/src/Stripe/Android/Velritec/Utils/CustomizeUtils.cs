@@ -48,7 +48,7 @@ namespace Com.Stripe.Android.Velritec.Utils
 	/// Used by the runtime to wrap an existing Java instance; transfer states who releases the
 	/// handle.
 	/// </summary>
-	internal CustomizeUtils (IntPtr javaReference, Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer)
+	internal CustomizeUtils (IntPtr javaReference, global::Android.Runtime.JniHandleOwnership transfer) : base (javaReference, transfer)
 	{
 	}
 

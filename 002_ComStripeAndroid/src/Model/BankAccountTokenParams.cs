@@ -1,0 +1,32 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Stripe.Android.Model {
+
+	/// <summary>
+	/// Binds the Java BankAccountTokenParams class that Stripe.CreateBankAccountToken takes.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/stripe/android/model/BankAccountTokenParams", DoNotGenerateAcw=true)]
+	public sealed class BankAccountTokenParams : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/stripe/android/model/BankAccountTokenParams", typeof (BankAccountTokenParams));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal BankAccountTokenParams (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

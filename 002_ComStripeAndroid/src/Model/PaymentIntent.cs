@@ -1,0 +1,32 @@
+using System;
+using Android.Runtime;
+using Java.Interop;
+
+namespace Com.Stripe.Android.Model {
+
+	/// <summary>
+	/// Binds the Java PaymentIntent class that Stripe's PaymentIntent calls return.
+	/// </summary>
+	[global::Android.Runtime.Register ("com/stripe/android/model/PaymentIntent", DoNotGenerateAcw=true)]
+	public sealed class PaymentIntent : global::Java.Lang.Object {
+		static readonly JniPeerMembers _members = new XAPeerMembers ("com/stripe/android/model/PaymentIntent", typeof (PaymentIntent));
+
+		internal static IntPtr class_ref {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		public override global::Java.Interop.JniPeerMembers JniPeerMembers {
+			get { return _members; }
+		}
+
+		protected override IntPtr ThresholdClass {
+			get { return _members.JniPeerType.PeerReference.Handle; }
+		}
+
+		protected override global::System.Type ThresholdType {
+			get { return _members.ManagedPeerType; }
+		}
+
+		internal PaymentIntent (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) {}
+	}
+}

@@ -1,0 +1,177 @@
+// Stand-in for Android's Mono.Android / the JVM: java.lang as the bindings call it, written from
+// the callers. A peer holds the handle of its Java object in the stand-in JVM (JniStandIn.cs).
+using System;
+using Android.Runtime;
+using Android.StandIn;
+using Java.Interop;
+
+namespace Java.Lang
+{
+	[Register ("java/lang/Object", DoNotGenerateAcw = true)]
+	public class Object : IJavaObject, IJavaPeerable
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Object", typeof (Object));
+		IntPtr handle;
+		JniManagedPeerStates state;
+
+		/// <summary>A managed subclass gets a new Java object of its registered class.</summary>
+		public Object ()
+		{
+			var register = (RegisterAttribute) Attribute.GetCustomAttribute (GetType (), typeof (RegisterAttribute), false);
+			SetHandle (JniStandIn.New (register?.Name ?? "java/lang/Object").Handle, JniHandleOwnership.TransferLocalRef);
+		}
+
+		public Object (IntPtr handle, JniHandleOwnership transfer) { SetHandle (handle, transfer); }
+
+		public IntPtr Handle => handle;
+		public virtual JniPeerMembers JniPeerMembers => _members;
+		protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+		protected virtual Type ThresholdType => _members.ManagedPeerType;
+		public JniObjectReference PeerReference => new JniObjectReference (handle);
+		public int JniIdentityHashCode => (int) handle;
+		public JniManagedPeerStates JniManagedPeerState => state;
+
+		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
+		{
+			handle = value;
+			JniStandIn.Register (value, this);
+		}
+
+		public static T GetObject<T> (IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+			=> (T) JniStandIn.GetObject (typeof (T), handle, transfer);
+
+		public static T GetObject<T> (IntPtr jnienv, IntPtr handle, JniHandleOwnership transfer) where T : class, IJavaObject
+			=> GetObject<T> (handle, transfer);
+
+		public virtual bool Equals (Object obj) => obj != null && obj.Handle == Handle;
+		public override bool Equals (object obj) => obj is Object o ? Equals (o) : base.Equals (obj);
+		public override int GetHashCode () => (int) handle;
+		public override string ToString () => JniStandIn.Get (handle)?.ToString () ?? base.ToString ();
+
+		public void Dispose ()
+		{
+			Dispose (true);
+			GC.SuppressFinalize (this);
+		}
+
+		protected virtual void Dispose (bool disposing)
+		{
+			JniStandIn.Unregister (handle, this);
+			handle = IntPtr.Zero;
+		}
+
+		void IJavaPeerable.Disposed () => Dispose (true);
+		void IJavaPeerable.DisposeUnlessReferenced () => Dispose ();
+		void IJavaPeerable.Finalized () { }
+		void IJavaPeerable.SetJniIdentityHashCode (int value) { }
+		void IJavaPeerable.SetJniManagedPeerState (JniManagedPeerStates value) => state = value;
+		void IJavaPeerable.SetPeerReference (JniObjectReference reference) => SetHandle (reference.Handle, JniHandleOwnership.DoNotTransfer);
+		void IJavaPeerable.UnregisterFromRuntime () => JniStandIn.Unregister (handle, this);
+	}
+
+	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]
+	public abstract class Enum : Object
+	{
+		protected Enum (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	/// <summary>A Java throwable is a .NET exception, so a Java exception can be caught.</summary>
+	[Register ("java/lang/Throwable", DoNotGenerateAcw = true)]
+	public class Throwable : System.Exception, IJavaObject, IJavaPeerable
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Throwable", typeof (Throwable));
+		IntPtr handle;
+		JniManagedPeerStates state;
+
+		public Throwable (IntPtr handle, JniHandleOwnership transfer) { SetHandle (handle, transfer); }
+
+		public IntPtr Handle => handle;
+		public virtual JniPeerMembers JniPeerMembers => _members;
+		protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
+		protected virtual Type ThresholdType => _members.ManagedPeerType;
+		public JniObjectReference PeerReference => new JniObjectReference (handle);
+		public int JniIdentityHashCode => (int) handle;
+		public JniManagedPeerStates JniManagedPeerState => state;
+
+		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
+		{
+			handle = value;
+			JniStandIn.Register (value, this);
+		}
+
+		public void Dispose ()
+		{
+			Dispose (true);
+			GC.SuppressFinalize (this);
+		}
+
+		protected virtual void Dispose (bool disposing)
+		{
+			JniStandIn.Unregister (handle, this);
+			handle = IntPtr.Zero;
+		}
+
+		void IJavaPeerable.Disposed () => Dispose (true);
+		void IJavaPeerable.DisposeUnlessReferenced () => Dispose ();
+		void IJavaPeerable.Finalized () { }
+		void IJavaPeerable.SetJniIdentityHashCode (int value) { }
+		void IJavaPeerable.SetJniManagedPeerState (JniManagedPeerStates value) => state = value;
+		void IJavaPeerable.SetPeerReference (JniObjectReference reference) => SetHandle (reference.Handle, JniHandleOwnership.DoNotTransfer);
+		void IJavaPeerable.UnregisterFromRuntime () => JniStandIn.Unregister (handle, this);
+	}
+
+	[Register ("java/lang/Exception", DoNotGenerateAcw = true)]
+	public class Exception : Throwable
+	{
+		protected Exception (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/lang/RuntimeException", DoNotGenerateAcw = true)]
+	public class RuntimeException : Exception
+	{
+		protected RuntimeException (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/lang/Boolean", DoNotGenerateAcw = true)]
+	public sealed class Boolean : Object
+	{
+		internal Boolean (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("java/lang/Integer", DoNotGenerateAcw = true)]
+	public sealed class Integer : Object
+	{
+		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Integer", typeof (Integer));
+
+		public override JniPeerMembers JniPeerMembers => _members;
+
+		internal Integer (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		[Register (".ctor", "(I)V", "")]
+		public unsafe Integer (int value) : base (IntPtr.Zero, JniHandleOwnership.DoNotTransfer)
+		{
+			var __o = new JniArgumentValue (value);
+			var __r = _members.InstanceMethods.StartCreateInstance ("(I)V", GetType (), &__o);
+			SetHandle (__r.Handle, JniHandleOwnership.TransferLocalRef);
+			_members.InstanceMethods.FinishCreateInstance ("(I)V", this, &__o);
+		}
+	}
+
+	[Register ("java/lang/Class", DoNotGenerateAcw = true)]
+	public sealed class Class : Object
+	{
+		internal Class (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Java.Lang.Annotation
+{
+	[Register ("java/lang/annotation/Annotation", "", "Java.Lang.Annotation.IAnnotationInvoker")]
+	public interface IAnnotation : IJavaObject, IJavaPeerable
+	{
+		Java.Lang.Class AnnotationType ();
+		bool Equals (Java.Lang.Object obj);
+		int GetHashCode ();
+		string ToString ();
+	}
+}
