@@ -18,6 +18,7 @@ using Xunit;
 
 namespace BrareVia.Tests.Core
 {
+    [Collection("BackendSettings")]
     public class BaseServiceTests
     {
         /// <summary>
@@ -77,7 +78,7 @@ namespace BrareVia.Tests.Core
             Assert.Equal(4, logger.Errors.Count);
         }
 
-        class Persistence : IPersistenceService
+        internal class Persistence : IPersistenceService
         {
             readonly Dictionary<string, object> _values = new Dictionary<string, object>();
             T Get<T>(string key, T defaultValue) => _values.TryGetValue(key, out var v) ? (T)v : defaultValue;
