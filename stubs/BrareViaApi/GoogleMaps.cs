@@ -15,14 +15,14 @@ using Microsoft.AspNetCore.Http;
 
 namespace BrareViaApi
 {
-    static partial class Endpoints
+    sealed partial class Endpoints
     {
         static readonly Dictionary<string, double> MetresPerSecond = new Dictionary<string, double>
         {
             { "driving", 40 / 3.6 }, { "walking", 5 / 3.6 }, { "bicycling", 15 / 3.6 }, { "transit", 25 / 3.6 }
         };
 
-        static void MapGoogle(WebApplication app)
+        void MapGoogle(WebApplication app)
         {
             app.MapGet("/maps/api/place/autocomplete/json", (string input, string components) =>
             {
@@ -107,9 +107,9 @@ namespace BrareViaApi
             });
         }
 
-        static IResult Answer(object value) => Results.Text(Newtonsoft.Json.JsonConvert.SerializeObject(value, Json), "application/json");
+        IResult Answer(object value) => Results.Text(Newtonsoft.Json.JsonConvert.SerializeObject(value, Json), "application/json");
 
-        static VallaraPosition Position(string text)
+        VallaraPosition Position(string text)
         {
             var parts = (text ?? "").Split(',');
             return parts.Length == 2 && double.TryParse(parts[0], NumberStyles.Float, CultureInfo.InvariantCulture, out var lat)
@@ -117,7 +117,7 @@ namespace BrareViaApi
         }
 
         /// <summary>The nearest known place within 300 m names a position; else its coordinates do.</summary>
-        static string Address(VallaraPosition p)
+        string Address(VallaraPosition p)
         {
             if (p == null) return "";
             var place = S.Places.OrderBy(x => p.DistanceTo(new VallaraPosition(x.Latitude, x.Longitude))).FirstOrDefault();
@@ -125,25 +125,25 @@ namespace BrareViaApi
                 ? place.Address : string.Format(CultureInfo.InvariantCulture, "{0:0.#####},{1:0.#####}", p.Latitude, p.Longitude);
         }
 
-        static object Element(double metres, double speed) => new
+        object Element(double metres, double speed) => new
         {
             status = "OK",
             distance = new { text = Km(metres), value = (long)Math.Round(metres) },
             duration = new { text = Mins(metres / speed), value = (long)Math.Round(metres / speed) }
         };
 
-        static object Point(VallaraPosition p) => new { lat = p.Latitude, lng = p.Longitude };
+        object Point(VallaraPosition p) => new { lat = p.Latitude, lng = p.Longitude };
 
-        static string Km(double metres) => metres < 1000 ? $"{Math.Round(metres)} m" : (metres / 1000).ToString("0.0", CultureInfo.InvariantCulture) + " km";
+        string Km(double metres) => metres < 1000 ? $"{Math.Round(metres)} m" : (metres / 1000).ToString("0.0", CultureInfo.InvariantCulture) + " km";
 
-        static string Mins(double seconds) => BackendState.DurationText(TimeSpan.FromSeconds(seconds));
+        string Mins(double seconds) => BackendState.DurationText(TimeSpan.FromSeconds(seconds));
 
-        static string Heading(double bearing) => new[] { "north", "east", "south", "west" }[(int)Math.Round(bearing / 90) % 4];
+        string Heading(double bearing) => new[] { "north", "east", "south", "west" }[(int)Math.Round(bearing / 90) % 4];
 
-        static string Turn(double before, double after) => ((after - before + 540) % 360 - 180) > 0 ? "right" : "left";
+        string Turn(double before, double after) => ((after - before + 540) % 360 - 180) > 0 ? "right" : "left";
 
         /// <summary>Points every 100 m or so from a to b, both ends included.</summary>
-        static List<VallaraPosition> Line(VallaraPosition a, VallaraPosition b)
+        List<VallaraPosition> Line(VallaraPosition a, VallaraPosition b)
         {
             var metres = a.DistanceTo(b);
             var count = Math.Max(1, (int)Math.Ceiling(metres / 100));
@@ -152,7 +152,7 @@ namespace BrareViaApi
         }
 
         /// <summary>Google's encoded polyline: each value the signed delta in 1e-5 degrees, zig-zag, in 5-bit chunks plus 63.</summary>
-        static string Encode(IEnumerable<VallaraPosition> points)
+        string Encode(IEnumerable<VallaraPosition> points)
         {
             var text = new StringBuilder();
             long lastLat = 0, lastLng = 0;

@@ -12,11 +12,11 @@ using Microsoft.AspNetCore.Http;
 
 namespace BrareViaApi
 {
-    static partial class Endpoints
+    sealed partial class Endpoints
     {
         // ---------------- vehicles, favourites, bookings ----------------
 
-        static void MapVehiclesAndFavourites(WebApplication app)
+        void MapVehiclesAndFavourites(WebApplication app)
         {
             Signed(app, "/vehicle/list", (c, u) => new VehicleListResponse { Vehicles = u.Vehicles.Select(VehicleDto).ToList() });
             Post(app, "/vehicle/types", c => new VehicleTypeResponse { Types = S.VehicleTypes.Select(t => new VehicleTypeDTO { TypeId = t.Id, Name = t.Name }).ToList() });
@@ -81,10 +81,10 @@ namespace BrareViaApi
             });
         }
 
-        static string Plate(string text) => text?.Replace(" ", "").ToUpperInvariant();
+        string Plate(string text) => text?.Replace(" ", "").ToUpperInvariant();
 
         /// <summary>Copies a VehicleRequest into the vehicle; the names come from the reference data. Gives the error, if any.</summary>
-        static string SetVehicle(Call c, User u, VehicleData vehicle)
+        string SetVehicle(Call c, User u, VehicleData vehicle)
         {
             var plate = Plate(c.Str("licensePlate"));
             var state = S.State(c.Int("stateId") ?? 0);
@@ -100,7 +100,7 @@ namespace BrareViaApi
             return null;
         }
 
-        static VehicleDTO VehicleDto(VehicleData v) => new VehicleDTO
+        VehicleDTO VehicleDto(VehicleData v) => new VehicleDTO
         {
             VehicleId = v.Id, CountryId = v.CountryId, CountryName = S.Countries.FirstOrDefault(x => x.Id == v.CountryId)?.Name, StateId = v.StateId,
             StateName = S.State(v.StateId)?.Name, LicensePlate = v.Plate, IsActive = v.Active, Desc = v.Description,
@@ -109,7 +109,7 @@ namespace BrareViaApi
 
         // ---------------- search ----------------
 
-        static void MapSearch(WebApplication app)
+        void MapSearch(WebApplication app)
         {
             Post(app, "/search", c =>
             {
@@ -178,14 +178,14 @@ namespace BrareViaApi
             });
         }
 
-        static (DateTime arrive, DateTime depart) Times(Call c)
+        (DateTime arrive, DateTime depart) Times(Call c)
         {
             var arrive = c.Date("arrivalDateTime") ?? DateTime.Now;
             var depart = c.Date("departureDateTime") ?? arrive.AddHours(1);
             return (arrive, depart > arrive ? depart : arrive.AddHours(1));
         }
 
-        static StationDTO StationDto(CarParkData cp, User user, LatLngDTO from, DateTime arrive, DateTime depart)
+        StationDTO StationDto(CarParkData cp, User user, LatLngDTO from, DateTime arrive, DateTime depart)
         {
             var vacant = Math.Max(0, cp.Bays - S.Occupied(cp));
             var open = cp.IsOpen(arrive);
@@ -204,7 +204,7 @@ namespace BrareViaApi
             };
         }
 
-        static SegmentDTO SegmentDto(ZoneData zone, SegmentData s, DateTime arrive, DateTime depart)
+        SegmentDTO SegmentDto(ZoneData zone, SegmentData s, DateTime arrive, DateTime depart)
         {
             var mins = Math.Min(zone.MaxMins, (depart - arrive).TotalMinutes);
             return new SegmentDTO
@@ -218,7 +218,7 @@ namespace BrareViaApi
 
         // ---------------- car park access ----------------
 
-        static void MapCarPark(WebApplication app)
+        void MapCarPark(WebApplication app)
         {
             Post(app, "/carpark/detail", c =>
             {
@@ -307,7 +307,7 @@ namespace BrareViaApi
             });
         }
 
-        static LaneDTO LaneDto(CarParkData cp, LaneData l, int index) => new LaneDTO
+        LaneDTO LaneDto(CarParkData cp, LaneData l, int index) => new LaneDTO
         {
             LaneID = l.Id, CarParkID = cp.Id, Type = (LaneType)l.Type, LaneGroupID = l.Group, LaneGroupDelay = l.Delay, SortOrder = index,
             Name = l.Name, ShortName = l.ShortName, BeaconSensitivity = 1, LaneSensitivity = 1, MinRSSI = -90,
@@ -316,7 +316,7 @@ namespace BrareViaApi
 
         // ---------------- zone payment, reference data ----------------
 
-        static void MapPayAndData(WebApplication app)
+        void MapPayAndData(WebApplication app)
         {
             Signed(app, "/pay/init", (c, u) =>
             {
@@ -401,20 +401,20 @@ namespace BrareViaApi
                 : Results.NotFound());
         }
 
-        static bool Active(PaySession p) => p.Stop == null && p.Expiry > DateTime.UtcNow;
+        bool Active(PaySession p) => p.Stop == null && p.Expiry > DateTime.UtcNow;
 
         /// <summary>A session bought for a time costs that time; an open one costs the minutes used when stopped.</summary>
-        static double? PayAmount(ZoneData zone, PaySession p) =>
+        double? PayAmount(ZoneData zone, PaySession p) =>
             p.Prepaid ? zone.Cost((p.Expiry - p.Start).TotalMinutes) : p.Stop.HasValue ? zone.Cost(Math.Ceiling((p.Stop.Value - p.Start).TotalMinutes)) : null;
 
-        static ZoneDTO ZoneDto(ZoneData z) => new ZoneDTO
+        ZoneDTO ZoneDto(ZoneData z) => new ZoneDTO
         {
             ZoneId = z.Id, ZoneName = z.Name, Desc = z.Description, RatePerHour = BackendState.Money(z.RatePerHour), RateDuration = $"Max {z.MaxMins} mins",
             Rates = new List<RateDTO> { new RateDTO { Label = "Hourly", Prices = new List<StationPriceDTO> { new StationPriceDTO { Label = "Per hour", Price = z.RatePerHour } } } },
             SegmentId = z.Segments.FirstOrDefault()?.Id.ToString(), PaymentMethod = 1, PreAuthAmount = z.Cost(z.MaxMins)
         };
 
-        static PayStatusDTO PayDto(User u, PaySession p)
+        PayStatusDTO PayDto(User u, PaySession p)
         {
             var zone = S.Zone(p.ZoneId);
             var vehicle = u.Vehicles.FirstOrDefault(v => v.Id == p.VehicleId);

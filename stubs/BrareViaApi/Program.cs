@@ -51,7 +51,7 @@ namespace BrareViaApi
         public T Get<T>(string key) => Body.TryGetValue(key, out var t) && t.Type != JTokenType.Null ? t.ToObject<T>() : default;
     }
 
-    static partial class Endpoints
+    sealed partial class Endpoints
     {
         static readonly JsonSerializerSettings Json = new JsonSerializerSettings
         {
@@ -59,11 +59,15 @@ namespace BrareViaApi
             DateFormatString = "yyyy-MM-ddTHH:mm:ss"
         };
 
-        static BackendState S;
+        readonly BackendState S;
 
-        public static void Map(WebApplication app, BackendState state)
+        Endpoints(BackendState state) => S = state;
+
+        /// <summary>Serves every path on app, over its own state.</summary>
+        public static void Map(WebApplication app, BackendState state) => new Endpoints(state).Map(app);
+
+        void Map(WebApplication app)
         {
-            S = state;
             MapUser(app);
             MapVehiclesAndFavourites(app);
             MapSearch(app);
@@ -73,7 +77,7 @@ namespace BrareViaApi
         }
 
         /// <summary>Serves POST path: reads the body and the caller, runs the handler under the state lock, writes its answer.</summary>
-        static void Post(WebApplication app, string path, Func<Call, object> handler)
+        void Post(WebApplication app, string path, Func<Call, object> handler)
         {
             app.MapPost(path, async (HttpContext http) =>
             {
@@ -93,24 +97,24 @@ namespace BrareViaApi
         }
 
         /// <summary>Like Post, for calls that need a signed-in user.</summary>
-        static void Signed<T>(WebApplication app, string path, Func<Call, User, T> handler) where T : BaseApiResponse, new()
+        void Signed<T>(WebApplication app, string path, Func<Call, User, T> handler) where T : BaseApiResponse, new()
         {
             Post(app, path, c => c.User == null ? Fail<T>("Please sign in again.") : handler(c, c.User));
         }
 
-        static User Caller(HttpRequest request, string token)
+        User Caller(HttpRequest request, string token)
         {
             int.TryParse(request.Headers["UserID"].ToString(), out var id);
             return S.Accounts.FirstOrDefault(u => u.Id == id && u.Tokens.Contains(token));
         }
 
-        static T Fail<T>(string message) where T : BaseApiResponse, new() => new T { Result = Status.Failure, ErrMsg = message };
+        T Fail<T>(string message) where T : BaseApiResponse, new() => new T { Result = Status.Failure, ErrMsg = message };
 
-        static BaseApiResponse Ok(string message = null) => new BaseApiResponse { Result = Status.Success, ErrMsg = message };
+        BaseApiResponse Ok(string message = null) => new BaseApiResponse { Result = Status.Success, ErrMsg = message };
 
         // ---------------- user ----------------
 
-        static void MapUser(WebApplication app)
+        void MapUser(WebApplication app)
         {
             Post(app, "/user/login", c => Login<LoginResponse>(c));
             Post(app, "/user/emailLogin", c => Login<UserResponse>(c));
@@ -189,13 +193,13 @@ namespace BrareViaApi
             MapReserveAndVoucher(app);
         }
 
-        static User ByEmail(string email) =>
+        User ByEmail(string email) =>
             string.IsNullOrEmpty(email) ? null : S.Accounts.FirstOrDefault(u => string.Equals(u.Email, email, StringComparison.OrdinalIgnoreCase));
 
-        static string AccountType(User u) => u.FacebookToken != null ? "Facebook" : u.AppleToken != null ? "Apple" : "Email";
+        string AccountType(User u) => u.FacebookToken != null ? "Facebook" : u.AppleToken != null ? "Apple" : "Email";
 
         /// <summary>Email and password, or a Facebook or Apple token, as /user/login and the new logins send them.</summary>
-        static T Login<T>(Call c) where T : LoginResponse, new()
+        T Login<T>(Call c) where T : LoginResponse, new()
         {
             User user;
             if (c.Str("facebookAccessToken") is string facebook)
@@ -213,7 +217,7 @@ namespace BrareViaApi
         }
 
         /// <summary>A new account from an email and password, or a Facebook or Apple token, with the register keys.</summary>
-        static T Create<T>(Call c) where T : BaseApiResponse, new()
+        T Create<T>(Call c) where T : BaseApiResponse, new()
         {
             string facebook = c.Str("facebookAccessToken"), apple = c.Str("appleIdAccessToken"), email = c.Str("email");
             var home = c.Int("homeCarParkId");
@@ -238,7 +242,7 @@ namespace BrareViaApi
         }
 
         /// <summary>The home car park comes with a monthly permit, listed among the bookings.</summary>
-        static void SetHome(User u, int carParkId)
+        void SetHome(User u, int carParkId)
         {
             u.HomeCarParkId = carParkId;
             u.Bookings.RemoveAll(b => b.Product == "Monthly permit");
@@ -250,11 +254,11 @@ namespace BrareViaApi
             });
         }
 
-        static bool HasAccess(User u, CarParkData carPark) => u != null && (u.HomeCarParkId == carPark.Id || u.Card != null && carPark.Customer);
+        bool HasAccess(User u, CarParkData carPark) => u != null && (u.HomeCarParkId == carPark.Id || u.Card != null && carPark.Customer);
 
-        static double Charge(User u, CarParkData carPark, TimeSpan stay) => u.HomeCarParkId == carPark.Id ? 0 : carPark.Cost(stay);
+        double Charge(User u, CarParkData carPark, TimeSpan stay) => u.HomeCarParkId == carPark.Id ? 0 : carPark.Cost(stay);
 
-        static UserStatusResponse StatusOf(User u)
+        UserStatusResponse StatusOf(User u)
         {
             var now = DateTime.UtcNow;
             var home = u.HomeCarParkId.HasValue ? S.CarPark(u.HomeCarParkId.Value) : null;
@@ -272,7 +276,7 @@ namespace BrareViaApi
             };
         }
 
-        static void MapCards(WebApplication app)
+        void MapCards(WebApplication app)
         {
             Signed(app, "/user/generatecardtoken", (c, u) =>
             {
@@ -301,9 +305,9 @@ namespace BrareViaApi
             });
         }
 
-        static string MaskedCard(Card card) => "•••• " + card.Reference.Substring(Math.Max(0, card.Reference.Length - 4));
+        string MaskedCard(Card card) => "•••• " + card.Reference.Substring(Math.Max(0, card.Reference.Length - 4));
 
-        static void MapReserveAndVoucher(WebApplication app)
+        void MapReserveAndVoucher(WebApplication app)
         {
             Signed(app, "/user/reservebay", (c, u) =>
             {

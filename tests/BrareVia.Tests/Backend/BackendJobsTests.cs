@@ -122,6 +122,8 @@ namespace BrareVia.Tests.Backend
             var status = await app.Users.GetUserStatusAsync();
             Assert.Equal((101, "approved", false, false, false), (status.HomeCarParkId, status.AccessType, status.InCarpark, status.HasCard, status.EmailConfirmed));
             Assert.Contains(status.Lanes, l => l.LaneID == 1011 && l.Type == LaneType.EntryLane);
+            var custom = new CustomUserService(new CustomApiManager<IUserApi>(app.Settings, new ApiHttpClientHandler(app.Settings)), app.Runtime, app.Barrel, app.Logger);
+            Assert.Equal("Flinders Lane Car Park", (await custom.GetUserStatusAsync()).HomeCarParkName);
         }
 
         [Fact]
