@@ -1,5 +1,6 @@
-// Stand-in for Android's Mono.Android / the JVM: android.os and android.net as the bindings call
-// them, written from the callers.
+// Stand-in for Android's Mono.Android / the JVM: android.os, android.net and android.provider as
+// the bindings and the app call them, written from the callers. The device is a phone of API 33;
+// its ANDROID_ID is the one AndroidDevice picked.
 using System;
 using Android.Runtime;
 using Java.Interop;
@@ -51,6 +52,27 @@ namespace Android.OS
 
 	[Flags]
 	public enum ParcelableWriteFlags { None = 0, ReturnValue = 1 }
+
+	public enum BuildVersionCodes { Lollipop = 21, Tiramisu = 33 }
+
+	public static class Build
+	{
+		public static string Model => "Android stand-in";
+
+		public static class VERSION
+		{
+			public static BuildVersionCodes SdkInt => BuildVersionCodes.Tiramisu;
+		}
+	}
+
+	/// <summary>An activity's saved state; the stand-in saves none.</summary>
+	public sealed class Bundle : Java.Lang.Object { }
+
+	/// <summary>A thread's message loop; callbacks given none run on the caller's thread.</summary>
+	public sealed class Looper : Java.Lang.Object
+	{
+		Looper () { }
+	}
 }
 
 namespace Android.Net
@@ -59,5 +81,39 @@ namespace Android.Net
 	public abstract class Uri : Java.Lang.Object
 	{
 		protected Uri (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+
+		Uri () { }
+
+		string text;
+
+		public static Uri Parse (string uriString) => new StringUri { text = uriString ?? throw new ArgumentNullException (nameof (uriString)) };
+
+		/// <summary>"scheme:ssp#fragment", the scheme-specific part and the fragment encoded.</summary>
+		public static Uri FromParts (string scheme, string ssp, string fragment)
+			=> Parse (scheme + ":" + System.Uri.EscapeDataString (ssp) + (fragment == null ? "" : "#" + System.Uri.EscapeDataString (fragment)));
+
+		public string Scheme => text.Contains (':') ? text.Substring (0, text.IndexOf (':')) : null;
+
+		public override string ToString () => text ?? base.ToString ();
+
+		sealed class StringUri : Uri { }
+	}
+}
+
+namespace Android.Provider
+{
+	public static class Settings
+	{
+		public const string ActionApplicationDetailsSettings = "android.settings.APPLICATION_DETAILS_SETTINGS";
+		public const string ActionLocationSourceSettings = "android.settings.LOCATION_SOURCE_SETTINGS";
+
+		public static class Secure
+		{
+			public const string AndroidId = "android_id";
+
+			/// <summary>A secure setting of the device; it knows its ANDROID_ID.</summary>
+			public static string GetString (Android.Content.ContentResolver resolver, string name)
+				=> name == AndroidId ? Android.StandIn.AndroidDevice.AndroidId : null;
+		}
 	}
 }

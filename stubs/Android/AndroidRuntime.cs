@@ -33,6 +33,22 @@ namespace Android.Runtime
 	[AttributeUsage (AttributeTargets.Parameter | AttributeTargets.ReturnValue)]
 	public sealed class GeneratedEnumAttribute : Attribute { }
 
+	/// <summary>Names an assembly's Resource class (the ids aapt gave its resources).</summary>
+	[AttributeUsage (AttributeTargets.Assembly)]
+	public sealed class ResourceDesignerAttribute : Attribute
+	{
+		public ResourceDesignerAttribute (string fullName) { FullName = fullName; }
+		public string FullName { get; }
+		public bool IsApplication { get; set; }
+	}
+
+	/// <summary>Updates a library's resource ids to the application's; the stand-in's ids are the
+	/// ones aapt gave, so nothing changes.</summary>
+	public static class ResourceIdManager
+	{
+		public static void UpdateIdValues () { }
+	}
+
 	public interface IJavaObject : IDisposable
 	{
 		IntPtr Handle { get; }

@@ -154,6 +154,15 @@ namespace Java.Interop
 		}
 	}
 
+	/// <summary>Marks a method Java may call by name (the lifecycle methods found by reflection).</summary>
+	[AttributeUsage (AttributeTargets.Method)]
+	public sealed class ExportAttribute : Attribute
+	{
+		public ExportAttribute () { }
+		public ExportAttribute (string name) { Name = name; }
+		public string Name { get; }
+	}
+
 	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method)]
 	public sealed class JavaTypeParametersAttribute : Attribute
 	{
