@@ -53,7 +53,7 @@ namespace BrareVia.Core.Services
             // during it.
             await Task.Delay(1000);
             // Success decides only the Result status. The other fields are copied unchanged even
-            // when the result is Failed.
+            // when the result is Failure.
             return new SignMatchingResponse
             {
                 Result = Success ? Status.Success : Status.Failure,

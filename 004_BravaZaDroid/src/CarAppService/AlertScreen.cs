@@ -2,7 +2,6 @@ using System;
 using Android.Content;
 using AndroidX.Car.App;
 using AndroidX.Car.App.Model;
-using AndroidX.Core.Graphics.Drawable;
 using Action = AndroidX.Car.App.Model.Action;
 
 namespace BravaZa.Droid.CarAppService

@@ -1,26 +1,22 @@
 using System;
 using System.Threading.Tasks;
 using System.Linq;
-using Acr.UserDialogs;
 using Android.Graphics;
 using AndroidX.Car.App.Model;
 using ReactiveUI;
+using BrareVia;
 using BrareVia.Core;
 using BrareVia.Core.Models;
-using BrareVia.Core.Models.Static;
 using BrareVia.Core.Services;
 using BrareVia.Core.Services.CarPark;
-using BrareVia.Core.Services.Models;
 using BrareVia.Core.Services.Responses;
 using BrareVia.Core.Services.User;
-using BrareVia.Core.ViewModels;
 using BrareVia.UI;
 using BrareVia.UI.Events.Access;
 using BrareVia.UI.Helpers;
 using Action = AndroidX.Car.App.Model.Action;
 using ActionStrip = AndroidX.Car.App.Model.ActionStrip;
 using Colors = AndroidX.Car.App.Model.CarColor;
-using Message = AndroidX.Car.App.Model.Message;
 using String = System.String;
 using System.Reactive.Concurrency;
 using System.Reactive.Linq;
@@ -29,8 +25,6 @@ using AndroidX.Car.App;
 using Xamarin.Essentials;
 using System.Reactive;
 using AndroidX.Core.Content;
-using AndroidX.Core.Graphics.Drawable;
-using BrareVia.Core.Services.Exceptions;
 using BrareVia.UI.Services;
 using BrareVia.UI.Views;
 using Android.Content.PM;
@@ -202,7 +196,7 @@ namespace BravaZa.Droid.CarAppService
                 await RefreshUserStatusAsync();
 
                 if (enterResponse is not null &&
-                    enterResponse.Result == Status.Fail)
+                    enterResponse.Result == Status.Failure)
                 {
                     _currentStatus = originalState;
                     CarUtil.ShowAlert(screen.CarContext, enterResponse.ErrMsg, null);
@@ -233,7 +227,7 @@ namespace BravaZa.Droid.CarAppService
                 }
                 else if (exitResponse != null)
                 {
-                    if (exitResponse.Result == Status.Fail)
+                    if (exitResponse.Result == Status.Failure)
                     {
                         _currentStatus = originalState;
                         CarUtil.ShowAlert(screen.CarContext, exitResponse.ErrMsg, null);
@@ -334,7 +328,7 @@ namespace BravaZa.Droid.CarAppService
                 await handler.RefreshUserStatusAsync();
 
                 if (enteringSuccess is not null &&
-                    enteringSuccess.Result == Status.Fail)
+                    enteringSuccess.Result == Status.Failure)
                 {
                     // revert the access state to what we saw at the start of this process
                     handler._currentStatus = originalState;

@@ -12,12 +12,10 @@ using Action = AndroidX.Car.App.Model.Action;
 using AndroidX.Lifecycle;
 using BrareVia;
 using BrareVia.Core.Services;
-using BrareVia.UI.Interfaces;
 using BrareVia.UI.Helpers;
 using BrareVia.Core.Services.DTO;
 using System.Threading.Tasks;
 using System.Reactive.Linq;
-using BrareVia.UI.Behaviours;
 using BrareVia.Core.Models;
 using Java.Interop;
 

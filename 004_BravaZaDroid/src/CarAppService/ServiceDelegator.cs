@@ -27,7 +27,7 @@ namespace BravaZa.Droid.CarAppService
             var response = await LoadNearbyCarparksAsync(latitude, longitude);
             // On failure an empty list is returned, never null, so callers can iterate without
             // checks.
-            if (response.Result == Status.Failed)
+            if (response.Result == Status.Failure)
             {
                 //error handling 
                 Console.WriteLine("ServiceDelegator.LoadDataAsync:" + response.ErrMsg);
@@ -97,7 +97,7 @@ namespace BravaZa.Droid.CarAppService
 
             // Failure returns an empty list; a success passes the service's list through
             // unchanged.
-            if (favouriteResponse.Result == Status.Failed)
+            if (favouriteResponse.Result == Status.Failure)
             {
                 Console.WriteLine("ServiceDelegator.GetFavourites:" + favouriteResponse.ErrMsg);
                 return new List<UserFavouriteDTO>();

@@ -3,9 +3,7 @@ using AndroidX.Car.App;
 using AndroidX.Car.App.Model;
 using AndroidX.Car.App.Model.SignIn;
 using AndroidX.Lifecycle;
-using ApplicationCore;
 using Java.Interop;
-using Rg.Plugins.Popup.Services;
 using Xamarin.Forms;
 using Action = AndroidX.Car.App.Model.Action;
 

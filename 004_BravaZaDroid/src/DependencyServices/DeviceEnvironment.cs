@@ -14,7 +14,6 @@ using Android.Views;
 using Platform = Xamarin.Essentials.Platform;
 using Android.App.Job;
 using BrareVia.Core.Models;
-using Java.Net;
 using BrareVia.Core.Services;
 using BrareVia.UI.Helpers;
 using BravaZa.Droid.Helpers;

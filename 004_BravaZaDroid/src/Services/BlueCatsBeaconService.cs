@@ -252,7 +252,7 @@ namespace BravaZa.Droid.Services
                             var response = await _carParkService.GetNotificationsAsync(noticeRequest,
                                 new System.Threading.CancellationToken(), Priority.UserInitiated).ConfigureAwait(false);
 
-                            if (response.Result == BrareVia.Core.Status.Ok && response.ShouldPopup)
+                            if (response.Result == BrareVia.Core.Status.Success && response.ShouldPopup)
                             {
                                 await App.Instance.NotificationProcessor.TrySendNotificationForBeaconNotice(response).ConfigureAwait(false);
                             }

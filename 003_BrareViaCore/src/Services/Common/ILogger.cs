@@ -1,7 +1,7 @@
 using System;
 using System.Collections.Generic;
 
-namespace BrareVia.Core.Services.Common
+namespace BrareVia.Core.Services
 {
     /// <summary>
     /// Analytics events and handled errors.

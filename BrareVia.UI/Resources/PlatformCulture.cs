@@ -1,0 +1,22 @@
+using System;
+
+namespace BrareVia.UI.Resources
+{
+    /// <summary>
+    /// A platform's culture name, e.g. "en-US" or "en_US", and its language code ("en").
+    /// </summary>
+    public class PlatformCulture
+    {
+        public PlatformCulture(string platformCultureString)
+        {
+            if (string.IsNullOrEmpty(platformCultureString))
+                throw new ArgumentException("Expected culture identifier", nameof(platformCultureString));
+
+            var name = platformCultureString.Replace("_", "-");
+            var dashIndex = name.IndexOf('-');
+            LanguageCode = dashIndex > 0 ? name.Substring(0, dashIndex) : name;
+        }
+
+        public string LanguageCode { get; }
+    }
+}
