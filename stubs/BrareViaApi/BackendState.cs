@@ -135,9 +135,11 @@ namespace BrareViaApi
         public List<LaneData> Lanes { get; set; } = new List<LaneData>();
         public List<LevelData> Levels { get; set; } = new List<LevelData>();
 
-        /// <summary>Casual price of a stay: whole days at the day rate, the rest at the first tier that covers it.</summary>
-        public double Cost(TimeSpan stay)
+        /// <summary>Casual price of a stay: whole days at the day rate, the rest at the first tier that covers it;
+        /// none for a free car park (no rates).</summary>
+        public double? Cost(TimeSpan stay)
         {
+            if (Rates.Count == 0) return null;
             var mins = Math.Max(0, (int)Math.Ceiling(stay.TotalMinutes));
             var day = Rates.Last();
             var days = mins / day.UpToMins;

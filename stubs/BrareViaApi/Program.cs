@@ -256,7 +256,7 @@ namespace BrareViaApi
 
         bool HasAccess(User u, CarParkData carPark) => u != null && (u.HomeCarParkId == carPark.Id || u.Card != null && carPark.Customer);
 
-        double Charge(User u, CarParkData carPark, TimeSpan stay) => u.HomeCarParkId == carPark.Id ? 0 : carPark.Cost(stay);
+        double Charge(User u, CarParkData carPark, TimeSpan stay) => u.HomeCarParkId == carPark.Id ? 0 : carPark.Cost(stay) ?? 0;
 
         UserStatusResponse StatusOf(User u)
         {

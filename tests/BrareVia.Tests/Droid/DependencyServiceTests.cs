@@ -1,0 +1,168 @@
+using System;
+using System.Collections.Generic;
+using System.Linq;
+using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
+using Android.StandIn;
+using BrareVia.Core.Models;
+using BrareVia.Core.Services.DTO;
+using BrareVia.Tests.Bindings;
+using BravaZa.Droid.DependencyServices;
+using Xunit;
+
+namespace BrareVia.Tests.Droid
+{
+    /// <summary>
+    /// The head's dependency services on the device stand-in. Localize and DeviceEnvironment read the
+    /// device's locale, so they run in this one class.
+    /// </summary>
+    public class DependencyServiceTests
+    {
+        [Fact]
+        public void PersistenceService_KeepsEachValueTypeInTheAppsPreferences_WithDefaultsAndRemoval()
+        {
+            var store = new PersistenceService();
+            var date = new DateTime(2024, 5, 1, 10, 20, 30);
+            store.SetBoolValueForKey(true, "p.bool");
+            store.SetIntValueForKey(42, "p.int");
+            store.SetLongValueForKey(1L << 40, "p.long");
+            store.SetDoubleValueForKey(2.5, "p.double");
+            store.SetStringValueForKey("text", "p.string");
+            store.SetDateValueForKey(date, "p.date");
+            store.SetValueForKey(new SearchedPlace { PlaceId = "a" }, "p.object");
+            store.SetListValueForKey(new List<SearchedPlace> { new SearchedPlace { PlaceId = "b" }, new SearchedPlace { PlaceId = "c" } }, "p.list");
+
+            var reopened = new PersistenceService();
+            Assert.Equal((true, 42, 1L << 40, 2.5, "text", date), (reopened.GetBoolValueForKey("p.bool"), reopened.GetIntValueForKey("p.int"),
+                reopened.GetLongValueForKey("p.long"), reopened.GetDoubleValueForKey("p.double"), reopened.GetStringValueForKey("p.string"), reopened.GetDateValueForKey("p.date")));
+            Assert.Equal("a", reopened.GetValueForKey<SearchedPlace>("p.object").PlaceId);
+            Assert.Equal(new[] { "b", "c" }, reopened.GetListValueForKey<SearchedPlace>("p.list").Select(p => p.PlaceId));
+            Assert.True(Application.Context.GetSharedPreferences("com.elbeza.app.jalsalix", FileCreationMode.Private).GetBoolean("p.bool", false));
+
+            Assert.Equal((7, DateTime.MinValue, "none"), (store.GetIntValueForKey("p.missing", 7), store.GetDateValueForKey("p.missing"), store.GetStringValueForKey("p.missing", "none")));
+            Assert.Null(store.GetValueForKey<SearchedPlace>("p.missing"));
+            Assert.Empty(store.GetListValueForKey<SearchedPlace>("p.missing"));
+
+            store.SetValueForKey<SearchedPlace>(null, "p.object");
+            store.SetListValueForKey(new List<SearchedPlace>(), "p.list");
+            Assert.False(store.HasKey("p.object") || store.HasKey("p.list"));
+            Assert.True(store.HasKey("p.int"));
+        }
+
+        [Theory]
+        [InlineData("en", "AU", "en-AU")]
+        [InlineData("in", "ID", "id-ID")]
+        [InlineData("iw", "IL", "he-IL")]
+        [InlineData("ms", "MY", "ms")]
+        [InlineData("gsw", "CH", "de-CH")]
+        public void Localize_GivesTheCultureOfTheAndroidLocale(string language, string country, string culture)
+        {
+            var locale = Java.Util.Locale.Default;
+            Java.Util.Locale.Default = new Java.Util.Locale(language, country);
+            try
+            {
+                var localize = new Localize();
+                Assert.Equal(culture, localize.GetCurrentCultureInfo().Name);
+                Assert.Equal((culture, country), (localize.GetCurrentLanguage(), localize.GetLocaleCountryCode()));
+            }
+            finally
+            {
+                Java.Util.Locale.Default = locale;
+            }
+        }
+
+        [Fact]
+        public void Localize_GivesTheTimeZoneOffsetInSeconds()
+        {
+            var zone = Java.Util.TimeZone.Default;
+            Java.Util.TimeZone.Default = Java.Util.TimeZone.GetTimeZone("Australia/Brisbane");
+            try
+            {
+                Assert.Equal(10 * 3600, new Localize().GetTimeZoneOffset());
+            }
+            finally
+            {
+                Java.Util.TimeZone.Default = zone;
+            }
+        }
+
+        [Fact]
+        public void DeviceEnvironment_DescribesTheDevice_AndOpensItsSettings()
+        {
+            var device = new DeviceEnvironment();
+            var locale = Java.Util.Locale.Default;
+            Java.Util.Locale.Default = new Java.Util.Locale("en", "NZ");
+            try
+            {
+                Assert.Equal((392, 850, 2, 66f, "Phone"), (device.ScreenWidth, device.ScreenHeight, device.Scale, device.StatusbarHeight, device.DeviceType));
+                Assert.Equal(("en", "NZ"), (device.DeviceLanguage, device.DeviceRegion));
+            }
+            finally
+            {
+                Java.Util.Locale.Default = locale;
+            }
+            Assert.Matches("^[0-9a-f]{16}$", device.UUID);
+
+            AndroidDevice.GpsEnabled = false;
+            Assert.False(device.IsGpsAvailable());
+            AndroidDevice.GpsEnabled = true;
+            Assert.True(device.IsGpsAvailable());
+
+            device.OpenSettingsApp("com.elbeza.app.jalsalix");
+            var intent = AndroidDevice.StartedActivities.Last();
+            Assert.Equal(("android.settings.APPLICATION_DETAILS_SETTINGS", "package:com.elbeza.app.jalsalix", ActivityFlags.NewTask),
+                (intent.Action, intent.Data.ToString(), intent.Flags));
+        }
+    }
+
+    [Collection(JniStandInCollection.Name)]
+    public class StripeServiceTests
+    {
+        static readonly CreditCardDTO Card = new CreditCardDTO
+        {
+            CardNumber = "4242424242424242", ExpiryMonth = "12", ExpiryYear = "2030", CVV = "123",
+            FullName = "Sam Lee", UserEmail = "sam@example.com", UserPhone = "+61400000001"
+        };
+
+        [Fact]
+        public async Task StripeService_IsUnpaidThroughTheBillingService_UntilItConfirms()
+        {
+            var stripe = new StripeService();
+
+            var unpaid = await stripe.ConfirmSetupIntentAsync("pk_test_1", "seti_1_secret_2", Card);
+            Assert.Equal((false, null), (unpaid.IsValid, unpaid.PromisePayId));
+
+            StripeStandIn.ConfirmWith("pm_card_visa");
+            try
+            {
+                var paid = await stripe.ConfirmSetupIntentAsync("pk_test_1", "seti_1_secret_2", Card);
+                Assert.Equal((true, "pm_card_visa"), (paid.IsValid, paid.PromisePayId));
+            }
+            finally
+            {
+                StripeStandIn.ConfirmWith(null);
+            }
+        }
+
+        [Theory]
+        [InlineData(null, "seti_1_secret_2", true)]
+        [InlineData("pk_test_1", "", true)]
+        [InlineData("pk_test_1", "seti_1_secret_2", false)]
+        public async Task StripeService_WithAMissingInput_IsInvalidAtOnce(string key, string secret, bool withCard)
+        {
+            JniStandIn.ClearLog();
+            StripeStandIn.ConfirmWith("pm_card_visa");
+            try
+            {
+                var result = await new StripeService().ConfirmSetupIntentAsync(key, secret, withCard ? Card : null);
+                Assert.False(result.IsValid);
+                Assert.Empty(JniStandIn.Log);
+            }
+            finally
+            {
+                StripeStandIn.ConfirmWith(null);
+            }
+        }
+    }
+}
