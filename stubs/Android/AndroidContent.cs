@@ -365,15 +365,16 @@ namespace Android.App.Job
 
 	public sealed class JobParameters : Java.Lang.Object
 	{
-		internal JobParameters (int jobId) { JobId = jobId; }
+		internal JobParameters (JobInfo job) { Job = job; }
 
-		public int JobId { get; }
+		internal JobInfo Job { get; }
+		public int JobId => Job.Id;
 	}
 
 	/// <summary>Runs each job it is given once its minimum latency has passed (the device has a
 	/// network, so any network requirement is met): it creates the service class the job names and
-	/// calls its OnStartJob. A job is pending until it has started; scheduling the same id again
-	/// replaces a pending one.</summary>
+	/// calls its OnStartJob. A job is pending until its service reports it finished; scheduling the
+	/// same id again replaces it.</summary>
 	public sealed class JobScheduler : Java.Lang.Object
 	{
 		public const int ResultFailure = 0;
@@ -395,12 +396,19 @@ namespace Android.App.Job
 			lock (pending) pending [job.Id] = job;
 			Task.Delay (TimeSpan.FromMilliseconds (job.MinLatencyMillis)).ContinueWith (_ => {
 				lock (pending)
-					if (!pending.TryGetValue (job.Id, out var due) || due != job || !pending.Remove (job.Id))
+					if (!pending.TryGetValue (job.Id, out var due) || due != job)
 						return;
 				var service = (JobService) Activator.CreateInstance (type);
-				service.OnStartJob (new JobParameters (job.Id));
+				service.OnStartJob (new JobParameters (job));
 			});
 			return ResultSuccess;
+		}
+
+		internal void Finished (JobInfo job)
+		{
+			lock (pending)
+				if (pending.TryGetValue (job.Id, out var current) && current == job)
+					pending.Remove (job.Id);
 		}
 	}
 
@@ -410,6 +418,7 @@ namespace Android.App.Job
 		public abstract bool OnStopJob (JobParameters @params);
 
 		/// <summary>Tells the scheduler the job is done (the stand-in reschedules nothing).</summary>
-		public void JobFinished (JobParameters @params, bool wantsReschedule) { }
+		public void JobFinished (JobParameters @params, bool wantsReschedule)
+			=> ((JobScheduler) GetSystemService (JobSchedulerService)).Finished (@params.Job);
 	}
 }

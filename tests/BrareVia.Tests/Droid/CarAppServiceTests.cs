@@ -160,7 +160,7 @@ namespace BrareVia.Tests.Droid
                     return pushed.LastOrDefault();
                 }, data => data != null);
             Assert.Equal((101, 1011), (pushed.Last().CarPark.CarParkID, pushed.Last().ClosestLane.LaneID));
-            Assert.Empty(scheduler.AllPendingJobs);
+            Assert.Empty(await Eventually(() => scheduler.AllPendingJobs, jobs => jobs.Count == 0)); // the job finishes once ranging is set up
         }
     }
 }
