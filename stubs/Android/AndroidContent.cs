@@ -20,6 +20,7 @@ namespace Android
 		public static class Permission
 		{
 			public const string AccessFineLocation = "android.permission.ACCESS_FINE_LOCATION";
+			public const string Camera = "android.permission.CAMERA";
 		}
 	}
 }
@@ -29,10 +30,12 @@ namespace Android.Content
 	[Register ("android/content/Context", DoNotGenerateAcw = true)]
 	public abstract class Context : Java.Lang.Object
 	{
+		public const string AudioService = "audio";
 		public const string JobSchedulerService = "jobscheduler";
 		public const string LocationService = "location";
 
 		static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object> {
+			[AudioService] = new Android.Media.AudioManager (),
 			[JobSchedulerService] = new Android.App.Job.JobScheduler (),
 			[LocationService] = new Android.Locations.LocationManager (),
 		};
@@ -293,6 +296,21 @@ namespace Android.App
 		protected Activity () { }
 
 		public Android.Views.Window Window { get; } = new Android.Views.Window ();
+
+		// The lifecycle, as the OS moves the activity (Android.StandIn.ActivityThread).
+		protected virtual void OnCreate (Android.OS.Bundle savedInstanceState) { }
+		protected virtual void OnStart () { }
+		protected virtual void OnResume () { }
+		protected virtual void OnPause () { }
+		protected virtual void OnStop () { }
+		protected virtual void OnDestroy () { }
+
+		internal void PerformCreate (Android.OS.Bundle savedInstanceState) => OnCreate (savedInstanceState);
+		internal void PerformStart () => OnStart ();
+		internal void PerformResume () => OnResume ();
+		internal void PerformPause () => OnPause ();
+		internal void PerformStop () => OnStop ();
+		internal void PerformDestroy () => OnDestroy ();
 	}
 
 	[Register ("android/app/Service", DoNotGenerateAcw = true)]

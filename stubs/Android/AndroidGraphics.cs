@@ -1,9 +1,13 @@
 // Stand-in for Android's Mono.Android: android.graphics as the app calls it, written from the
-// callers. Plain: a bitmap holds its size (a decoded resource the size its PNG file says) and the
-// texts drawn on it, and draws nothing; a paint's font metrics follow its text size.
+// callers. Plain: a bitmap holds its size (a decoded resource the size its PNG file says and the
+// resource it came from), the texts and bitmaps drawn on it, and draws nothing: compressed, it is a
+// blank image of its size; a paint's font metrics follow its text size.
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.IO;
+using System.Threading.Tasks;
+using BitMiracle.LibJpeg;
 using Android.Content.Res;
 using Android.StandIn;
 
@@ -25,13 +29,31 @@ namespace Android.Graphics
 		public byte A { get; }
 
 		public int ToArgb () => A << 24 | R << 16 | G << 8 | B;
+
+		public static Color White => new Color (255, 255, 255, 255);
+
+		/// <summary>"#RRGGBB" or "#AARRGGBB".</summary>
+		public static Color ParseColor (string colorString)
+		{
+			if (colorString == null || colorString.Length != 7 && colorString.Length != 9 || colorString [0] != '#'
+				|| !uint.TryParse (colorString.Substring (1), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var argb))
+				throw new Java.Lang.IllegalArgumentException ("Unknown color");
+			if (colorString.Length == 7)
+				argb |= 0xFF000000;
+			return new Color ((int) (argb >> 16 & 0xFF), (int) (argb >> 8 & 0xFF), (int) (argb & 0xFF), (int) (argb >> 24));
+		}
+
+		public override string ToString () => $"#{ToArgb ():X8}";
 	}
 
 	public class Typeface : Java.Lang.Object
 	{
-		Typeface () { }
+		Typeface (bool bold) { IsBold = bold; }
 
-		public static Typeface Default { get; } = new Typeface ();
+		public bool IsBold { get; }
+
+		public static Typeface Default { get; } = new Typeface (false);
+		public static Typeface DefaultBold { get; } = new Typeface (true);
 	}
 
 	public sealed class Bitmap : Java.Lang.Object
@@ -46,9 +68,72 @@ namespace Android.Graphics
 		public int Width { get; }
 		public int Height { get; }
 		public bool IsMutable { get; }
+		public bool IsRecycled { get; private set; }
+
+		/// <summary>The resource the bitmap was decoded from (0 for none).</summary>
+		public int ResourceId { get; internal set; }
 
 		/// <summary>What was drawn on the bitmap: each text with its position.</summary>
 		public List<(string text, float x, float y)> DrawnTexts { get; } = new List<(string, float, float)> ();
+
+		/// <summary>The bitmaps drawn on this one, each with its top-left corner.</summary>
+		public List<(Bitmap bitmap, float left, float top)> DrawnBitmaps { get; } = new List<(Bitmap, float, float)> ();
+
+		public static Bitmap CreateBitmap (int width, int height, Config config)
+		{
+			if (width <= 0 || height <= 0)
+				throw new Java.Lang.IllegalArgumentException ("width and height must be > 0");
+			return new Bitmap (width, height, true);
+		}
+
+		/// <summary>A part of the source, immutable as Android makes it.</summary>
+		public static Bitmap CreateBitmap (Bitmap source, int x, int y, int width, int height)
+		{
+			if (x < 0 || y < 0 || width <= 0 || height <= 0 || x + width > source.Width || y + height > source.Height)
+				throw new Java.Lang.IllegalArgumentException ("x + width must be <= bitmap.width() and y + height must be <= bitmap.height()");
+			return new Bitmap (width, height, false) { ResourceId = source.ResourceId };
+		}
+
+		/// <summary>Writes the bitmap to the stream (a blank image of its size: nothing is drawn).</summary>
+		public Task<bool> CompressAsync (CompressFormat format, int quality, Stream stream)
+		{
+			if (IsRecycled)
+				throw new Java.Lang.IllegalStateException ("Can't compress a recycled bitmap");
+			if (format != CompressFormat.Jpeg)
+				throw new NotSupportedException ("The stand-in writes JPEG only.");
+			var rows = new SampleRow [Height];
+			var blank = new byte [Width * 3];
+			for (var i = 0; i < Height; i++)
+				rows [i] = new SampleRow (blank, Width, 8, 3);
+			using (var jpeg = new JpegImage (rows, Colorspace.RGB))
+				jpeg.WriteJpeg (stream, new CompressionParameters { Quality = quality });
+			return Task.FromResult (true);
+		}
+
+		public void Recycle () => IsRecycled = true;
+
+		public sealed class Config : Java.Lang.Object
+		{
+			Config () { }
+
+			public static Config Argb8888 { get; } = new Config ();
+		}
+
+		public sealed class CompressFormat : Java.Lang.Object
+		{
+			CompressFormat () { }
+
+			public static CompressFormat Jpeg { get; } = new CompressFormat ();
+			public static CompressFormat Png { get; } = new CompressFormat ();
+		}
+	}
+
+	/// <summary>A surface frames are streamed to (a camera preview's).</summary>
+	public class SurfaceTexture : Java.Lang.Object
+	{
+		public SurfaceTexture (int texName) { TexName = texName; }
+
+		public int TexName { get; }
 	}
 
 	public static class BitmapFactory
@@ -69,7 +154,7 @@ namespace Android.Graphics
 				if (file.Read (header, 0, 24) < 24)
 					return null;
 			int Int32At (int offset) => header [offset] << 24 | header [offset + 1] << 16 | header [offset + 2] << 8 | header [offset + 3];
-			return new Bitmap (Int32At (16), Int32At (20), opts?.InMutable ?? false);
+			return new Bitmap (Int32At (16), Int32At (20), opts?.InMutable ?? false) { ResourceId = id };
 		}
 	}
 
@@ -110,5 +195,7 @@ namespace Android.Graphics
 		public int Height => bitmap.Height;
 
 		public void DrawText (string text, float x, float y, Paint paint) => bitmap.DrawnTexts.Add ((text, x, y));
+
+		public void DrawBitmap (Bitmap bitmap, float left, float top, Paint paint) => this.bitmap.DrawnBitmaps.Add ((bitmap, left, top));
 	}
 }

@@ -1,11 +1,15 @@
 // Stand-in for Android's Mono.Android / the JVM: the view-side peers the bindings name and the
 // members the app calls (android.widget, android.text, android.util), written from the callers.
-// A spannable string keeps its spans for whoever shows it; the log writes to the trace log.
+// A spannable string keeps its spans for whoever shows it; a text view keeps its text and whether it
+// shows it in capitals; a relative layout lays its children out from its top-left corner; the log
+// writes to the trace log.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
 using System.Linq;
+using Android.Content;
 using Android.Runtime;
+using Android.Views;
 using Java.Interop;
 
 namespace Android.Widget
@@ -14,6 +18,58 @@ namespace Android.Widget
 	public class LinearLayout : Java.Lang.Object
 	{
 		protected LinearLayout (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+
+	[Register ("android/widget/TextView", DoNotGenerateAcw = true)]
+	public class TextView : View
+	{
+		public TextView (Context context) : base (context) { }
+
+		public string Text { get; set; }
+		public bool IsAllCaps { get; private set; }
+
+		public void SetAllCaps (bool allCaps) => IsAllCaps = allCaps;
+	}
+
+	/// <summary>A button; the platform's theme shows its text in capitals.</summary>
+	[Register ("android/widget/Button", DoNotGenerateAcw = true)]
+	public class Button : TextView
+	{
+		public Button (Context context) : base (context) { SetAllCaps (true); }
+	}
+
+	/// <summary>Lays each child out from its own top-left corner: the whole layout for a child that
+	/// matches its parent, else the child's measured size.</summary>
+	[Register ("android/widget/RelativeLayout", DoNotGenerateAcw = true)]
+	public class RelativeLayout : ViewGroup
+	{
+		public RelativeLayout (Context context) : base (context) { }
+
+		protected override void OnMeasure (int widthMeasureSpec, int heightMeasureSpec)
+		{
+			base.OnMeasure (widthMeasureSpec, heightMeasureSpec);
+			for (var i = 0; i < ChildCount; i++) {
+				var child = GetChildAt (i);
+				child.Measure (ChildSpec (child.LayoutParameters?.Width, MeasuredWidth), ChildSpec (child.LayoutParameters?.Height, MeasuredHeight));
+			}
+		}
+
+		static int ChildSpec (int? size, int parentSize)
+			=> size >= 0 ? MeasureSpec.MakeMeasureSpec (size.Value, MeasureSpecMode.Exactly)
+				: MeasureSpec.MakeMeasureSpec (parentSize, size == LayoutParams.MatchParent ? MeasureSpecMode.Exactly : MeasureSpecMode.AtMost);
+
+		protected override void OnLayout (bool changed, int l, int t, int r, int b)
+		{
+			for (var i = 0; i < ChildCount; i++) {
+				var child = GetChildAt (i);
+				child.Layout (0, 0, child.MeasuredWidth, child.MeasuredHeight);
+			}
+		}
+
+		public new class LayoutParams : ViewGroup.LayoutParams
+		{
+			public LayoutParams (int w, int h) : base (w, h) { }
+		}
 	}
 }
 
@@ -55,10 +111,41 @@ namespace Android.Text
 		public override string ToString () => text;
 	}
 
+	/// <summary>A text whose spans can be changed (here: added), made from another text and its spans.</summary>
+	[Register ("android/text/SpannableStringBuilder", DoNotGenerateAcw = true)]
+	public class SpannableStringBuilder : SpannableString
+	{
+		public SpannableStringBuilder (Java.Lang.ICharSequence text) : base (text?.ToString ())
+		{
+			if (text is SpannableString spanned)
+				foreach (var span in spanned.GetSpans (0, text.Length (), null))
+					SetSpan (span, spanned.GetSpanStart (span), spanned.GetSpanEnd (span), SpanTypes.InclusiveInclusive);
+		}
+	}
+
 	[Register ("android/text/TextPaint", DoNotGenerateAcw = true)]
 	public class TextPaint : Java.Lang.Object
 	{
 		protected TextPaint (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+	}
+}
+
+namespace Android.Text.Style
+{
+	/// <summary>Sets the text size of what it spans: pixels, or dp when dip is set.</summary>
+	[Register ("android/text/style/AbsoluteSizeSpan", DoNotGenerateAcw = true)]
+	public class AbsoluteSizeSpan : Java.Lang.Object
+	{
+		public AbsoluteSizeSpan (int size) : this (size, false) { }
+
+		public AbsoluteSizeSpan (int size, bool dip)
+		{
+			Size = size;
+			Dip = dip;
+		}
+
+		public int Size { get; }
+		public bool Dip { get; }
 	}
 }
 

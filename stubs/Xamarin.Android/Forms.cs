@@ -1,11 +1,15 @@
 // Stand-in for Xamarin.Forms' Android platform (Xamarin.Forms.Platform.Android), written from what
 // the app needs of it: Forms.Init hands Xamarin.Forms (the served package, used as it is) its
-// platform services and system resources. The main thread is the caller's: code sent to it runs
-// at once, inline; timers run on the thread pool.
+// platform services and system resources, and registers the renderers and effects the app's
+// assemblies export (Platform.cs). The main thread is the caller's: code sent to it runs at once,
+// inline; timers run on the thread pool.
 using System;
+using System.Collections.Generic;
 using System.IO;
+using System.Linq;
 using System.Net.Http;
 using System.Reflection;
+using System.Runtime.CompilerServices;
 using System.Security.Cryptography;
 using System.Text;
 using System.Threading;
@@ -21,14 +25,30 @@ namespace Xamarin.Forms.Platform.Android
         public static bool IsInitialized { get; private set; }
         public static Context Context { get; private set; }
 
+        /// <summary>Sets Forms going on Android and registers every [ExportRenderer] and [ExportEffect] of
+        /// the app's assemblies (the caller's, the activity's and those they reference: all loaded, as
+        /// on Android) with Forms' Registrar.</summary>
+        [MethodImpl(MethodImplOptions.NoInlining)]
         public static void Init(Context activity, Bundle bundle)
         {
             Context = activity;
             Device.PlatformServices = new AndroidPlatformServices(activity);
             Device.SetIdiom(TargetIdiom.Phone);
             DependencyService.Register<ISystemResourcesProvider, ResourcesProvider>();
+            LoadWithReferences(new HashSet<string>(), Assembly.GetCallingAssembly(), activity?.GetType().Assembly);
+            Registrar.RegisterAll(new[] { typeof(ExportRendererAttribute) });
             IsInitialized = true;
         }
+
+        static void LoadWithReferences(HashSet<string> seen, params Assembly[] assemblies)
+        {
+            foreach (var assembly in assemblies.Where(a => a != null && seen.Add(a.GetName().Name)))
+                foreach (var name in assembly.GetReferencedAssemblies().Where(n => !seen.Contains(n.Name) && !IsFramework(n.Name)))
+                    LoadWithReferences(seen, Assembly.Load(name));
+        }
+
+        static bool IsFramework(string name)
+            => name.StartsWith("System") || name.StartsWith("Microsoft.") || name == "mscorlib" || name == "netstandard";
 
         sealed class ResourcesProvider : ISystemResourcesProvider
         {
