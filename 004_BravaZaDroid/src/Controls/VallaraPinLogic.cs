@@ -216,7 +216,7 @@ namespace BravaZa.Droid.Controls
             }
 
             var resId = GetResourceIdByName(iconName);
-            var markerImg = Helpers.BitmapHelper.DrawTextOnBitmap(context, resId, labelText, textColour, labelFontFamily, contentFontSize, offsetY, offsetX);
+            var markerImg = Helpers.BitmapHelper.DrawTextOnBitmap(context, resId, labelText, textColour, labelFontFamily, contentFontSize, offsetX, offsetY);
             var vacantSpaceImg = Helpers.BitmapHelper.DrawTextOnBitmap(context, vacantSpaceBackgroundImg, vacantSpaceText, vacantSpaceTextColour, priceTextFontFamily, priceTextFontSize);
 
             var width = (int)Math.Round(markerImg.Width * scale);
@@ -275,7 +275,7 @@ namespace BravaZa.Droid.Controls
             vacantSpaceText = "";
 
             var resId = GetResourceIdByName(iconName);
-            var markerImg = Helpers.BitmapHelper.DrawTextOnBitmap(context, resId, labelText, textColour, labelFontFamily, contentFontSize, offsetY, offsetX);
+            var markerImg = Helpers.BitmapHelper.DrawTextOnBitmap(context, resId, labelText, textColour, labelFontFamily, contentFontSize, offsetX, offsetY);
             var vacantSpaceImg = Helpers.BitmapHelper.DrawTextOnBitmap(context, vacantSpaceBackgroundImg, vacantSpaceText, vacantSpaceTextColour, priceTextFontFamily, priceTextFontSize);
 
             var width = (int)Math.Round(markerImg.Width * scale);
@@ -355,7 +355,7 @@ namespace BravaZa.Droid.Controls
 
         /// <summary>
         /// Ignores the request until a location pin exists. A running animation is detached and
-        /// cancelled first, and the new message's callback is told about the cancel.
+        /// cancelled first, and the cancelled message's callback is told about the cancel.
         /// </summary>
         private void AnimateCurrLocPinRequest(CurrLocPositionUpdateMessage updateMessage)
         {
@@ -369,7 +369,7 @@ namespace BravaZa.Droid.Controls
                 _postionAnimator.Update -= OnPostionAnimatorUpdate;
                 _postionAnimator.AnimationEnd -= OnAnimationEnd;
                 _postionAnimator.Cancel();
-                updateMessage.Callback.OnCanceled();
+                _updateMessage.Callback.OnCanceled();
             }
 
             // The animator is reused, so handlers are attached per run; they are removed again

@@ -3,6 +3,8 @@ using BravaZa.Droid.Effects;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ResolutionGroupName("BravaZa")]
+[assembly: ExportEffect(typeof(ButtonNoAllCapsEffect), nameof(ButtonNoAllCapsEffect))]
 
 namespace BravaZa.Droid.Effects
 {

@@ -14,7 +14,7 @@ namespace BravaZa.Droid.Helpers
         /// Decodes a drawable resource and draws text at its centre; returns null for resId 0, and
         /// the plain bitmap when the text is empty or decoding fails.
         /// </summary>
-        public static Bitmap DrawTextOnBitmap(Context context, int resId, string text, Color color, Typeface typeface, float textSize, float deltaX, float deltaY)
+        public static Bitmap DrawTextOnBitmap(Context context, int resId, string text, Color color, Typeface typeface, float textSize, float deltaX = 0, float deltaY = 0)
         {
             if (resId == 0)
             {

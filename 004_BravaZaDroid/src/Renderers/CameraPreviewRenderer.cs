@@ -7,6 +7,8 @@ using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 using BrareVia.UI.Controls;
 
+[assembly: ExportRenderer(typeof(CameraPreview), typeof(BravaZa.Droid.Renderers.CameraPreviewRenderer))]
+
 namespace BravaZa.Droid.Renderers
 {
     public class CameraPreviewRenderer : ViewRenderer<CameraPreview, NativeCameraPreview>

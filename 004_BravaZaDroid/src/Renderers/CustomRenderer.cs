@@ -6,6 +6,8 @@ using Google.Android.Material.BottomNavigation;
 using Xamarin.Forms;
 using Xamarin.Forms.Platform.Android;
 
+[assembly: ExportRenderer(typeof(Shell), typeof(BravaZa.Droid.Renderers.CustomShellRenderer))]
+
 namespace BravaZa.Droid.Renderers
 {
     public class CustomShellRenderer : ShellRenderer

@@ -7,6 +7,8 @@ using Xamarin.Forms.Platform.Android.FastRenderers;
 using BrareVia.UI.Controls;
 using BrareVia.UI.Gestures;
 
+[assembly: ExportRenderer(typeof(TouchGestureLabel), typeof(BravaZa.Droid.Renderers.TouchGestureLabelRenderer))]
+
 namespace BravaZa.Droid.Renderers
 {
     public class TouchGestureLabelRenderer : Xamarin.Forms.Platform.Android.FastRenderers.LabelRenderer

@@ -4,6 +4,7 @@ using Xamarin.Forms;
 using Xamarin.Forms.GoogleMaps.Android;
 using Context = Android.Content.Context;
 
+[assembly: ExportRenderer(typeof(BrareVia.UI.Controls.VallaraMap), typeof(BravaZa.Droid.Renderers.VallaraMapRenderer))]
 
 namespace BravaZa.Droid.Renderers
 {
