@@ -278,11 +278,20 @@ namespace Android.App
 	{
 		static Application context;
 
-		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
+		/// <summary>The app's own application class (the manifest's android:name), once created, is
+		/// the application's context.</summary>
+		protected Application (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer)
+		{
+			if (GetType () != typeof (Application))
+				context = this;
+		}
 
 		/// <summary>The application's context.</summary>
 		public static Android.Content.Context Context
 			=> context ??= new Application (JniStandIn.New ("android/app/Application").Handle, JniHandleOwnership.TransferLocalRef);
+
+		/// <summary>Called when the app's process starts, before any activity or service is created.</summary>
+		public virtual void OnCreate () { }
 	}
 
 	[Register ("android/app/Activity", DoNotGenerateAcw = true)]
@@ -299,6 +308,12 @@ namespace Android.App
 	public abstract class Service : Android.Content.Context
 	{
 		protected Service () { }
+
+		/// <summary>Called when the service is created, before it is bound or started.</summary>
+		public virtual void OnCreate () { }
+
+		/// <summary>Called when the service is no longer used.</summary>
+		public virtual void OnDestroy () { }
 	}
 
 	/// <summary>Declares a service in the manifest: its Java name and the permission that binds it.</summary>
@@ -308,6 +323,33 @@ namespace Android.App
 		public string Name { get; set; }
 		public string Permission { get; set; }
 		public bool Exported { get; set; }
+	}
+
+	/// <summary>Declares the app's application class in the manifest.</summary>
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ApplicationAttribute : Attribute
+	{
+		public string Name { get; set; }
+		public string Label { get; set; }
+	}
+
+	/// <summary>Declares an activity in the manifest; the main launcher is the one the launcher starts.</summary>
+	[AttributeUsage (AttributeTargets.Class)]
+	public sealed class ActivityAttribute : Attribute
+	{
+		public string Name { get; set; }
+		public string Label { get; set; }
+		public bool MainLauncher { get; set; }
+	}
+
+	/// <summary>Declares the intents (actions and categories) a component answers.</summary>
+	[AttributeUsage (AttributeTargets.Class, AllowMultiple = true)]
+	public sealed class IntentFilterAttribute : Attribute
+	{
+		public IntentFilterAttribute (string [] actions) { Actions = actions; }
+
+		public string [] Actions { get; }
+		public string [] Categories { get; set; }
 	}
 
 	[Register ("android/app/ProgressDialog", DoNotGenerateAcw = true)]

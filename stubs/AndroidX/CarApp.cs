@@ -3,7 +3,8 @@
 // screen's lifecycle as it is pushed (create, start), covered (stop), uncovered (start) and popped
 // (stop, destroy). The host shows the top screen's template: Changed tells it when the stack
 // changes or a screen asks to be drawn again (Invalidate). A toast and a car app started from the
-// app are kept on the car context for the host to show.
+// app are kept on the car context for the host to show. When the session ends, every screen is
+// destroyed.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -140,6 +141,24 @@ namespace AndroidX.Car.App
                 screen.Move(typeof(LifecycleEvent.OnDestroyAttribute));
             }
             uncovered?.Move(typeof(LifecycleEvent.OnStartAttribute));
+            Changed?.Invoke(this, EventArgs.Empty);
+        }
+
+        /// <summary>Stops the top screen and destroys every screen (the session ended).</summary>
+        internal void DestroyAll()
+        {
+            List<Screen> screens;
+            lock (stack)
+            {
+                screens = Enumerable.Reverse(stack).ToList();
+                stack.Clear();
+            }
+            foreach (var screen in screens)
+            {
+                if (screen == screens[0])
+                    screen.Move(typeof(LifecycleEvent.OnStopAttribute));
+                screen.Move(typeof(LifecycleEvent.OnDestroyAttribute));
+            }
             Changed?.Invoke(this, EventArgs.Empty);
         }
 

@@ -255,6 +255,16 @@ namespace Com.Bluecats.Sdk
     /// <summary>The host's side of the device: the beacons it hears.</summary>
     public static class BlueCatsDevice
     {
+        /// <summary>Whether the app hears beacons: the SDK purrs and a beacon manager is registered.</summary>
+        public static bool Listening
+        {
+            get
+            {
+                lock (BCBeaconManager.Callbacks)
+                    return BlueCatsSDK.Status == BlueCatsSDK.BCStatus.BcStatusPurring && BCBeaconManager.Callbacks.Count > 0;
+            }
+        }
+
         /// <summary>Ranges the beacons: reported to the app only while the SDK purrs.</summary>
         public static void Range(params BCBeacon[] beacons)
         {

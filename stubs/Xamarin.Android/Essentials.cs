@@ -17,6 +17,12 @@ namespace Xamarin.Essentials
     {
         static Context appContext;
 
+        /// <summary>Init from the application, before any activity: the app's context.</summary>
+        public static void Init(Application application)
+        {
+            appContext = application;
+        }
+
         public static void Init(Activity activity, Bundle bundle)
         {
             CurrentActivity = activity;

@@ -113,6 +113,7 @@ namespace BravaZa.Droid.CarAppService
             
             ItemList itemList = CreateLanesFoundTemplate(accessStatusData);
             screen.itemList = itemList;
+            screen.lanes = accessStatusData.Lanes.Take(6).ToList();
 
             screen.Invalidate();
         }
@@ -123,7 +124,7 @@ namespace BravaZa.Droid.CarAppService
         /// </summary>
         public ItemList CreateLanesFoundTemplate(AccessStatusData accessStatusData)
         {
-            var nearestCarParkName = accessStatusData.CarPark.CarParkName;
+            var nearestCarParkName = accessStatusData.CarPark?.CarParkName;
             var userInfo = new AccessUserInfo(accessStatusData.AccessStatus);
 
             return GetLaneButtons(accessStatusData);

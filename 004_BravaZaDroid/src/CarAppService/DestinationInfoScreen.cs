@@ -40,6 +40,7 @@ namespace BravaZa.Droid.CarAppService
         private IAppSettings _appSettings;
         private IDisposable _loginStatusSubscription;
         public StationDTO selectedStation;
+        private bool arrived;
 
         /// <summary>
         /// The marker lets alert handling PopTo this screen by name, so it must stay
@@ -140,8 +141,9 @@ namespace BravaZa.Droid.CarAppService
             {
                 double distance = CarUtil.GetDistanceFromLatLonInKm(currentLocation.Latitude, currentLocation.Longitude, selectedStation.Latitude,selectedStation.Longitude);
                 // Distance is in kilometres, so 0.05 means 50 metres.
-                if (distance < 0.05) // open park scree when reach the park 
+                if (distance < 0.05 && !arrived) // open park scree when reach the park 
                 {
+                    arrived = true;
                     // if last Screen is Alert Screen we need to pop to this screen first
                     if (sc.Top.Marker == "AlertScreen" || sc.Top.Marker == "AlertLongScreen")
                     {
@@ -168,8 +170,8 @@ namespace BravaZa.Droid.CarAppService
         }
 
         /// <summary>
-        /// Receives high-accuracy updates every second and repeats the arrival check. Every update
-        /// inside 50 metres pushes another EntryScreen, so several can stack while parked.
+        /// Receives high-accuracy updates every second and repeats the arrival check. The first update
+        /// inside 50 metres pushes the EntryScreen; later ones push no other.
         /// </summary>
         class DestLocationCallback : LocationCallback
         {
@@ -193,8 +195,9 @@ namespace BravaZa.Droid.CarAppService
                 if (screen.currentLocation != null)
                 {
                     double distance = CarUtil.GetDistanceFromLatLonInKm(screen.currentLocation.Latitude, screen.currentLocation.Longitude, screen.selectedStation.Latitude, screen.selectedStation.Longitude);
-                    if (distance < 0.05) // open park scree when reach the park 
+                    if (distance < 0.05 && !screen.arrived) // open park scree when reach the park 
                     {
+                        screen.arrived = true;
                         // if last Screen is Alert Screen we need to pop to this screen first
                         if (sc.Top.Marker == "AlertScreen" || sc.Top.Marker == "AlertLongScreen")
                         {

@@ -100,10 +100,11 @@ namespace BravaZa.Droid.CarAppService
             }
             else
             {
-                // Signed-in users currently see a single "Hello" row; lane rows from
-                // GetLaneButtons are not added here.
+                // Signed-in users see a "Hello" row, then one row per lane from GetLaneButtons.
                 Row row = new Row.Builder().SetTitle("Hello").Build();
-                return new PaneTemplate.Builder(new Pane.Builder().AddRow(row).Build())
+                var pane = new Pane.Builder().AddRow(row);
+                GetLaneButtons(pane);
+                return new PaneTemplate.Builder(pane.Build())
                             .SetHeaderAction(Action.AppIcon)
                             .Build();
             }

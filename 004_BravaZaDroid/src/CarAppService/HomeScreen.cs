@@ -75,9 +75,9 @@ namespace BravaZa.Droid.CarAppService
                 return;
             }
 
-            // On the first start, Init is false. The location CarUtil already holds is shown and
-            // Init is set. Every later start takes this branch and subscribes to the fused
-            // provider.
+            // On the first start, Init is false. The location CarUtil already holds is shown, the
+            // stations near it are loaded and Init is set. Every later start takes this branch and
+            // subscribes to the fused provider.
             if (CarUtil.Init)
             {
                 FusedLocationProviderClient client = LocationServices.GetFusedLocationProviderClient(CarContext);
@@ -96,6 +96,7 @@ namespace BravaZa.Droid.CarAppService
             {
                 currentLocation = CarUtil.currentLocation;
                 Invalidate();
+                OnSuccess(currentLocation);
                 CarUtil.Init = true;
             }
         }
