@@ -25,31 +25,21 @@ using Xunit;
 namespace BrareVia.Tests.Droid
 {
     /// <summary>
-    /// The Forms app as the head starts it, over the backend replacement: one App for the process,
-    /// handed the head's eight dependency services.
+    /// The Forms app as the head starts it, over the backend replacement: one App for the process
+    /// (the one the started app made, if any), handed the head's eight dependency services.
     /// </summary>
     static class HeadApp
     {
-        static App app;
-
         public static App Start(BackendServer server)
         {
             Environment.SetEnvironmentVariable("BRAREVIA_BASE_URL", server.BaseUrl);
             Environment.SetEnvironmentVariable("GOOGLE_MAPS_BASE_URL", server.GoogleMapsBaseUrl);
-            if (app == null)
+            if (App.Instance == null)
             {
                 Forms.Init(Android.App.Application.Context, null);
-                app = new App(services => services
-                    .AddSingleton<IPersistenceService, PersistenceService>()
-                    .AddSingleton<IStripeService, StripeService>()
-                    .AddSingleton<IAndroidNewAppVer, AndroidNewAppVer>()
-                    .AddSingleton<ILocalize, Localize>()
-                    .AddSingleton<IBeaconService, BeaconService>()
-                    .AddSingleton<IBluetoothService, BluetoothService>()
-                    .AddSingleton<IDeviceEnvironment, DeviceEnvironment>()
-                    .AddSingleton<IAndroidWindowService, AndroidWindowService>());
+                new App(BravaZa.Droid.MainApplication.AddPlatformServices);
             }
-            return app;
+            return App.Instance;
         }
     }
 
