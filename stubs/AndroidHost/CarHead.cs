@@ -92,7 +92,8 @@ namespace AndroidHost
                 var words = command.Split(' ', StringSplitOptions.RemoveEmptyEntries);
                 var error = words.Length == 0 ? null : Run(command, words);
                 Settle();
-                Show();
+                if (!Show() && error == null)
+                    output.WriteLine("  (the screen is unchanged)");
                 return error;
             }
             finally
@@ -182,8 +183,9 @@ namespace AndroidHost
                 Thread.Sleep(50);
         }
 
-        /// <summary>Writes the screen when it differs from the one last written, and new toasts and car apps.</summary>
-        public void Show()
+        /// <summary>Writes the screen when it differs from the one last written, and new toasts and car
+        /// apps; false when there was nothing new.</summary>
+        public bool Show()
         {
             lock (gate)
             {
@@ -197,15 +199,18 @@ namespace AndroidHost
                 {
                     text.AppendLine($"(the screen failed to draw: {e.GetType().Name}: {e.Message})");
                 }
-                if (text.ToString() != shown)
+                var written = text.ToString() != shown;
+                if (written)
                     output.Write(shown = text.ToString());
                 foreach (var toast in Session.CarContext.Toasts.Skip(toastsShown))
                     output.WriteLine($"  toast: {toast.Text}");
                 foreach (var app in Session.CarContext.StartedCarApps.Skip(appsShown))
                     output.WriteLine($"  car app started: {app.Action} {app.Data} ({app.Package})");
+                written |= Session.CarContext.Toasts.Count > toastsShown || Session.CarContext.StartedCarApps.Count > appsShown;
                 toastsShown = Session.CarContext.Toasts.Count;
                 appsShown = Session.CarContext.StartedCarApps.Count;
                 output.Flush();
+                return written;
             }
         }
 
