@@ -1,6 +1,9 @@
 // Stand-in for Android's Mono.Android / the JVM: android.content and android.app as the bindings
 // and the app use them, written from the callers. Application.Context is the running app's
-// context, a Java object of android/app/Application in the stand-in JVM. A context answers from
+// context: the app's own application class once created, else a Java object of
+// android/app/Application in the stand-in JVM. Application and Service have the OnCreate Android
+// calls, and the manifest attributes (Application, Activity, Service, IntentFilter) name the app's
+// classes as its manifest does. A context answers from
 // the device (AndroidDevice.cs) and from the app's own files (its manifest and Resources, read by
 // AppPackage.cs); shared preferences are kept in memory for the life of the process; the job
 // scheduler runs the job it is given once its minimum latency has passed.
