@@ -3,7 +3,8 @@
 // context, a Java object of android/app/Application in the stand-in JVM. A context answers from
 // the device (AndroidDevice.cs) and from the app's own files (its manifest and Resources, read by
 // AppPackage.cs); shared preferences are kept in memory for the life of the process; the job
-// scheduler runs the job it is given once its minimum latency has passed.
+// scheduler runs the job it is given once its minimum latency has passed. A view's styled attributes
+// are the values its attribute set holds (no themes).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -65,6 +66,11 @@ namespace Android.Content
 			=> AndroidDevice.IsGranted (permission) ? Permission.Granted : Permission.Denied;
 
 		public string GetString (int resId) => Resources.GetString (resId);
+
+		/// <summary>The values a view's attribute set gives the attributes named (a styleable); the
+		/// stand-in has no themes, so the default style gives none.</summary>
+		public Android.Content.Res.TypedArray ObtainStyledAttributes (Android.Util.IAttributeSet set, int [] attrs, int defStyleAttr, int defStyleRes)
+			=> new Android.Content.Res.TypedArray (attrs, set as LayoutAttributes);
 	}
 
 	[Flags]
@@ -271,6 +277,36 @@ namespace Android.Content.Res
 		{
 			public NotFoundException (string message) : base (message) { }
 		}
+	}
+}
+
+namespace Android.Content.Res
+{
+	/// <summary>The values of a styleable's attributes, by their index in it; an attribute the view
+	/// was not given answers the default.</summary>
+	public sealed class TypedArray : Java.Lang.Object
+	{
+		readonly int [] attrs;
+		readonly LayoutAttributes values;
+
+		internal TypedArray (int [] attrs, LayoutAttributes values)
+		{
+			this.attrs = attrs;
+			this.values = values;
+		}
+
+		public bool HasValue (int index) => values != null && values.Contains (attrs [index]);
+
+		T Get<T> (int index, T defValue) => HasValue (index) ? (T) values [attrs [index]] : defValue;
+
+		public bool GetBoolean (int index, bool defValue) => Get (index, defValue);
+		public int GetInt (int index, int defValue) => Get (index, defValue);
+		public float GetDimension (int index, float defValue) => Get (index, defValue);
+		public Android.Graphics.Color GetColor (int index, int defValue) => Get (index, new Android.Graphics.Color (defValue));
+		public string GetString (int index) => Get<string> (index, null);
+		public string [] GetTextArray (int index) => Get<string []> (index, null);
+
+		public void Recycle () { }
 	}
 }
 

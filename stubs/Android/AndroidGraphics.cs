@@ -1,7 +1,8 @@
 // Stand-in for Android's Mono.Android: android.graphics as the app calls it, written from the
 // callers. Plain: a bitmap holds its size (a decoded resource the size its PNG file says and the
 // resource it came from), the texts and bitmaps drawn on it, and draws nothing: compressed, it is a
-// blank image of its size; a paint's font metrics follow its text size.
+// blank image of its size; a paint's font metrics follow its text size. A canvas's translation moves
+// what is drawn after it.
 using System;
 using System.Collections.Generic;
 using System.Globalization;
@@ -15,6 +16,8 @@ namespace Android.Graphics
 {
 	public struct Color
 	{
+		public Color (int argb) : this (argb >> 16 & 0xFF, argb >> 8 & 0xFF, argb & 0xFF, argb >> 24 & 0xFF) { }
+
 		public Color (int r, int g, int b, int a)
 		{
 			R = (byte) r;
@@ -46,6 +49,9 @@ namespace Android.Graphics
 		public override string ToString () => $"#{ToArgb ():X8}";
 	}
 
+	[Flags]
+	public enum TypefaceStyle { Normal = 0, Bold = 1, Italic = 2, BoldItalic = 3 }
+
 	public class Typeface : Java.Lang.Object
 	{
 		Typeface (bool bold) { IsBold = bold; }
@@ -54,6 +60,9 @@ namespace Android.Graphics
 
 		public static Typeface Default { get; } = new Typeface (false);
 		public static Typeface DefaultBold { get; } = new Typeface (true);
+
+		/// <summary>A font of the family in the style; the stand-in has one family, plain or bold.</summary>
+		public static Typeface Create (string familyName, TypefaceStyle style) => style.HasFlag (TypefaceStyle.Bold) ? DefaultBold : Default;
 	}
 
 	public sealed class Bitmap : Java.Lang.Object
@@ -158,6 +167,25 @@ namespace Android.Graphics
 		}
 	}
 
+	public class Rect : Java.Lang.Object
+	{
+		public Rect (int left, int top, int right, int bottom)
+		{
+			Left = left;
+			Top = top;
+			Right = right;
+			Bottom = bottom;
+		}
+
+		public int Left { get; set; }
+		public int Top { get; set; }
+		public int Right { get; set; }
+		public int Bottom { get; set; }
+
+		public int Width () => Right - Left;
+		public int Height () => Bottom - Top;
+	}
+
 	[Flags]
 	public enum PaintFlags { AntiAlias = 1 }
 
@@ -174,10 +202,13 @@ namespace Android.Graphics
 		public Typeface Typeface { get; private set; } = Typeface.Default;
 
 		public Typeface SetTypeface (Typeface typeface) => Typeface = typeface;
+		public float StrokeWidth { get; set; }
 
 		/// <summary>The distance above the baseline (negative), in a typical sans-serif font's proportion.</summary>
 		public float Ascent () => -0.928f * TextSize;
 		public float Descent () => 0.244f * TextSize;
+		/// <summary>The width of a text: about half its size per character, as a sans-serif font's average.</summary>
+		public float MeasureText (string text) => 0.55f * TextSize * (text?.Length ?? 0);
 	}
 
 	public class Canvas : Java.Lang.Object
@@ -194,8 +225,35 @@ namespace Android.Graphics
 		public int Width => bitmap.Width;
 		public int Height => bitmap.Height;
 
-		public void DrawText (string text, float x, float y, Paint paint) => bitmap.DrawnTexts.Add ((text, x, y));
+		readonly Stack<(float dx, float dy)> saved = new Stack<(float, float)> ();
+		float dx, dy;
 
-		public void DrawBitmap (Bitmap bitmap, float left, float top, Paint paint) => this.bitmap.DrawnBitmaps.Add ((bitmap, left, top));
+		/// <summary>Keeps the text at its place on the bitmap (after the canvas's translation).</summary>
+		public void DrawText (string text, float x, float y, Paint paint) => bitmap.DrawnTexts.Add ((text, x + dx, y + dy));
+
+		public void DrawBitmap (Bitmap bitmap, float left, float top, Paint paint) => this.bitmap.DrawnBitmaps.Add ((bitmap, left + dx, top + dy));
+
+		public void DrawLine (float startX, float startY, float stopX, float stopY, Paint paint) { }
+
+		/// <summary>Keeps the translation for Restore; returns the count of saved states before.</summary>
+		public int Save ()
+		{
+			saved.Push ((dx, dy));
+			return saved.Count - 1;
+		}
+
+		public void Translate (float x, float y)
+		{
+			dx += x;
+			dy += y;
+		}
+
+		public void Restore () => (dx, dy) = saved.Pop ();
+
+		public void RestoreToCount (int saveCount)
+		{
+			while (saved.Count > saveCount)
+				Restore ();
+		}
 	}
 }

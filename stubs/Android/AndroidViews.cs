@@ -1,8 +1,10 @@
 // Stand-in for Android's Mono.Android: android.view as the app calls it, written from the callers.
 // An activity's window keeps its flags, soft-input mode and status-bar colour. A view keeps its
 // context, its measured size and the bounds it was laid out in, and draws nothing; a touch sent to
-// it (DispatchTouchEvent, as the OS does) goes to its Touch handlers, then to OnTouchEvent. A
-// texture view's surface becomes available once it is laid out with a size.
+// it (DispatchTouchEvent, as the OS does) goes to its Touch handlers, then to OnTouchEvent. Drawn on
+// a canvas (Draw, as the OS does when it shows it), a view draws itself, then a view group its
+// children at their places; with no screen, Invalidate and RequestLayout wait for the next Draw and
+// Measure. A texture view's surface becomes available once it is laid out with a size.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -42,7 +44,11 @@ namespace Android.Views
 	{
 		public View (Context context) { Context = context; }
 
+		/// <summary>A view inflated from a layout, with the layout's attributes (see Context.ObtainStyledAttributes).</summary>
+		public View (Context context, Android.Util.IAttributeSet attrs, int defStyleAttr) : this (context) { }
+
 		public Context Context { get; }
+		public Android.Content.Res.Resources Resources => Context.Resources;
 		public ViewGroup.LayoutParams LayoutParameters { get; set; }
 		public ViewGroup Parent { get; internal set; }
 
@@ -79,6 +85,31 @@ namespace Android.Views
 		}
 
 		protected virtual void OnLayout (bool changed, int left, int top, int right, int bottom) { }
+
+		/// <summary>The size a view wants, within what its parent's measure spec allows.</summary>
+		public static int ResolveSize (int size, int measureSpec)
+		{
+			var specSize = MeasureSpec.GetSize (measureSpec);
+			switch (MeasureSpec.GetMode (measureSpec)) {
+			case MeasureSpecMode.Exactly: return specSize;
+			case MeasureSpecMode.AtMost: return Math.Min (size, specSize);
+			default: return size;
+			}
+		}
+
+		public void Invalidate () { }
+
+		public void RequestLayout () { }
+
+		public void Draw (Canvas canvas)
+		{
+			OnDraw (canvas);
+			DispatchDraw (canvas);
+		}
+
+		protected virtual void OnDraw (Canvas canvas) { }
+
+		protected virtual void DispatchDraw (Canvas canvas) { }
 
 		public event EventHandler<TouchEventArgs> Touch;
 
@@ -121,6 +152,9 @@ namespace Android.Views
 
 	public enum MeasureSpecMode { Unspecified = 0, Exactly = 0x40000000, AtMost = unchecked ((int) 0x80000000) }
 
+	[Flags]
+	public enum GravityFlags { Left = 3, Right = 5, CenterHorizontal = 1, CenterVertical = 16, Center = 17, HorizontalGravityMask = 7 }
+
 	[Register ("android/view/ViewGroup", DoNotGenerateAcw = true)]
 	public abstract class ViewGroup : View
 	{
@@ -146,6 +180,17 @@ namespace Android.Views
 		}
 
 		protected abstract override void OnLayout (bool changed, int l, int t, int r, int b);
+
+		/// <summary>Draws each child at its place in the group.</summary>
+		protected override void DispatchDraw (Canvas canvas)
+		{
+			foreach (var child in children) {
+				var saved = canvas.Save ();
+				canvas.Translate (child.Left, child.Top);
+				child.Draw (canvas);
+				canvas.RestoreToCount (saved);
+			}
+		}
 
 		public class LayoutParams : Java.Lang.Object
 		{

@@ -2,7 +2,7 @@
 // members the app calls (android.widget, android.text, android.util), written from the callers.
 // A spannable string keeps its spans for whoever shows it; a text view keeps its text and whether it
 // shows it in capitals; a relative layout lays its children out from its top-left corner; the log
-// writes to the trace log.
+// writes to the trace log; layout attributes hold what a layout file would give a view.
 using System;
 using System.Collections.Generic;
 using System.Diagnostics;
@@ -29,6 +29,13 @@ namespace Android.Widget
 		public bool IsAllCaps { get; private set; }
 
 		public void SetAllCaps (bool allCaps) => IsAllCaps = allCaps;
+
+		/// <summary>Draws its text on its bottom line.</summary>
+		protected override void OnDraw (Android.Graphics.Canvas canvas)
+		{
+			if (!string.IsNullOrEmpty (Text))
+				canvas.DrawText (Text, 0, Height, null);
+		}
 	}
 
 	/// <summary>A button; the platform's theme shows its text in capitals.</summary>
@@ -171,5 +178,23 @@ namespace Android.Util
 			Trace.WriteLine ($"D/{tag}: {msg}");
 			return 0;
 		}
+	}
+}
+
+namespace Android.StandIn
+{
+	/// <summary>The attributes a layout file gives a view, as the inflater resolves them: by attribute
+	/// id, a bool, an int (an enum's value), a dimension in pixels (float), a Color, a string or a text
+	/// array. A host or test makes them where a layout would be inflated.</summary>
+	public sealed class LayoutAttributes : Java.Lang.Object, Android.Util.IAttributeSet
+	{
+		readonly Dictionary<int, object> values = new Dictionary<int, object> ();
+
+		public object this [int attr] {
+			get => values [attr];
+			set => values [attr] = value;
+		}
+
+		public bool Contains (int attr) => values.ContainsKey (attr);
 	}
 }
