@@ -219,7 +219,7 @@ namespace Valvonix.WheelPickerCore
 			// The wheel's items take their widest item's width, placed in the column by the wheel's
 			// align; an item goes within them by its item align.
 			var block = Math.Min(AutoWidth(wheel), column.right - column.left);
-			var left = Place(WheelAligns?.Skip(wheel).FirstOr(WheelItemAlign.Center) ?? WheelItemAlign.Center, column.left, column.right - block);
+			var left = Place(WheelAligns?.Skip(wheel).FirstOr(WheelItemAlign.Center) ?? WheelItemAlign.Center, column.left, column.right - column.left - block);
 			var itemAlign = ItemAligns?.Skip(wheel).FirstOr(ItemAlign) ?? ItemAlign;
 			for (var row = -half; row <= half; row++) {
 				var index = selected[wheel] + row;

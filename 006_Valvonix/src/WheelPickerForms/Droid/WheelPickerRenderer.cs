@@ -32,6 +32,7 @@ namespace Valvonix.WheelPickerForms.Droid
 
 		readonly Dictionary<AView, IVisualElementRenderer> itemRenderers = new Dictionary<AView, IVisualElementRenderer>();
 		IList<DataTemplate> templates;
+		bool applyingSelection;
 
 		public WheelPickerRenderer(Context context) : base(context) { }
 
@@ -95,16 +96,24 @@ namespace Valvonix.WheelPickerForms.Droid
 		void UpdateSelection()
 		{
 			var wanted = Element.SelectedItemsIndex;
-			for (var wheel = 0; wanted != null && wheel < Math.Min(wanted.Count, Control.WheelCount); wheel++)
-				if (wanted[wheel] >= 0 && wanted[wheel] < Control.ItemsSource[wheel].Count)
-					Control.SetSelectedItemIndex(wheel, wanted[wheel]);
+			// The list is written once, at the end: Forms holds back a value set while the property
+			// is being set, so one written per wheel would come back in the wrong order.
+			applyingSelection = true;
+			try {
+				for (var wheel = 0; wanted != null && wheel < Math.Min(wanted.Count, Control.WheelCount); wheel++)
+					if (wanted[wheel] >= 0 && wanted[wheel] < Control.ItemsSource[wheel].Count)
+						Control.SetSelectedItemIndex(wheel, wanted[wheel]);
+			} finally {
+				applyingSelection = false;
+			}
 			if (wanted == null || !wanted.SequenceEqual(Control.SelectedItemIndexes))
 				Element.SelectedItemsIndex = new IntegerList(Control.SelectedItemIndexes);
 		}
 
 		void OnSelectedItemIndexChanged(object sender, WheelChangedEventArgs e)
 		{
-			Element.SelectedItemsIndex = new IntegerList(Control.SelectedItemIndexes);
+			if (!applyingSelection)
+				Element.SelectedItemsIndex = new IntegerList(Control.SelectedItemIndexes);
 			Element.FireSelectedItemIndexChanged(e);
 			if (Element.Command?.CanExecute(e) == true)
 				Element.Command.Execute(e);
