@@ -139,6 +139,13 @@ namespace Valvonix.WheelPickerForms.Droid
 			return renderer.View;
 		}
 
+		protected override void Dispose(bool disposing)
+		{
+			if (disposing && Element != null)
+				Element.TriggerSpinWheel -= OnTriggerSpinWheel;
+			base.Dispose(disposing);
+		}
+
 		void OnTriggerSpinWheel(object sender, SpinWheelEventArgs e) => Control.Spin(e.Items, e.WheelIndex);
 
 		static Android.Graphics.Color ToAndroid(Xamarin.Forms.Color color)
