@@ -3,6 +3,7 @@ using Android.App;
 using Android.App.Job;
 using Android.Content;
 using Android.Graphics;
+using Android.Hardware;
 using BrareVia;
 using BrareVia.Core.Services;
 using BrareVia.Core.Services.Dependencies;
