@@ -45,6 +45,7 @@ namespace AndroidHost
         {
             Environment.SetEnvironmentVariable("BRAREVIA_BASE_URL", backend.BaseUrl);
             Environment.SetEnvironmentVariable("GOOGLE_MAPS_BASE_URL", backend.GoogleMapsBaseUrl);
+            Environment.SetEnvironmentVariable("PROMISEPAY_BASE_URL", backend.PromisePayBaseUrl);
             AndroidDevice.Grant(Android.Manifest.Permission.AccessFineLocation);
             AndroidDevice.SetPosition(StartLatitude, StartLongitude);
 

@@ -29,6 +29,9 @@ namespace BrareViaApi
         /// <summary>The same server, for GOOGLE_MAPS_BASE_URL.</summary>
         public string GoogleMapsBaseUrl => BaseUrl;
 
+        /// <summary>The same server (its PromisePay stand-in), for PROMISEPAY_BASE_URL.</summary>
+        public string PromisePayBaseUrl => BaseUrl;
+
         /// <summary>Binds 127.0.0.1 at the port given (0: a free one) and serves until disposed.</summary>
         public static async Task<BackendServer> StartAsync(int port = 0)
         {

@@ -50,8 +50,8 @@ namespace BrareViaApi
                 user.LastName = seed.LastName;
                 user.PhoneNo = seed.PhoneNo;
                 user.EmailConfirmed = true;
-                if (seed.CardReference != null)
-                    user.Card = new Card { Id = state.NextId(), Reference = seed.CardReference, Gateway = state.PaymentGateway };
+                if (seed.HomeCarParkId.HasValue)
+                    state.SetHome(user, seed.HomeCarParkId.Value);
             }
             return state;
         }
@@ -61,6 +61,19 @@ namespace BrareViaApi
             var user = new User { Id = Accounts.Count + 1, Email = email, Password = password };
             Accounts.Add(user);
             return user;
+        }
+
+        /// <summary>The home car park comes with a monthly permit, listed among the bookings.</summary>
+        public void SetHome(User u, int carParkId)
+        {
+            u.HomeCarParkId = carParkId;
+            u.Bookings.RemoveAll(b => b.Product == "Monthly permit");
+            var vehicle = u.Vehicles.FirstOrDefault(v => v.Active);
+            u.Bookings.Add(new BookingData
+            {
+                Id = NextId(), CarParkId = carParkId, Product = "Monthly permit", From = DateTime.Today, To = DateTime.Today.AddMonths(1),
+                Plate = vehicle?.Plate, StateId = vehicle?.StateId ?? 0, EditVehicle = true
+            });
         }
 
         public string NewToken(User user)
@@ -252,7 +265,7 @@ namespace BrareViaApi
         public string FirstName { get; set; }
         public string LastName { get; set; }
         public string PhoneNo { get; set; }
-        public string CardReference { get; set; }
+        public int? HomeCarParkId { get; set; }
     }
 
     public sealed class User

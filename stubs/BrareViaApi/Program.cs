@@ -42,13 +42,14 @@ namespace BrareViaApi
         public User User;
         public string Token;
 
-        public string Str(string key) => Body.TryGetValue(key, out var t) && t.Type != JTokenType.Null ? (string)t : null;
+        // Keys are read ignoring case, as an ASP.NET backend binds JSON.
+        public string Str(string key) => Body.TryGetValue(key, StringComparison.OrdinalIgnoreCase, out var t) && t.Type != JTokenType.Null ? (string)t : null;
         public int? Int(string key) => int.TryParse(Str(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var v) ? v : null;
         public long? Long(string key) => long.TryParse(Str(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var v) ? v : null;
         // RequestDictionary writes numbers with the device's culture, so "51,5" is read as 51.5.
         public double? Num(string key) => double.TryParse(Str(key)?.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out var v) ? v : null;
         public DateTime? Date(string key) => DateTime.TryParse(Str(key), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out var v) ? v : null;
-        public T Get<T>(string key) => Body.TryGetValue(key, out var t) && t.Type != JTokenType.Null ? t.ToObject<T>() : default;
+        public T Get<T>(string key) => Body.TryGetValue(key, StringComparison.OrdinalIgnoreCase, out var t) && t.Type != JTokenType.Null ? t.ToObject<T>() : default;
     }
 
     sealed partial class Endpoints
@@ -74,6 +75,7 @@ namespace BrareViaApi
             MapCarPark(app);
             MapPayAndData(app);
             MapGoogle(app);
+            PromisePayStandIn.Map(app);
         }
 
         /// <summary>Serves POST path: reads the body and the caller, runs the handler under the state lock, writes its answer.</summary>
@@ -159,14 +161,14 @@ namespace BrareViaApi
                 u.FirstName = c.Str("firstname");
                 u.LastName = c.Str("lastname");
                 u.PhoneNo = c.Str("phoneNo");
-                if (home.HasValue) SetHome(u, home.Value);
+                if (home.HasValue) S.SetHome(u, home.Value);
                 return Ok();
             });
             Signed(app, "/user/changecarpark", (c, u) =>
             {
                 var home = c.Int("homeCarParkId");
                 if (!home.HasValue || S.CarPark(home.Value) == null) return Fail<BaseApiResponse>("Unknown car park.");
-                SetHome(u, home.Value);
+                S.SetHome(u, home.Value);
                 return Ok();
             });
             Signed(app, "/user/verifyuser", (c, u) => Ok());
@@ -233,25 +235,12 @@ namespace BrareViaApi
             user.FirstName = c.Str("firstname");
             user.LastName = c.Str("lastname");
             user.PhoneNo = c.Str("phoneNo");
-            if (home.HasValue) SetHome(user, home.Value);
+            if (home.HasValue) S.SetHome(user, home.Value);
             var token = S.NewToken(user);
             var answer = new T();
             if (answer is CreateUserResponse created) { created.UserId = user.Id; created.Token = token; }
             if (answer is LoginResponse login) { login.UserId = user.Id; login.Token = token; }
             return answer;
-        }
-
-        /// <summary>The home car park comes with a monthly permit, listed among the bookings.</summary>
-        void SetHome(User u, int carParkId)
-        {
-            u.HomeCarParkId = carParkId;
-            u.Bookings.RemoveAll(b => b.Product == "Monthly permit");
-            var vehicle = u.Vehicles.FirstOrDefault(v => v.Active);
-            u.Bookings.Add(new BookingData
-            {
-                Id = S.NextId(), CarParkId = carParkId, Product = "Monthly permit", From = DateTime.Today, To = DateTime.Today.AddMonths(1),
-                Plate = vehicle?.Plate, StateId = vehicle?.StateId ?? 0, EditVehicle = true
-            });
         }
 
         bool HasAccess(User u, CarParkData carPark) => u != null && (u.HomeCarParkId == carPark.Id || u.Card != null && carPark.Customer);

@@ -16,5 +16,11 @@ namespace BrareVia.Core.Constants
         /// Base address of the Google Maps web services, from GOOGLE_MAPS_BASE_URL.
         /// </summary>
         public static string GoogleMapsBaseURL => Environment.GetEnvironmentVariable("GOOGLE_MAPS_BASE_URL");
+
+        /// <summary>
+        /// Base address of the PromisePay (Assembly Payments) API, from PROMISEPAY_BASE_URL; when unset,
+        /// the payment service's own address.
+        /// </summary>
+        public static string PromisePayBaseURL => Environment.GetEnvironmentVariable("PROMISEPAY_BASE_URL");
     }
 }

@@ -108,17 +108,24 @@ namespace BrareVia.Tests.Core
             listener.Start();
             var closedPort = ((IPEndPoint)listener.LocalEndpoint).Port;
             listener.Stop();
+            var backend = Environment.GetEnvironmentVariable("BRAREVIA_BASE_URL");
             Environment.SetEnvironmentVariable("BRAREVIA_BASE_URL", $"http://127.0.0.1:{closedPort}");
+            try
+            {
+                var settings = new AppSettings(new Persistence());
+                var apiManager = new ApiManager<IVehicleApi>(settings, new ApiHttpClientHandler(settings));
+                var service = new VehicleService(apiManager, new RuntimeEnvironment(), new Barrel(), null);
 
-            var settings = new AppSettings(new Persistence());
-            var apiManager = new ApiManager<IVehicleApi>(settings, new ApiHttpClientHandler(settings));
-            var service = new VehicleService(apiManager, new RuntimeEnvironment(), new Barrel(), null);
+                var started = DateTime.Now;
+                var result = await service.GetVehiclesAsync();
 
-            var started = DateTime.Now;
-            var result = await service.GetVehiclesAsync();
-
-            Assert.Equal((Status.Failure, MessageResources.NetworkErrorMessage), (result.Result, result.ErrMsg));
-            Assert.True(DateTime.Now - started >= TimeSpan.FromSeconds(1.5)); // 3 retries, 500 ms apart
+                Assert.Equal((Status.Failure, MessageResources.NetworkErrorMessage), (result.Result, result.ErrMsg));
+                Assert.True(DateTime.Now - started >= TimeSpan.FromSeconds(1.5)); // 3 retries, 500 ms apart
+            }
+            finally
+            {
+                Environment.SetEnvironmentVariable("BRAREVIA_BASE_URL", backend);
+            }
         }
     }
 }

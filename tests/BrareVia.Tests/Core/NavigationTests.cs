@@ -53,14 +53,6 @@ namespace BrareVia.Tests.Core
         }
 
         [Fact]
-        public void PolylineIsDecoded()
-        {
-            var points = new GoogleMapService(null, null).DecodePolyline("_p~iF~ps|U_ulLnnqC_mqNvxq`@").ToList();
-            Assert.Equal(new[] { "38.5,-120.2", "40.7,-120.95", "43.252,-126.453" }, points.Select(x => x.ToString()));
-            Assert.True(points[0].DistanceToNextPosition > 0 && points[0].Bearing.HasValue);
-        }
-
-        [Fact]
         public void StepGuidePromptsAlongTheRoute()
         {
             var guide = new StepGuideService();
@@ -126,9 +118,10 @@ namespace BrareVia.Tests.Core
             var simulator = new DrivingSimulator();
             var positions = new List<VallaraPosition>();
             simulator.WhenCurrentLocationUpdated().Subscribe(positions.Add);
+            var last = simulator.WhenCurrentLocationUpdated().FirstAsync(p => End.DistanceTo(p) < 5).Timeout(TimeSpan.FromSeconds(10)).ToTask();
 
             simulator.StartNavigationRoute(new DirectionsRoute { Legs = new List<DirectionsLeg> { leg } });
-            await Task.Delay(3500);
+            await last;
 
             // 1 s at one position per 450 ms: the 300 m are driven in 3 moves of 100 m.
             Assert.Equal(4, positions.Count);

@@ -9,12 +9,9 @@ using BrareVia.Core.Models;
 using BrareVia.Core.Services;
 using BrareVia.Core.Services.Dependencies;
 using BrareVia.Core.Services.Favourite;
-using BrareVia.Core.Services.Requests;
 using BrareVia.Core.Services.User;
-using BrareVia.Tests.Backend;
 using BrareVia.UI.Events.Access;
 using BrareVia.UI.Views;
-using BrareViaApi;
 using BravaZa.Droid.CarAppService;
 using BravaZa.Droid.DependencyServices;
 using Com.Bluecats.Sdk;
@@ -25,15 +22,14 @@ using Xunit;
 namespace BrareVia.Tests.Droid
 {
     /// <summary>
-    /// The Forms app as the head starts it, over the backend replacement: one App for the process
-    /// (the one the started app made, if any), handed the head's eight dependency services.
+    /// The Forms app as the head starts it, over the backend replacement (the collection's fixture
+    /// points the settings at it): one App for the process (the one the started app made, if any),
+    /// handed the head's eight dependency services.
     /// </summary>
     static class HeadApp
     {
-        public static App Start(BackendServer server)
+        public static App Start()
         {
-            Environment.SetEnvironmentVariable("BRAREVIA_BASE_URL", server.BaseUrl);
-            Environment.SetEnvironmentVariable("GOOGLE_MAPS_BASE_URL", server.GoogleMapsBaseUrl);
             if (App.Instance == null)
             {
                 Forms.Init(Android.App.Application.Context, null);
@@ -49,17 +45,10 @@ namespace BrareVia.Tests.Droid
         const string Uuid = "4F6A2B10-7C3E-4D8A-9B21-5E0C7A3F9D64";
         readonly App _app;
 
-        public CarAppServiceTests(BackendFixture fixture) => _app = HeadApp.Start(fixture.Server);
+        public CarAppServiceTests() => _app = HeadApp.Start();
 
         static List<Beacon> Ranged(params (string id, long rssi)[] beacons)
             => beacons.Select(b => new Beacon { BeaconID = $"{Uuid}:{b.id}", RSSI = b.rssi }).ToList();
-
-        static async Task<T> Eventually<T>(Func<T> read, Func<T, bool> done)
-        {
-            for (var i = 0; i < 100 && !done(read()); i++)
-                await Task.Delay(50);
-            return read();
-        }
 
         [Fact]
         public async Task ServiceDelegator_ListsTheCarParksNearAPosition_NearestFirst_HidingFreeStandardParksWhenSet()
@@ -83,10 +72,7 @@ namespace BrareVia.Tests.Droid
             var settings = App.Container.Resolve<IAppSettings>();
             Assert.Empty(await ServiceDelegator.GetFavourites());
 
-            var created = await App.Container.Resolve<IUserService>().RegisterAsync(new RegisterRequest(App.RuntimeEnvironment)
-            {
-                UserEmail = $"car{Guid.NewGuid():N}@example.com", Password = "secret1", FirstName = "Sam", LastName = "Lee", PhoneNum = "+61400000001", HomeCarParkId = -1
-            });
+            var created = await TestHelpers.RegisterAsync(App.Container.Resolve<IUserService>(), App.RuntimeEnvironment, $"car{Guid.NewGuid():N}@example.com");
             settings.CurrentUser = new UserModel { UserId = created.User.UserId, Token = created.User.Token };
             try
             {
@@ -140,17 +126,17 @@ namespace BrareVia.Tests.Droid
             Assert.Equal(("com.elbeza.app.jalsalix.BlueCatsBeaconService", 300L, 5000L, NetworkType.Any),
                 (job.Service.ClassName, job.MinLatencyMillis, job.MaxExecutionDelayMillis, job.NetworkType));
             var beaconService = App.Container.Resolve<IBeaconService>();
-            Assert.True(await Eventually(() => beaconService.IsBlueCatsPurring, purring => purring));
+            Assert.True(await TestHelpers.Eventually(() => beaconService.IsBlueCatsPurring, purring => purring));
 
             var pushed = new List<AccessStatusData>();
             using (_app.AccessStatusListener.CarPlayAccessNotifier.Subscribe(pushed.Add))
-                await Eventually(() =>
+                await TestHelpers.Eventually(() =>
                 {
                     BlueCatsDevice.Range(new BCBeacon(Uuid, 101, 1, -58), new BCBeacon(Uuid, 101, 2, -77));
                     return pushed.LastOrDefault();
                 }, data => data != null);
             Assert.Equal((101, 1011), (pushed.Last().CarPark.CarParkID, pushed.Last().ClosestLane.LaneID));
-            Assert.Empty(await Eventually(() => scheduler.AllPendingJobs, jobs => jobs.Count == 0)); // the job finishes once ranging is set up
+            Assert.Empty(await TestHelpers.Eventually(() => scheduler.AllPendingJobs, jobs => jobs.Count == 0)); // the job finishes once ranging is set up
         }
     }
 }

@@ -5,8 +5,8 @@ using System.Threading.Tasks;
 using Android.App;
 using Android.Content;
 using Android.StandIn;
+using Android.Views;
 using BrareVia.Core.Models;
-using BrareVia.Core.Services.DTO;
 using BrareVia.Tests.Bindings;
 using BravaZa.Droid.DependencyServices;
 using Xunit;
@@ -87,6 +87,80 @@ namespace BrareVia.Tests.Droid
             }
         }
 
+        sealed class Screen : Activity { }
+
+        /// <summary>Runs the test with an activity of its own current, as Essentials knows it.</summary>
+        static async Task OnAnActivity(Func<Activity, Task> test)
+        {
+            var current = Xamarin.Essentials.Platform.CurrentActivity;
+            var activity = new Screen();
+            Xamarin.Essentials.Platform.Init(activity, null);
+            try
+            {
+                await test(activity);
+            }
+            finally
+            {
+                if (current != null)
+                    Xamarin.Essentials.Platform.Init(current, null);
+            }
+        }
+
+        [Fact]
+        public Task AndroidNewAppVer_WhenPlayHasNoUpdate_DoesNotRunTheAction() => OnAnActivity(activity =>
+        {
+            var console = Console.Out;
+            var written = new System.IO.StringWriter();
+            var ran = false;
+            Console.SetOut(written);
+            try
+            {
+                new AndroidNewAppVer().IsNewAppVersion(() => ran = true);
+            }
+            finally
+            {
+                Console.SetOut(console);
+            }
+            Assert.False(ran);
+            Assert.Contains($"CheckNewVer:False:{activity.PackageName}", written.ToString()); // Play's answer was read
+            return Task.CompletedTask;
+        });
+
+        [Fact]
+        public Task BluetoothService_ChecksAndRequestsScanAndConnect_AsTheUserAnswers() => OnAnActivity(async activity =>
+        {
+            var bluetooth = new BluetoothService();
+            string[] permissions = { "android.permission.BLUETOOTH_SCAN", "android.permission.BLUETOOTH_CONNECT" };
+            AndroidDevice.UserAllowsPermissions = false;
+            try
+            {
+                Assert.False(await bluetooth.CheckBluetoothConnectStatusAsync());
+                Assert.False(await bluetooth.RequestBluetoothConnectStatusAsync());
+                AndroidDevice.UserAllowsPermissions = true;
+                Assert.True(await bluetooth.RequestBluetoothConnectStatusAsync());
+                Assert.True(await bluetooth.CheckBluetoothConnectStatusAsync());
+                Assert.All(permissions, p => Assert.True(AndroidDevice.IsGranted(p)));
+            }
+            finally
+            {
+                AndroidDevice.UserAllowsPermissions = true;
+                AndroidDevice.Revoke(permissions);
+            }
+        });
+
+        [Fact]
+        public Task AndroidWindowService_SwitchesTheSoftInputToAdjustResize_AndRestoresIt() => OnAnActivity(activity =>
+        {
+            var window = new AndroidWindowService();
+            activity.Window.SetSoftInputMode(SoftInput.AdjustPan);
+
+            window.SetSoftInputModeToResize();
+            Assert.Equal(SoftInput.AdjustResize, activity.Window.Attributes.SoftInputMode);
+            window.ResetSoftInputMode();
+            Assert.Equal(SoftInput.AdjustPan, activity.Window.Attributes.SoftInputMode);
+            return Task.CompletedTask;
+        });
+
         [Fact]
         public void DeviceEnvironment_DescribesTheDevice_AndOpensItsSettings()
         {
@@ -119,24 +193,18 @@ namespace BrareVia.Tests.Droid
     [Collection(JniStandInCollection.Name)]
     public class StripeServiceTests
     {
-        static readonly CreditCardDTO Card = new CreditCardDTO
-        {
-            CardNumber = "4242424242424242", ExpiryMonth = "12", ExpiryYear = "2030", CVV = "123",
-            FullName = "Sam Lee", UserEmail = "sam@example.com", UserPhone = "+61400000001"
-        };
-
         [Fact]
         public async Task StripeService_IsUnpaidThroughTheBillingService_UntilItConfirms()
         {
             var stripe = new StripeService();
 
-            var unpaid = await stripe.ConfirmSetupIntentAsync("pk_test_1", "seti_1_secret_2", Card);
+            var unpaid = await stripe.ConfirmSetupIntentAsync("pk_test_1", "seti_1_secret_2", TestHelpers.Card);
             Assert.Equal((false, null), (unpaid.IsValid, unpaid.PromisePayId));
 
             StripeStandIn.ConfirmWith("pm_card_visa");
             try
             {
-                var paid = await stripe.ConfirmSetupIntentAsync("pk_test_1", "seti_1_secret_2", Card);
+                var paid = await stripe.ConfirmSetupIntentAsync("pk_test_1", "seti_1_secret_2", TestHelpers.Card);
                 Assert.Equal((true, "pm_card_visa"), (paid.IsValid, paid.PromisePayId));
             }
             finally
@@ -151,13 +219,13 @@ namespace BrareVia.Tests.Droid
         [InlineData("pk_test_1", "seti_1_secret_2", false)]
         public async Task StripeService_WithAMissingInput_IsInvalidAtOnce(string key, string secret, bool withCard)
         {
-            JniStandIn.ClearLog();
+            var logged = JniStandIn.Log.Count;
             StripeStandIn.ConfirmWith("pm_card_visa");
             try
             {
-                var result = await new StripeService().ConfirmSetupIntentAsync(key, secret, withCard ? Card : null);
+                var result = await new StripeService().ConfirmSetupIntentAsync(key, secret, withCard ? TestHelpers.Card : null);
                 Assert.False(result.IsValid);
-                Assert.Empty(JniStandIn.Log);
+                Assert.DoesNotContain(JniStandIn.Log.Skip(logged), c => c.ClassName == "com/stripe/android/Stripe");
             }
             finally
             {

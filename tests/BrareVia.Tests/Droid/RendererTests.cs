@@ -8,7 +8,6 @@ using Android.Text;
 using Android.Text.Style;
 using Android.Views;
 using BrareVia.Core.Services.DTO;
-using BrareVia.Tests.Backend;
 using BrareVia.UI.Controls;
 using BrareVia.UI.Effects;
 using BrareVia.UI.Gestures;
@@ -34,9 +33,9 @@ namespace BrareVia.Tests.Droid
 
         static readonly HostActivity activity = new HostActivity();
 
-        public RendererTests(BackendFixture fixture)
+        public RendererTests()
         {
-            HeadApp.Start(fixture.Server);
+            HeadApp.Start();
             Xamarin.Essentials.Platform.Init(activity, null);
             Xamarin.FormsGoogleMaps.Init(activity, null);
         }

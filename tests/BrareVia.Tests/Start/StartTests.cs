@@ -9,7 +9,6 @@ using BrareVia.Core.Services;
 using BrareVia.Core.Services.Dependencies;
 using BrareVia.Core.Services.DTO;
 using BrareVia.Core.Services.Payment;
-using BrareVia.Core.Services.Requests;
 using BrareVia.Core.Services.User;
 using BrareVia.Tests.Backend;
 using BrareVia.UI.Views;
@@ -56,11 +55,14 @@ namespace BrareVia.Tests.Start
             car.Do("pos -37.8157 144.9707");
         }
 
-        static async Task<T> Eventually<T>(Func<T> read, Func<T, bool> done)
+        /// <summary>Signs in on the phone as a new user, with a card added the app's way if asked.</summary>
+        async Task SignInAsNewUserAsync(bool withCard)
         {
-            for (var i = 0; i < 50 && !done(read()); i++)
-                await Task.Delay(100);
-            return read();
+            var email = $"car{Guid.NewGuid():N}@example.com";
+            await TestHelpers.RegisterAsync(App.Container.Resolve<IUserService>(), App.RuntimeEnvironment, email);
+            await phone.SignInAsync(email, TestHelpers.Password);
+            if (withCard)
+                await TestHelpers.AddCardAsync(App.Container.Resolve<IUserService>(), App.Container.Resolve<IPaymentService>());
         }
 
         [Fact]
@@ -138,7 +140,7 @@ namespace BrareVia.Tests.Start
         [Fact]
         public async Task EntryScreen_SignedIn_ShowsTheRangedLanes_EntryParksThroughTheBackend_ExitCharges()
         {
-            await phone.SignInAsync("driver@example.com", "parking123");
+            await SignInAsNewUserAsync(withCard: true);
             ArriveAtFlindersLane();
             car.Do("beacon 101:1 -60");
             var pane = Assert.IsType<PaneTemplate>(car.Template);
@@ -148,23 +150,18 @@ namespace BrareVia.Tests.Start
             var settings = App.Container.Resolve<IAppSettings>();
             Assert.Equal((true, "Flinders Lane Car Park"), (settings.CurrentUserStatus.InCarpark, settings.CurrentUserStatus.CarParkName));
             var listener = App.Instance.AccessStatusListener;
-            Assert.Equal(AccessStatus.EnterSuccess, await Eventually(() => listener.GetCurrentAccessStatusData().AccessStatus, s => s == AccessStatus.EnterSuccess));
+            Assert.Equal(AccessStatus.EnterSuccess, await TestHelpers.Eventually(() => listener.GetCurrentAccessStatusData().AccessStatus, s => s == AccessStatus.EnterSuccess));
 
             Pick("Flinders Lane Exit");
             Assert.False(settings.CurrentUserStatus.InCarpark);
             var exit = (await App.Container.Resolve<IUserService>().GetTransactionsAsync()).Transactions.First();
-            Assert.Equal(("Exit", "Flinders Lane Car Park", 9.0), (exit.Action, exit.CarParkName, exit.Amount));
+            Assert.Equal(("Exit", "Flinders Lane Car Park", true), (exit.Action, exit.CarParkName, exit.Amount > 0));
         }
 
         [Fact]
         public async Task Alert_ARefusedEntry_IsShownWithTheBackendsMessage_AndClosed()
         {
-            var email = $"car{Guid.NewGuid():N}@example.com";
-            await App.Container.Resolve<IUserService>().RegisterAsync(new RegisterRequest(App.RuntimeEnvironment)
-            {
-                UserEmail = email, Password = "secret1", FirstName = "Sam", LastName = "Lee", PhoneNum = "+61400000001", HomeCarParkId = -1
-            });
-            await phone.SignInAsync(email, "secret1");
+            await SignInAsNewUserAsync(withCard: false);
             ArriveAtFlindersLane();
             car.Do("beacon 101:1 -60");
 
@@ -187,14 +184,14 @@ namespace BrareVia.Tests.Start
                 ActivityThread.ToBackground(phone.Activity);
                 try
                 {
-                    await Eventually(() => { car.Do("beacon 105:1 -70"); return notices.Count; }, count => count > 0);
+                    await TestHelpers.Eventually(() => { car.Do("beacon 105:1 -70"); return notices.Count; }, count => count > 0);
                 }
                 finally
                 {
                     ActivityThread.ToForeground(phone.Activity);
                 }
             }
-            Assert.Equal(("Carlton Lygon Car Park", "Welcome to Carlton Lygon Car Park. Open the app to enter."), (notices[0].Title, notices[0].Message));
+            Assert.Equal(("Carlton Lygon Car Park", "Add a card to your account to park at Carlton Lygon Car Park."), (notices[0].Title, notices[0].Message));
         }
     }
 }

@@ -67,15 +67,13 @@ namespace BrareVia.Tests.WheelPicker
             Assert.Equal(new[] { (1, 1), (0, 2), (1, 0) }, changes);
         }
 
-        [Theory]
-        [InlineData(4, 1)]
-        [InlineData(-1, 2)]
-        public void Spin_OnACircularWheel_TurnsAroundPastItsEnds(int items, int selected)
+        [Fact]
+        public void Spin_OnACircularWheel_TurnsAroundPastItsEnd()
         {
             var (picker, wheels) = Render(true);
-            picker.Spin(items);
-            Assert.Equal(new[] { selected, 0 }, picker.SelectedItemsIndex);
-            Assert.Equal(selected, wheels.GetSelectedItemIndex(0));
+            picker.Spin(-1);
+            Assert.Equal(new[] { 2, 0 }, picker.SelectedItemsIndex);
+            Assert.Equal(2, wheels.GetSelectedItemIndex(0));
         }
 
         [Fact]

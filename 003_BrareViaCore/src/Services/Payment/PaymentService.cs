@@ -3,6 +3,7 @@ using System.Collections.Generic;
 using System.Threading;
 using System.Threading.Tasks;
 using Fusillade;
+using BrareVia.Core.Constants;
 using BrareVia.Core.Helpers;
 using BrareVia.Core.Services.Common;
 using BrareVia.Core.Services.DTO;
@@ -48,9 +49,9 @@ namespace BrareVia.Core.Services.Payment
 
         private async Task<CardAccountsDTO> CreateAssemblyAccountAsync(bool isLiveEnv, string token, CreditCardDTO creditCard)
         {
-            // The live flag alone picks the endpoint; the same card token sent to the wrong
-            // environment would not match an account there.
-            var restApiUrl = isLiveEnv ? "https://secure.api.promisepay.com" : "https://test.api.promisepay.com";
+            // The live flag alone picks the endpoint (unless the setting PROMISEPAY_BASE_URL names
+            // one); the same card token sent to the wrong environment would not match an account there.
+            var restApiUrl = AppEnvVariables.PromisePayBaseURL ?? (isLiveEnv ? "https://secure.api.promisepay.com" : "https://test.api.promisepay.com");
 
             // Failures never throw to the caller: a null card, a null response or any exception
             // all return this instance with IsValid false.

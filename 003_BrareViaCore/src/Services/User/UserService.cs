@@ -237,7 +237,7 @@ namespace BrareVia.Core.Services.User
 
             // -1 means no home car park was chosen, so the field is left out of the request.
             if (registerData.HomeCarParkId != -1)
-                request.Add("homeCarParkId", registerData.HomeCarParkId.ToString());
+                request.Add("homeCarParkID", registerData.HomeCarParkId.ToString());
 
             // Wrap the post request
             var policy = Policy.WrapAsync(ApiPolicyHelper.GetTimeoutPolicy<CreateUserResponse>(15000),
