@@ -1,7 +1,7 @@
 // Stand-in for Android's Mono.Android: the part of the OS that moves an activity through its
 // lifecycle (what a host calls, as Android's ActivityThread does): launched, it is created,
 // started and resumed; sent to the background, paused and stopped; brought back, started and
-// resumed; finished, paused, stopped and destroyed.
+// resumed.
 using Android.App;
 using Android.OS;
 
@@ -27,13 +27,6 @@ namespace Android.StandIn
 		{
 			activity.PerformStart ();
 			activity.PerformResume ();
-		}
-
-		public static void Finish (Activity activity)
-		{
-			activity.PerformPause ();
-			activity.PerformStop ();
-			activity.PerformDestroy ();
 		}
 	}
 }

@@ -26,15 +26,12 @@ namespace Android.Animation
 			=> new ValueAnimator (values [0], values [values.Length - 1]);
 
 		public event EventHandler<AnimatorUpdateEventArgs> Update;
-		public event EventHandler AnimationCancel;
 		public event EventHandler AnimationEnd;
 
 		/// <summary>The current value (a boxed float).</summary>
 		public object AnimatedValue { get; private set; }
 
 		public bool IsRunning { get { lock (gate) return timer != null; } }
-
-		public long Duration => duration;
 
 		public ValueAnimator SetDuration (long duration)
 		{
@@ -58,7 +55,6 @@ namespace Android.Animation
 		{
 			if (!Stop ())
 				return;
-			AnimationCancel?.Invoke (this, EventArgs.Empty);
 			AnimationEnd?.Invoke (this, EventArgs.Empty);
 		}
 

@@ -351,14 +351,12 @@ namespace Android.App
 		protected virtual void OnResume () { }
 		protected virtual void OnPause () { }
 		protected virtual void OnStop () { }
-		protected virtual void OnDestroy () { }
 
 		internal void PerformCreate (Android.OS.Bundle savedInstanceState) => OnCreate (savedInstanceState);
 		internal void PerformStart () => OnStart ();
 		internal void PerformResume () => OnResume ();
 		internal void PerformPause () => OnPause ();
 		internal void PerformStop () => OnStop ();
-		internal void PerformDestroy () => OnDestroy ();
 	}
 
 	[Register ("android/app/Service", DoNotGenerateAcw = true)]
@@ -467,7 +465,6 @@ namespace Android.App.Job
 		internal JobParameters (JobInfo job) { Job = job; }
 
 		internal JobInfo Job { get; }
-		public int JobId => Job.Id;
 	}
 
 	/// <summary>Runs each job it is given once its minimum latency has passed (the device has a

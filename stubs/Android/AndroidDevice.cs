@@ -1,7 +1,7 @@
 // Stand-in for Android's Mono.Android: the device the app runs on, as the host or a test sets it:
 // its position (what the location services report; each new position is pushed to them at once),
-// the permissions its user has granted and whether the user allows those the app asks for, the
-// addresses its geocoder can find, its screen, its ANDROID_ID, and the activities started on it.
+// the permissions its user has granted (the user allows those the app asks for), its screen, its
+// ANDROID_ID, and the activities started on it.
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -15,7 +15,6 @@ namespace Android.StandIn
 	{
 		static readonly object gate = new object ();
 		static readonly HashSet<string> granted = new HashSet<string> ();
-		static readonly List<Address> addresses = new List<Address> ();
 		static readonly List<Intent> started = new List<Intent> ();
 		static Location position;
 
@@ -42,45 +41,21 @@ namespace Android.StandIn
 			lock (gate) granted.UnionWith (permissions);
 		}
 
-		public static void Revoke (params string [] permissions)
-		{
-			lock (gate) granted.ExceptWith (permissions);
-		}
-
 		public static bool IsGranted (string permission)
 		{
 			lock (gate) return granted.Contains (permission);
 		}
 
-		/// <summary>How the user answers a permission request: allow (the default) or deny.</summary>
-		public static bool UserAllowsPermissions { get; set; } = true;
-
-		/// <summary>Asks the user for the permissions; true when all are granted afterwards.</summary>
+		/// <summary>Asks the user for the permissions; the user allows them.</summary>
 		public static bool RequestPermissions (IEnumerable<string> permissions)
 		{
-			if (UserAllowsPermissions)
-				Grant (permissions.ToArray ());
-			return permissions.All (IsGranted);
-		}
-
-		/// <summary>Adds an address the geocoder can find.</summary>
-		public static void AddAddress (string line, string locality, string countryName, double latitude, double longitude)
-		{
-			lock (gate) addresses.Add (new Address { Line = line, Locality = locality, CountryName = countryName, Latitude = latitude, Longitude = longitude });
-		}
-
-		/// <summary>The known addresses whose line and locality the text names.</summary>
-		internal static IList<Address> FindAddresses (string text, int maxResults)
-		{
-			lock (gate)
-				return addresses.Where (a => text.IndexOf (a.Line, StringComparison.OrdinalIgnoreCase) >= 0
-					&& (a.Locality == null || text.IndexOf (a.Locality, StringComparison.OrdinalIgnoreCase) >= 0))
-					.Take (maxResults).ToList ();
+			Grant (permissions.ToArray ());
+			return true;
 		}
 
 		/// <summary>The screen.</summary>
 		public static DisplayMetrics Display { get; } = new DisplayMetrics {
-			WidthPixels = 1080, HeightPixels = 2340, Density = 2.75f, ScaledDensity = 2.75f, DensityDpi = 440,
+			WidthPixels = 1080, HeightPixels = 2340, Density = 2.75f, ScaledDensity = 2.75f,
 		};
 
 		/// <summary>The 64-bit id the device picked at its first start, as 16 hex digits.</summary>

@@ -54,12 +54,10 @@ namespace Android.Graphics
 
 	public class Typeface : Java.Lang.Object
 	{
-		Typeface (bool bold) { IsBold = bold; }
+		Typeface () { }
 
-		public bool IsBold { get; }
-
-		public static Typeface Default { get; } = new Typeface (false);
-		public static Typeface DefaultBold { get; } = new Typeface (true);
+		public static Typeface Default { get; } = new Typeface ();
+		public static Typeface DefaultBold { get; } = new Typeface ();
 
 		/// <summary>A font of the family in the style; the stand-in has one family, plain or bold.</summary>
 		public static Typeface Create (string familyName, TypefaceStyle style) => style.HasFlag (TypefaceStyle.Bold) ? DefaultBold : Default;
@@ -133,16 +131,13 @@ namespace Android.Graphics
 			CompressFormat () { }
 
 			public static CompressFormat Jpeg { get; } = new CompressFormat ();
-			public static CompressFormat Png { get; } = new CompressFormat ();
 		}
 	}
 
 	/// <summary>A surface frames are streamed to (a camera preview's).</summary>
 	public class SurfaceTexture : Java.Lang.Object
 	{
-		public SurfaceTexture (int texName) { TexName = texName; }
-
-		public int TexName { get; }
+		public SurfaceTexture (int texName) { }
 	}
 
 	public static class BitmapFactory

@@ -1,7 +1,6 @@
 // Stand-in for Android's Mono.Android: android.hardware.Camera (the legacy camera API), written from
-// the app's calls. The device has one back camera with a few preview sizes; it keeps what it is
-// set to (parameters, preview texture, orientation) and whether it is previewing, and shows
-// nothing. A released camera refuses further calls, as Android's does.
+// the app's calls. The device has one back camera with a few preview sizes; it keeps its
+// parameters and shows nothing. A released camera refuses further calls, as Android's does.
 using System.Collections.Generic;
 using System.Linq;
 using Android.Graphics;
@@ -18,10 +17,6 @@ namespace Android.Hardware
 		Camera () { }
 
 		public static Camera Open () => new Camera ();
-
-		public bool IsPreviewing { get; private set; }
-		public SurfaceTexture PreviewTexture { get; private set; }
-		public int DisplayOrientation { get; private set; }
 
 		void CheckNotReleased ()
 		{
@@ -42,35 +37,15 @@ namespace Android.Hardware
 			parameters = new Parameters ((@params.PreviewSize.Width, @params.PreviewSize.Height));
 		}
 
-		public void SetPreviewTexture (SurfaceTexture surfaceTexture)
-		{
-			CheckNotReleased ();
-			PreviewTexture = surfaceTexture;
-		}
+		public void SetPreviewTexture (SurfaceTexture surfaceTexture) => CheckNotReleased ();
 
-		public void SetDisplayOrientation (int degrees)
-		{
-			CheckNotReleased ();
-			DisplayOrientation = degrees;
-		}
+		public void SetDisplayOrientation (int degrees) => CheckNotReleased ();
 
-		public void StartPreview ()
-		{
-			CheckNotReleased ();
-			IsPreviewing = true;
-		}
+		public void StartPreview () => CheckNotReleased ();
 
-		public void StopPreview ()
-		{
-			CheckNotReleased ();
-			IsPreviewing = false;
-		}
+		public void StopPreview () => CheckNotReleased ();
 
-		public void Release ()
-		{
-			IsPreviewing = false;
-			released = true;
-		}
+		public void Release () => released = true;
 
 		public class Parameters : Java.Lang.Object
 		{

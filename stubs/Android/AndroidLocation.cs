@@ -1,6 +1,5 @@
 // Stand-in for Android's Mono.Android: android.location as the app calls it, written from the
-// callers. Positions and addresses come from the device (AndroidDevice.cs).
-using System;
+// callers. Positions come from the device (AndroidDevice.cs); its geocoder knows no addresses.
 using System.Collections.Generic;
 using Android.Content;
 using Android.StandIn;
@@ -18,22 +17,16 @@ namespace Android.Locations
 
 	public class Address : Java.Lang.Object
 	{
-		internal string Line;
-
-		public string GetAddressLine (int index) => index == 0 ? Line : null;
-		public string Locality { get; set; }
-		public string CountryName { get; set; }
-		public double Latitude { get; set; }
-		public double Longitude { get; set; }
+		public double Latitude { get; }
+		public double Longitude { get; }
 	}
 
-	/// <summary>Finds addresses by name among those the device knows.</summary>
+	/// <summary>The device has no geocoding data, so a name finds no address.</summary>
 	public sealed class Geocoder : Java.Lang.Object
 	{
 		public Geocoder (Context context) { }
 
-		public IList<Address> GetFromLocationName (string locationName, int maxResults)
-			=> AndroidDevice.FindAddresses (locationName ?? throw new ArgumentNullException (nameof (locationName)), maxResults);
+		public IList<Address> GetFromLocationName (string locationName, int maxResults) => new List<Address> ();
 	}
 
 	public class LocationManager : Java.Lang.Object

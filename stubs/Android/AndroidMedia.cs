@@ -27,12 +27,7 @@ namespace Android.Media
 		readonly Dictionary<int, int> loaded = new Dictionary<int, int> ();
 		int lastStreamId;
 
-		public SoundPool (int maxStreams, Stream streamType, int srcQuality) { MaxStreams = maxStreams; }
-
-		public int MaxStreams { get; }
-
-		/// <summary>The resources played, oldest first.</summary>
-		public List<int> Played { get; } = new List<int> ();
+		public SoundPool (int maxStreams, Stream streamType, int srcQuality) { }
 
 		/// <summary>Loads a sound resource; its sound id (from 1), 0 when the app has no such file.</summary>
 		public int Load (Context context, int resId, int priority)
@@ -47,23 +42,14 @@ namespace Android.Media
 		/// <summary>Plays a loaded sound; its stream id, 0 when the sound was not loaded.</summary>
 		public int Play (int soundID, float leftVolume, float rightVolume, int priority, int loop, float rate)
 		{
-			if (!loaded.TryGetValue (soundID, out var resId))
-				return 0;
-			Played.Add (resId);
-			return ++lastStreamId;
+			return loaded.ContainsKey (soundID) ? ++lastStreamId : 0;
 		}
 
 		public class Builder : Java.Lang.Object
 		{
-			int maxStreams = 1;
+			public Builder SetMaxStreams (int maxStreams) => this;
 
-			public Builder SetMaxStreams (int maxStreams)
-			{
-				this.maxStreams = maxStreams;
-				return this;
-			}
-
-			public SoundPool Build () => new SoundPool (maxStreams, Stream.Notification, 0);
+			public SoundPool Build () => new SoundPool (1, Stream.Notification, 0);
 		}
 	}
 }

@@ -92,8 +92,6 @@ namespace Android.Net
 		public static Uri FromParts (string scheme, string ssp, string fragment)
 			=> Parse (scheme + ":" + System.Uri.EscapeDataString (ssp) + (fragment == null ? "" : "#" + System.Uri.EscapeDataString (fragment)));
 
-		public string Scheme => text.Contains (':') ? text.Substring (0, text.IndexOf (':')) : null;
-
 		public override string ToString () => text ?? base.ToString ();
 
 		sealed class StringUri : Uri { }

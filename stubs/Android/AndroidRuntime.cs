@@ -17,16 +17,9 @@ namespace Android.Runtime
 	{
 		public RegisterAttribute (string name) { Name = name; }
 
-		public RegisterAttribute (string name, string signature, string connector)
-		{
-			Name = name;
-			Signature = signature;
-			Connector = connector;
-		}
+		public RegisterAttribute (string name, string signature, string connector) : this (name) { }
 
 		public string Name { get; }
-		public string Signature { get; set; }
-		public string Connector { get; set; }
 		public bool DoNotGenerateAcw { get; set; }
 	}
 

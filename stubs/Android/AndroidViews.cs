@@ -28,12 +28,11 @@ namespace Android.Views
 	public class Window : Java.Lang.Object
 	{
 		public WindowManagerLayoutParams Attributes { get; } = new WindowManagerLayoutParams ();
-		public Color StatusBarColor { get; private set; }
 
 		public void SetSoftInputMode (SoftInput mode) => Attributes.SoftInputMode = mode;
 		public void AddFlags (WindowManagerFlags flags) => Attributes.Flags |= flags;
 		public void ClearFlags (WindowManagerFlags flags) => Attributes.Flags &= ~flags;
-		public void SetStatusBarColor (Color color) => StatusBarColor = color;
+		public void SetStatusBarColor (Color color) { }
 	}
 }
 
@@ -195,7 +194,6 @@ namespace Android.Views
 		public class LayoutParams : Java.Lang.Object
 		{
 			public const int MatchParent = -1;
-			public const int WrapContent = -2;
 
 			public LayoutParams (int width, int height)
 			{
@@ -217,10 +215,6 @@ namespace Android.Views
 		MotionEvent () { }
 
 		public MotionEventActions Action { get; private set; }
-		public long DownTime { get; private set; }
-		public long EventTime { get; private set; }
-		public float RawX => GetX ();
-		public float RawY => GetY ();
 
 		float x, y;
 
@@ -228,7 +222,7 @@ namespace Android.Views
 		public float GetY () => y;
 
 		public static MotionEvent Obtain (long downTime, long eventTime, MotionEventActions action, float x, float y, int metaState)
-			=> new MotionEvent { DownTime = downTime, EventTime = eventTime, Action = action, x = x, y = y };
+			=> new MotionEvent { Action = action, x = x, y = y };
 	}
 
 	/// <summary>A menu's items, in order.</summary>

@@ -113,7 +113,6 @@ namespace Android.Text
 		public int GetSpanStart (Java.Lang.Object what) => spans.FirstOrDefault (s => s.what == what).start;
 		public int GetSpanEnd (Java.Lang.Object what) => spans.FirstOrDefault (s => s.what == what).end;
 
-		public char CharAt (int index) => text [index];
 		public int Length () => text.Length;
 		public override string ToString () => text;
 	}
@@ -139,20 +138,13 @@ namespace Android.Text
 
 namespace Android.Text.Style
 {
-	/// <summary>Sets the text size of what it spans: pixels, or dp when dip is set.</summary>
+	/// <summary>Sets the text size of what it spans, in pixels.</summary>
 	[Register ("android/text/style/AbsoluteSizeSpan", DoNotGenerateAcw = true)]
 	public class AbsoluteSizeSpan : Java.Lang.Object
 	{
-		public AbsoluteSizeSpan (int size) : this (size, false) { }
-
-		public AbsoluteSizeSpan (int size, bool dip)
-		{
-			Size = size;
-			Dip = dip;
-		}
+		public AbsoluteSizeSpan (int size) { Size = size; }
 
 		public int Size { get; }
-		public bool Dip { get; }
 	}
 }
 
@@ -168,7 +160,6 @@ namespace Android.Util
 		public int HeightPixels { get; set; }
 		public float Density { get; set; }
 		public float ScaledDensity { get; set; }
-		public int DensityDpi { get; set; }
 	}
 
 	public static class Log

@@ -32,22 +32,9 @@ namespace Java.Interop
 		public JniArgumentValue (IJavaPeerable value) { Value = (long) (value?.PeerReference.Handle ?? IntPtr.Zero); }
 	}
 
-	[Flags]
-	public enum JniManagedPeerStates { None = 0, Activatable = 1, Replaceable = 2 }
-
 	public interface IJavaPeerable : IDisposable
 	{
-		int JniIdentityHashCode { get; }
-		JniManagedPeerStates JniManagedPeerState { get; }
 		JniObjectReference PeerReference { get; }
-		JniPeerMembers JniPeerMembers { get; }
-		void Disposed ();
-		void DisposeUnlessReferenced ();
-		void Finalized ();
-		void SetJniIdentityHashCode (int value);
-		void SetJniManagedPeerState (JniManagedPeerStates value);
-		void SetPeerReference (JniObjectReference reference);
-		void UnregisterFromRuntime ();
 	}
 
 	/// <summary>The Java class object of a peer type.</summary>
@@ -156,17 +143,11 @@ namespace Java.Interop
 
 	/// <summary>Marks a method Java may call by name (the lifecycle methods found by reflection).</summary>
 	[AttributeUsage (AttributeTargets.Method)]
-	public sealed class ExportAttribute : Attribute
-	{
-		public ExportAttribute () { }
-		public ExportAttribute (string name) { Name = name; }
-		public string Name { get; }
-	}
+	public sealed class ExportAttribute : Attribute { }
 
 	[AttributeUsage (AttributeTargets.Class | AttributeTargets.Interface | AttributeTargets.Method)]
 	public sealed class JavaTypeParametersAttribute : Attribute
 	{
-		public JavaTypeParametersAttribute (string [] typeParameters) { TypeParameters = typeParameters; }
-		public string [] TypeParameters { get; }
+		public JavaTypeParametersAttribute (string [] typeParameters) { }
 	}
 }

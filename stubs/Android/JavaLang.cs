@@ -14,7 +14,6 @@ namespace Java.Lang
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Object", typeof (Object));
 		IntPtr handle;
-		JniManagedPeerStates state;
 
 		/// <summary>A managed subclass gets a new Java object of its registered class.</summary>
 		public Object ()
@@ -30,8 +29,6 @@ namespace Java.Lang
 		protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected virtual Type ThresholdType => _members.ManagedPeerType;
 		public JniObjectReference PeerReference => new JniObjectReference (handle);
-		public int JniIdentityHashCode => (int) handle;
-		public JniManagedPeerStates JniManagedPeerState => state;
 
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
 		{
@@ -61,14 +58,6 @@ namespace Java.Lang
 			JniStandIn.Unregister (handle, this);
 			handle = IntPtr.Zero;
 		}
-
-		void IJavaPeerable.Disposed () => Dispose (true);
-		void IJavaPeerable.DisposeUnlessReferenced () => Dispose ();
-		void IJavaPeerable.Finalized () { }
-		void IJavaPeerable.SetJniIdentityHashCode (int value) { }
-		void IJavaPeerable.SetJniManagedPeerState (JniManagedPeerStates value) => state = value;
-		void IJavaPeerable.SetPeerReference (JniObjectReference reference) => SetHandle (reference.Handle, JniHandleOwnership.DoNotTransfer);
-		void IJavaPeerable.UnregisterFromRuntime () => JniStandIn.Unregister (handle, this);
 	}
 
 	[Register ("java/lang/Enum", DoNotGenerateAcw = true)]
@@ -83,7 +72,6 @@ namespace Java.Lang
 	{
 		static readonly JniPeerMembers _members = new XAPeerMembers ("java/lang/Throwable", typeof (Throwable));
 		IntPtr handle;
-		JniManagedPeerStates state;
 
 		public Throwable (IntPtr handle, JniHandleOwnership transfer) { SetHandle (handle, transfer); }
 
@@ -99,8 +87,6 @@ namespace Java.Lang
 		protected virtual IntPtr ThresholdClass => _members.JniPeerType.PeerReference.Handle;
 		protected virtual Type ThresholdType => _members.ManagedPeerType;
 		public JniObjectReference PeerReference => new JniObjectReference (handle);
-		public int JniIdentityHashCode => (int) handle;
-		public JniManagedPeerStates JniManagedPeerState => state;
 
 		protected void SetHandle (IntPtr value, JniHandleOwnership transfer)
 		{
@@ -119,14 +105,6 @@ namespace Java.Lang
 			JniStandIn.Unregister (handle, this);
 			handle = IntPtr.Zero;
 		}
-
-		void IJavaPeerable.Disposed () => Dispose (true);
-		void IJavaPeerable.DisposeUnlessReferenced () => Dispose ();
-		void IJavaPeerable.Finalized () { }
-		void IJavaPeerable.SetJniIdentityHashCode (int value) { }
-		void IJavaPeerable.SetJniManagedPeerState (JniManagedPeerStates value) => state = value;
-		void IJavaPeerable.SetPeerReference (JniObjectReference reference) => SetHandle (reference.Handle, JniHandleOwnership.DoNotTransfer);
-		void IJavaPeerable.UnregisterFromRuntime () => JniStandIn.Unregister (handle, this);
 	}
 
 	[Register ("java/lang/Exception", DoNotGenerateAcw = true)]
@@ -183,7 +161,6 @@ namespace Java.Lang
 		/// <summary>The value the Java object was made with.</summary>
 		object Value => JniStandIn.Get (Handle)?.Arguments [0];
 
-		public int IntValue () => Convert.ToInt32 (Value);
 		public long LongValue () => Convert.ToInt64 (Value);
 		public double DoubleValue () => Convert.ToDouble (Value);
 		public override string ToString () => Convert.ToString (Value, System.Globalization.CultureInfo.InvariantCulture);
@@ -261,7 +238,6 @@ namespace Java.Lang
 	[Register ("java/lang/CharSequence", "", "Java.Lang.ICharSequenceInvoker")]
 	public interface ICharSequence : IJavaObject
 	{
-		char CharAt (int index);
 		int Length ();
 		string ToString ();
 	}

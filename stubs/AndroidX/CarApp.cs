@@ -28,17 +28,10 @@ namespace AndroidX.Car.App
         public AndroidX.Lifecycle.Lifecycle Lifecycle => lifecycle;
         public string Marker { get; set; }
 
-        /// <summary>How many times the screen asked to be drawn again.</summary>
-        public int InvalidateCount { get; private set; }
-
         public abstract ITemplate OnGetTemplate();
 
         /// <summary>Asks the host to get the template again.</summary>
-        public void Invalidate()
-        {
-            InvalidateCount++;
-            CarContext.ScreenManager.OnInvalidated(this);
-        }
+        public void Invalidate() => CarContext.ScreenManager.OnInvalidated(this);
 
         internal void Move(Type eventAttribute) => lifecycle.HandleLifecycleEvent(eventAttribute);
     }

@@ -2,7 +2,7 @@
 // .model.signin), written from the app's calls. Each builder keeps what was set and Build() gives
 // a template or model holding a copy of it, with public read-only getters, so the host can show
 // it as text (titles, rows and items with their texts, actions with their titles and click
-// listeners, the search callback, the sign-in method, the loading flag).
+// listeners, the search callback, the loading flag).
 using System.Collections.Generic;
 using System.Linq;
 using Android.Locations;
@@ -63,7 +63,6 @@ namespace AndroidX.Car.App.Model
         public int Type { get; }
         public string Title { get; private set; }
         public IOnClickListener OnClickListener { get; private set; }
-        public CarColor BackgroundColor { get; private set; }
 
         public static Action AppIcon { get; } = new Action(TypeAppIcon);
         /// <summary>Back: the host pops the screen.</summary>
@@ -75,7 +74,7 @@ namespace AndroidX.Car.App.Model
 
             public Builder SetTitle(string title) { action.Title = title; return this; }
             public Builder SetOnClickListener(IOnClickListener listener) { action.OnClickListener = listener; return this; }
-            public Builder SetBackgroundColor(CarColor color) { action.BackgroundColor = color; return this; }
+            public Builder SetBackgroundColor(CarColor color) => this;
             public Action Build() => (Action)action.MemberwiseClone();
         }
     }
@@ -156,7 +155,7 @@ namespace AndroidX.Car.App.Model
     /// <summary>A distance to show with its unit.</summary>
     public sealed class Distance
     {
-        public const int UnitMeters = 1, UnitKilometers = 2;
+        public const int UnitKilometers = 2;
 
         Distance(double displayDistance, int displayUnit)
         {
@@ -187,7 +186,6 @@ namespace AndroidX.Car.App.Model
     {
         public string Title { get; private set; }
         public IReadOnlyList<CarText> Texts { get; private set; } = new List<CarText>();
-        public bool IsBrowsable { get; private set; }
         public IOnClickListener OnClickListener { get; private set; }
         public Metadata Metadata { get; private set; }
         public CarIcon Image { get; private set; }
@@ -200,7 +198,7 @@ namespace AndroidX.Car.App.Model
             public Builder SetTitle(string title) { row.Title = title; return this; }
             public Builder AddText(string text) { texts.Add(new CarText(text, null)); return this; }
             public Builder AddText(ICharSequence text) { texts.Add(new CarText(text.ToString(), text)); return this; }
-            public Builder SetBrowsable(bool isBrowsable) { row.IsBrowsable = isBrowsable; return this; }
+            public Builder SetBrowsable(bool isBrowsable) => this;
             public Builder SetOnClickListener(IOnClickListener listener) { row.OnClickListener = listener; return this; }
             public Builder SetMetadata(Metadata metadata) { row.Metadata = metadata; return this; }
             public Builder SetImage(CarIcon image) { row.Image = image; return this; }
@@ -315,7 +313,6 @@ namespace AndroidX.Car.App.Model
     {
         public string Title { get; private set; }
         public Action HeaderAction { get; private set; }
-        public bool IsCurrentLocationEnabled { get; private set; }
         public Place Anchor { get; private set; }
         public ItemList ItemList { get; private set; }
         public ActionStrip ActionStrip { get; private set; }
@@ -327,7 +324,7 @@ namespace AndroidX.Car.App.Model
 
             public Builder SetTitle(string title) { template.Title = title; return this; }
             public Builder SetHeaderAction(Action headerAction) { template.HeaderAction = headerAction; return this; }
-            public Builder SetCurrentLocationEnabled(bool isEnabled) { template.IsCurrentLocationEnabled = isEnabled; return this; }
+            public Builder SetCurrentLocationEnabled(bool isEnabled) => this;
             public Builder SetAnchor(Place anchor) { template.Anchor = anchor; return this; }
             public Builder SetItemList(ItemList itemList) { template.ItemList = itemList; return this; }
             public Builder SetActionStrip(ActionStrip actionStrip) { template.ActionStrip = actionStrip; return this; }
@@ -346,8 +343,6 @@ namespace AndroidX.Car.App.Model
         }
 
         public ISearchCallback SearchCallback { get; private set; }
-        public bool ShowKeyboardByDefault { get; private set; }
-        public string InitialSearchText { get; private set; }
         public Action HeaderAction { get; private set; }
         public ItemList ItemList { get; private set; }
 
@@ -356,8 +351,8 @@ namespace AndroidX.Car.App.Model
             readonly SearchTemplate template = new SearchTemplate();
 
             public Builder(ISearchCallback callback) { template.SearchCallback = callback; }
-            public Builder SetShowKeyboardByDefault(bool show) { template.ShowKeyboardByDefault = show; return this; }
-            public Builder SetInitialSearchText(string text) { template.InitialSearchText = text; return this; }
+            public Builder SetShowKeyboardByDefault(bool show) => this;
+            public Builder SetInitialSearchText(string text) => this;
             public Builder SetHeaderAction(Action headerAction) { template.HeaderAction = headerAction; return this; }
             public Builder SetItemList(ItemList itemList) { template.ItemList = itemList; return this; }
             public SearchTemplate Build() { lock (template) return (SearchTemplate)template.MemberwiseClone(); }
@@ -372,20 +367,19 @@ namespace AndroidX.Car.App.Model.SignIn
         /// <summary>How the driver signs in.</summary>
         public interface ISignInMethod { }
 
-        public ISignInMethod SignInMethod { get; private set; }
         public Action HeaderAction { get; private set; }
 
         public sealed class Builder
         {
             readonly SignInTemplate template = new SignInTemplate();
 
-            public Builder(ISignInMethod signInMethod) { template.SignInMethod = signInMethod; }
+            public Builder(ISignInMethod signInMethod) { }
             public Builder SetHeaderAction(Action headerAction) { template.HeaderAction = headerAction; return this; }
             public SignInTemplate Build() => (SignInTemplate)template.MemberwiseClone();
         }
     }
 
-    /// <summary>Sign-in by text typed on the car's keyboard; the host hands the text to the listener.</summary>
+    /// <summary>Sign-in by text typed on the car's keyboard.</summary>
     public sealed class InputSignInMethod : SignInTemplate.ISignInMethod
     {
         public interface IOnInputCompletedListener
@@ -393,16 +387,12 @@ namespace AndroidX.Car.App.Model.SignIn
             void OnInputCompleted(string text);
         }
 
-        InputSignInMethod(IOnInputCompletedListener listener) { OnInputCompletedListener = listener; }
-
-        public IOnInputCompletedListener OnInputCompletedListener { get; }
+        InputSignInMethod() { }
 
         public sealed class Builder
         {
-            readonly IOnInputCompletedListener listener;
-
-            public Builder(IOnInputCompletedListener listener) { this.listener = listener; }
-            public InputSignInMethod Build() => new InputSignInMethod(listener);
+            public Builder(IOnInputCompletedListener listener) { }
+            public InputSignInMethod Build() => new InputSignInMethod();
         }
     }
 }

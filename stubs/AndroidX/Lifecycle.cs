@@ -19,7 +19,6 @@ namespace AndroidX.Lifecycle
 
         public abstract State CurrentState { get; }
         public abstract void AddObserver(ILifecycleObserver observer);
-        public abstract void RemoveObserver(ILifecycleObserver observer);
 
         public sealed class Event
         {
@@ -48,12 +47,6 @@ namespace AndroidX.Lifecycle
                 Run(observer, typeof(Event.OnCreateAttribute));
             if (state >= State.Started)
                 Run(observer, typeof(Event.OnStartAttribute));
-        }
-
-        public override void RemoveObserver(ILifecycleObserver observer)
-        {
-            lock (observers)
-                observers.Remove(observer);
         }
 
         /// <summary>Moves to the state the event leads to and runs the event's methods.</summary>

@@ -29,12 +29,12 @@ namespace Xamarin.Google.Android.Play.Core.AppUpdate
 {
     public static class UpdateAvailability
     {
-        public const int Unknown = 0, UpdateNotAvailable = 1, UpdateAvailable = 2, DeveloperTriggeredUpdateInProgress = 3;
+        public const int UpdateNotAvailable = 1, UpdateAvailable = 2, DeveloperTriggeredUpdateInProgress = 3;
     }
 
     public static class AppUpdateType
     {
-        public const int Flexible = 0, Immediate = 1;
+        public const int Immediate = 1;
     }
 
     public class AppUpdateInfo : Java.Lang.Object

@@ -66,7 +66,6 @@ namespace Com.Bluecats.Sdk
 
         public int Value { get; }
 
-        public static BCBeaconBCProximity BcProximityUnknown { get; } = new BCBeaconBCProximity(0);
         public static BCBeaconBCProximity BcProximityImmediate { get; } = new BCBeaconBCProximity(1);
         public static BCBeaconBCProximity BcProximityNear { get; } = new BCBeaconBCProximity(2);
         public static BCBeaconBCProximity BcProximityFar { get; } = new BCBeaconBCProximity(3);

@@ -8,9 +8,6 @@ namespace GeoJSON.Net.Geometry
 {
     public class MultiPolygon
     {
-        [JsonProperty("type")]
-        public string Type { get; set; } = "MultiPolygon";
-
         [JsonProperty("coordinates")]
         public List<List<List<double[]>>> Coordinates { get; set; } = new List<List<List<double[]>>>();
     }

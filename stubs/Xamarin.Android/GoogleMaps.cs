@@ -166,8 +166,7 @@ namespace Xamarin.Forms.GoogleMaps.Logics.Android
         protected virtual Marker CreateNativeItem(Pin outerItem)
         {
             var options = new MarkerOptions()
-                .SetPosition(new LatLng(outerItem.Position.Latitude, outerItem.Position.Longitude))
-                .SetTitle(outerItem.Label);
+                .SetPosition(new LatLng(outerItem.Position.Latitude, outerItem.Position.Longitude));
             onMarkerCreating?.Invoke(outerItem, options);
             var marker = NativeMap.AddMarker(options);
             onMarkerCreated?.Invoke(outerItem, marker);
@@ -193,6 +192,6 @@ namespace Xamarin.Forms.GoogleMaps.Logics.Android
                 marker.Position = new LatLng(pin.Position.Latitude, pin.Position.Longitude);
         }
 
-        protected virtual void OnUpdateLabel(Pin outerItem, Marker nativeItem) => nativeItem.Title = outerItem.Label;
+        protected virtual void OnUpdateLabel(Pin outerItem, Marker nativeItem) { }
     }
 }

@@ -51,12 +51,6 @@ namespace Xamarin.Forms.Platform.Android
 
     public static class Platform
     {
-        public static readonly BindableProperty RendererProperty = BindableProperty.CreateAttached("Renderer", typeof(IVisualElementRenderer), typeof(Platform), default(IVisualElementRenderer));
-
-        public static IVisualElementRenderer GetRenderer(VisualElement bindable) => (IVisualElementRenderer)bindable.GetValue(RendererProperty);
-
-        public static void SetRenderer(VisualElement bindable, IVisualElementRenderer value) => bindable.SetValue(RendererProperty, value);
-
         /// <summary>The renderer the Registrar names for the element (made with the context), given the
         /// element; a plain view group for an element without one.</summary>
         public static IVisualElementRenderer CreateRendererWithContext(VisualElement element, Context context)
@@ -64,7 +58,6 @@ namespace Xamarin.Forms.Platform.Android
             var renderer = Registrar.Registered.GetHandlerForObject<IVisualElementRenderer>(element, context)
                 ?? new DefaultRenderer(context);
             renderer.SetElement(element);
-            SetRenderer(element, renderer);
             return renderer;
         }
 
@@ -86,8 +79,6 @@ namespace Xamarin.Forms.Platform.Android
         VisualElement IVisualElementRenderer.Element => Element;
 
         public AView View => this;
-
-        public event EventHandler<ElementChangedEventArgs<TElement>> ElementChanged;
 
         void IVisualElementRenderer.SetElement(VisualElement element)
         {
@@ -112,7 +103,7 @@ namespace Xamarin.Forms.Platform.Android
                 ((IElementController)element).EffectControlProvider = this;
         }
 
-        protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e) => ElementChanged?.Invoke(this, e);
+        protected virtual void OnElementChanged(ElementChangedEventArgs<TElement> e) { }
 
         protected virtual void OnElementPropertyChanged(object sender, PropertyChangedEventArgs e) { }
 
