@@ -21,13 +21,5 @@ namespace BrareVia.Core.Services.Common
         double CurrentLongitude { get; set; }
         string HomeCountryCode { get; set; }
         int UserId { get; set; }
-        bool IsElbeZa { get; }
-        bool IsWelvovio { get; }
-        bool IsBrabeNo { get; }
-        bool IsBravarex { get; }
-        bool IsEltera { get; }
-        bool IsAltatroUni { get; }
-        bool IsJALSALIX { get; }
-        bool IsGarmeTo { get; }
     }
 }
