@@ -1,19 +1,18 @@
-using System;
 using System.Windows.Input;
 using Xamarin.Forms;
 
 namespace BrareVia.UI.Gestures
 {
     /// <summary>
-    /// Recognizes a touch going down on a view: OnPressed raises Pressed, then the platform runs Command.
+    /// A touch recognizer whose Command, with CommandParameter, the platform runs.
     /// </summary>
-    public class PressedGestureRecognizer : GestureRecognizer
+    public abstract class TouchGestureRecognizer : GestureRecognizer
     {
         public static readonly BindableProperty CommandProperty =
-            BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(PressedGestureRecognizer));
+            BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(TouchGestureRecognizer));
 
         public static readonly BindableProperty CommandParameterProperty =
-            BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(PressedGestureRecognizer));
+            BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(TouchGestureRecognizer));
 
         public ICommand Command
         {
@@ -26,37 +25,21 @@ namespace BrareVia.UI.Gestures
             get => GetValue(CommandParameterProperty);
             set => SetValue(CommandParameterProperty, value);
         }
-
-        public event EventHandler Pressed;
-
-        public void OnPressed() => Pressed?.Invoke(this, EventArgs.Empty);
     }
 
     /// <summary>
-    /// Recognizes a touch being lifted from a view: OnReleased raises Released, then the platform runs Command.
+    /// Recognizes a touch going down on a view: the platform calls OnPressed, then runs Command.
     /// </summary>
-    public class ReleasedGestureRecognizer : GestureRecognizer
+    public class PressedGestureRecognizer : TouchGestureRecognizer
     {
-        public static readonly BindableProperty CommandProperty =
-            BindableProperty.Create(nameof(Command), typeof(ICommand), typeof(ReleasedGestureRecognizer));
+        public void OnPressed() { }
+    }
 
-        public static readonly BindableProperty CommandParameterProperty =
-            BindableProperty.Create(nameof(CommandParameter), typeof(object), typeof(ReleasedGestureRecognizer));
-
-        public ICommand Command
-        {
-            get => (ICommand)GetValue(CommandProperty);
-            set => SetValue(CommandProperty, value);
-        }
-
-        public object CommandParameter
-        {
-            get => GetValue(CommandParameterProperty);
-            set => SetValue(CommandParameterProperty, value);
-        }
-
-        public event EventHandler Released;
-
-        public void OnReleased() => Released?.Invoke(this, EventArgs.Empty);
+    /// <summary>
+    /// Recognizes a touch being lifted from a view: the platform calls OnReleased, then runs Command.
+    /// </summary>
+    public class ReleasedGestureRecognizer : TouchGestureRecognizer
+    {
+        public void OnReleased() { }
     }
 }

@@ -4,6 +4,7 @@ using System.Linq;
 using System.Reactive.Linq;
 using System.Reactive.Subjects;
 using System.Threading.Tasks;
+using AutoMapper;
 using BrareVia.Core;
 using BrareVia.Core.Models;
 using BrareVia.Core.Services;
@@ -36,6 +37,13 @@ namespace BrareVia.UI.Services
         private AccessStatusData _current = new AccessStatusData { AccessStatus = AccessStatus.NotInProximity };
         private List<Beacon> _rangedBeacons = new List<Beacon>();
         private bool _disabled;
+
+        // The core's lane mapping, as UserModel maps a status's lanes.
+        private static readonly IMapper LaneMapper = new MapperConfiguration(cfg =>
+        {
+            cfg.CreateMap<LaneBeaconDTO, LaneBeacon>();
+            cfg.CreateMap<LaneDTO, Lane>();
+        }).CreateMapper();
 
         public AccessStatusListener(ICarParkService carParkService, IAppSettings appSettings, IRuntimeEnvironment runtime, ILogger logger)
         {
@@ -150,33 +158,13 @@ namespace BrareVia.UI.Services
         /// </summary>
         private static List<Lane> LanesOf(CarParkDetailResponse carPark, List<Beacon> ranged)
         {
-            return (carPark.Lanes ?? new List<LaneDTO>()).OrderBy(l => l.SortOrder).Select(l => new Lane
+            return (carPark.Lanes ?? new List<LaneDTO>()).OrderBy(l => l.SortOrder).Select(l =>
             {
-                LaneID = l.LaneID,
-                CarParkID = carPark.CarParkID,
-                Type = l.Type,
-                LaneGroupID = l.LaneGroupID,
-                LaneGroupDelay = l.LaneGroupDelay,
-                DetectionType = l.DetectionType,
-                SortOrder = l.SortOrder,
-                Name = l.Name,
-                ShortName = l.ShortName,
-                BeaconSensitivity = l.BeaconSensitivity,
-                LaneSensitivity = l.LaneSensitivity,
-                MinRSSI = l.MinRSSI,
-                MinDetectionSecs = l.MinDetectionSecs,
-                MaxDetectionSecs = l.MaxDetectionSecs,
-                RetrySecs = l.RetrySecs,
-                LaneBeacons = l.LaneBeacons.Select(b => new LaneBeacon
-                {
-                    LaneBeaconID = b.LaneBeaconID,
-                    BeaconID = b.BeaconID,
-                    BeaconName = b.BeaconName,
-                    BeaconSerialNo = b.BeaconSerialNo,
-                    MeasuredPowerAt1Meter = b.MeasuredPowerAt1Meter
-                }).ToList(),
-                RSSI = ranged.Where(r => l.LaneBeacons.Any(b => string.Equals(b.BeaconID, r.BeaconID, StringComparison.OrdinalIgnoreCase)))
-                    .Select(r => r.RSSI).DefaultIfEmpty(0).Max()
+                var lane = LaneMapper.Map<Lane>(l);
+                lane.CarParkID = carPark.CarParkID;
+                lane.RSSI = ranged.Where(r => l.LaneBeacons.Any(b => string.Equals(b.BeaconID, r.BeaconID, StringComparison.OrdinalIgnoreCase)))
+                    .Select(r => r.RSSI).DefaultIfEmpty(0).Max();
+                return lane;
             }).ToList();
         }
     }

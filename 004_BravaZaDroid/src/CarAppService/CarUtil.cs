@@ -1,9 +1,10 @@
-using System;
 using Android;
 using Android.Content.PM;
 using Android.Locations;
 using AndroidX.Car.App;
 using AndroidX.Core.Content;
+using BrareVia.Core.Helpers;
+using BrareVia.Core.Models;
 using Xamarin.Forms;
 
 namespace BravaZa.Droid.CarAppService
@@ -51,14 +52,7 @@ namespace BravaZa.Droid.CarAppService
         /// The great-circle distance between two positions, in kilometres.
         /// </summary>
         public static double GetDistanceFromLatLonInKm(double lat1, double lon1, double lat2, double lon2)
-        {
-            const double earthRadiusKm = 6371;
-            var dLat = ToRadians(lat2 - lat1);
-            var dLon = ToRadians(lon2 - lon1);
-            var a = Math.Sin(dLat / 2) * Math.Sin(dLat / 2) +
-                    Math.Cos(ToRadians(lat1)) * Math.Cos(ToRadians(lat2)) * Math.Sin(dLon / 2) * Math.Sin(dLon / 2);
-            return earthRadiusKm * 2 * Math.Atan2(Math.Sqrt(a), Math.Sqrt(1 - a));
-        }
+            => new VallaraPosition(lat1, lon1).DistanceTo(new VallaraPosition(lat2, lon2)) / 1000;
 
         /// <summary>
         /// The position of an address as { latitude, longitude }, or null when it is not found.
@@ -70,7 +64,5 @@ namespace BravaZa.Droid.CarAppService
                 return null;
             return new[] { addresses[0].Latitude, addresses[0].Longitude };
         }
-
-        static double ToRadians(double degrees) => degrees * Math.PI / 180;
     }
 }
