@@ -36,10 +36,8 @@ namespace BrareVia.Tests.Core
         class Logger : ILogger
         {
             public readonly List<Exception> Errors = new List<Exception>();
-            public void TrackEvent(string eventName, IDictionary<string, string> properties = null) { }
             public void TrackError(Exception exception, IDictionary<string, string> properties = null, string UUID = "") => Errors.Add(exception);
             public void TrackError(Exception exception, string sourceClass, string method, string UUID = "") => Errors.Add(exception);
-            public void SendReport(Exception exception, IDictionary<string, string> properties, string UUID = "") => Errors.Add(exception);
         }
 
         static AsyncPolicy<BaseApiResponse> ShortPolicy() => Policy.WrapAsync(
