@@ -18,8 +18,7 @@ namespace Java.Lang
 		/// <summary>A managed subclass gets a new Java object of its registered class.</summary>
 		public Object ()
 		{
-			var register = (RegisterAttribute) Attribute.GetCustomAttribute (GetType (), typeof (RegisterAttribute), false);
-			SetHandle (JniStandIn.New (register?.Name ?? "java/lang/Object").Handle, JniHandleOwnership.TransferLocalRef);
+			SetHandle (JniStandIn.NewFor (GetType (), "java/lang/Object"), JniHandleOwnership.TransferLocalRef);
 		}
 
 		public Object (IntPtr handle, JniHandleOwnership transfer) { SetHandle (handle, transfer); }
@@ -78,8 +77,7 @@ namespace Java.Lang
 		/// <summary>A throwable raised on the Java side with a message.</summary>
 		public Throwable (string message) : base (message)
 		{
-			var register = (RegisterAttribute) Attribute.GetCustomAttribute (GetType (), typeof (RegisterAttribute), false);
-			SetHandle (JniStandIn.New (register?.Name ?? "java/lang/Throwable").Handle, JniHandleOwnership.TransferLocalRef);
+			SetHandle (JniStandIn.NewFor (GetType (), "java/lang/Throwable"), JniHandleOwnership.TransferLocalRef);
 		}
 
 		public IntPtr Handle => handle;

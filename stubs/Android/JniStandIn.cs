@@ -118,6 +118,13 @@ namespace Android.StandIn
 		}
 
 		/// <summary>Creates a Java object of the class, holding the arguments (and a copy of the values given).</summary>
+		/// <summary>A new Java object of the class a managed peer type registers, else of the fallback class.</summary>
+		public static IntPtr NewFor (Type peerType, string fallbackClass)
+		{
+			var register = (RegisterAttribute) Attribute.GetCustomAttribute (peerType, typeof (RegisterAttribute), false);
+			return New (register?.Name ?? fallbackClass).Handle;
+		}
+
 		public static JavaObject New (string className, object [] arguments = null, IDictionary<string, object> values = null)
 		{
 			lock (gate) {
