@@ -1,8 +1,10 @@
 // Stand-in for Android's Mono.Android: the device the app runs on, as the host or a test sets it:
 // its position (what the location services report; each new position is pushed to them at once),
 // the permissions its user has granted and whether the user allows those the app asks for, its
-// screen, its ANDROID_ID, and the activities started on it.
+// screen, its ANDROID_ID, the activities started on it, and its main thread's queue (what is posted
+// there runs when the host turns that thread's loop, after the code that posted it has returned).
 using System;
+using System.Collections.Concurrent;
 using System.Collections.Generic;
 using System.Linq;
 using Android.Content;
@@ -17,6 +19,7 @@ namespace Android.StandIn
 		static readonly HashSet<string> granted = new HashSet<string> ();
 		static readonly List<Intent> started = new List<Intent> ();
 		static Location position;
+		static readonly ConcurrentQueue<Action> mainThread = new ConcurrentQueue<Action> ();
 
 		/// <summary>Raised with each position set, on the setter's thread.</summary>
 		public static event Action<Location> PositionChanged;
@@ -31,6 +34,17 @@ namespace Android.StandIn
 			var location = new Location (LocationManager.GpsProvider) { Latitude = latitude, Longitude = longitude };
 			lock (gate) position = location;
 			PositionChanged?.Invoke (location);
+		}
+
+		public static void PostToMainThread (Action action) => mainThread.Enqueue (action);
+
+		/// <summary>Runs what was posted to the main thread, and what that posts in turn; false when nothing was waiting.</summary>
+		public static bool RunMainThread ()
+		{
+			var ran = false;
+			for (; mainThread.TryDequeue (out var action); ran = true)
+				action ();
+			return ran;
 		}
 
 		/// <summary>Whether the location service (GPS) is switched on.</summary>

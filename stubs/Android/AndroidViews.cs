@@ -32,7 +32,9 @@ namespace Android.Views
 		public void SetSoftInputMode (SoftInput mode) => Attributes.SoftInputMode = mode;
 		public void AddFlags (WindowManagerFlags flags) => Attributes.Flags |= flags;
 		public void ClearFlags (WindowManagerFlags flags) => Attributes.Flags &= ~flags;
-		public void SetStatusBarColor (Color color) { }
+		public Color StatusBarColor { get; private set; }
+
+		public void SetStatusBarColor (Color color) => StatusBarColor = color;
 	}
 }
 

@@ -24,6 +24,9 @@ namespace Android.StandIn
 
 		public static string Name => File.Exists (ManifestPath) ? (string) XDocument.Load (ManifestPath).Root.Attribute ("package") : null;
 
+		/// <summary>The installed version, the manifest's android:versionCode.</summary>
+		public static int VersionCode => (int) XDocument.Load (ManifestPath).Root.Attribute (android + "versionCode");
+
 		/// <summary>The path of a resource file, e.g. ("drawable", "full_marker") → Resources/drawable/full_marker.png.</summary>
 		public static string FileOf (int id)
 		{

@@ -174,12 +174,13 @@ namespace AndroidHost
         bool QuietSince(long startTicks) => HttpWatch.InFlight == 0
             && DateTime.UtcNow.Ticks - Math.Max(startTicks, Interlocked.Read(ref lastChangeTicks)) > TimeSpan.FromMilliseconds(400).Ticks;
 
-        /// <summary>Waits until the screens stop changing and no HTTP request is running (at most 20 s).</summary>
+        /// <summary>Runs the main thread's queue until the screens stop changing, no HTTP request is
+        /// running and nothing waits on that queue (at most 20 s).</summary>
         public void Settle()
         {
             var start = DateTime.UtcNow.Ticks;
             var until = DateTime.UtcNow.AddSeconds(20);
-            while (!QuietSince(start) && DateTime.UtcNow < until)
+            while ((AndroidDevice.RunMainThread() || !QuietSince(start)) && DateTime.UtcNow < until)
                 Thread.Sleep(50);
         }
 

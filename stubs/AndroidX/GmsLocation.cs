@@ -2,7 +2,8 @@
 // written from the app's calls. The fused location provider reports the device's position
 // (Android.StandIn.AndroidDevice): the last location is the position last set (null before any),
 // and every callback that requested updates gets each newly set position at once, until it is
-// removed. Without a location permission the last-location task fails, as the real one does.
+// removed. Without a location permission the last-location task fails, as the real one does. A task
+// calls its listeners on the device's main thread, after the call that adds them has returned.
 using System;
 using System.Collections.Generic;
 using Android.Content;
@@ -23,7 +24,7 @@ namespace Android.Gms.Tasks
     }
 
     /// <summary>A task that has completed, with a result or an exception; a listener added to it
-    /// is called at once.</summary>
+    /// is called once the adding call has returned.</summary>
     public class Task : Java.Lang.Object
     {
         internal Task(Java.Lang.Object result, Java.Lang.Exception exception)
@@ -39,14 +40,14 @@ namespace Android.Gms.Tasks
         public Task AddOnSuccessListener(IOnSuccessListener listener)
         {
             if (IsSuccessful)
-                listener.OnSuccess(Result);
+                AndroidDevice.PostToMainThread(() => listener.OnSuccess(Result));
             return this;
         }
 
         public Task AddOnFailureListener(IOnFailureListener listener)
         {
             if (!IsSuccessful)
-                listener.OnFailure(Exception);
+                AndroidDevice.PostToMainThread(() => listener.OnFailure(Exception));
             return this;
         }
     }

@@ -1,7 +1,10 @@
 // Stand-in for Google Play Core's in-app updates (com.google.android.play.core.appupdate), written
-// from the app's calls. The store has no newer version of the app: the update info always answers
-// "no update available".
+// from the app's calls. The store holds no version of any app until a test's own call puts one there
+// (PlayStore.Publish); an update is available, and may be installed at once, when the store's version
+// code of the app is above the installed one (the manifest's versionCode).
+using System.Collections.Concurrent;
 using Android.App;
+using Android.StandIn;
 
 namespace Xamarin.Google.Android.Play.Core.Tasks
 {
@@ -37,16 +40,31 @@ namespace Xamarin.Google.Android.Play.Core.AppUpdate
         public const int Immediate = 1;
     }
 
+    /// <summary>The store: the version code on it for each package.</summary>
+    public static class PlayStore
+    {
+        static readonly ConcurrentDictionary<string, int> versions = new ConcurrentDictionary<string, int>();
+
+        public static void Publish(string packageName, int versionCode) => versions[packageName] = versionCode;
+
+        internal static bool HasNewer(string packageName) => versions.TryGetValue(packageName, out var code) && code > AppPackage.VersionCode;
+    }
+
     public class AppUpdateInfo : Java.Lang.Object
     {
         readonly string packageName;
+        readonly bool available;
 
-        internal AppUpdateInfo(string packageName) { this.packageName = packageName; }
+        internal AppUpdateInfo(string packageName)
+        {
+            this.packageName = packageName;
+            available = PlayStore.HasNewer(packageName);
+        }
 
         public string PackageName() => packageName;
-        public int UpdateAvailability() => AppUpdate.UpdateAvailability.UpdateNotAvailable;
-        /// <summary>No update type is allowed when there is no update.</summary>
-        public bool IsUpdateTypeAllowed(int appUpdateType) => false;
+        public int UpdateAvailability() => available ? AppUpdate.UpdateAvailability.UpdateAvailable : AppUpdate.UpdateAvailability.UpdateNotAvailable;
+        /// <summary>An update, when there is one, may be installed at once.</summary>
+        public bool IsUpdateTypeAllowed(int appUpdateType) => available;
     }
 
     public interface IAppUpdateManager

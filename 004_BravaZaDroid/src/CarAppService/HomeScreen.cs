@@ -76,8 +76,8 @@ namespace BravaZa.Droid.CarAppService
             }
 
             // On the first start, Init is false. The location CarUtil already holds is shown, the
-            // stations near it are loaded and Init is set. Every later start takes this branch and
-            // subscribes to the fused provider.
+            // stations are loaded once the last location arrives, and Init is set. Every later start
+            // takes this branch and subscribes to the fused provider.
             if (CarUtil.Init)
             {
                 FusedLocationProviderClient client = LocationServices.GetFusedLocationProviderClient(CarContext);
@@ -96,7 +96,7 @@ namespace BravaZa.Droid.CarAppService
             {
                 currentLocation = CarUtil.currentLocation;
                 Invalidate();
-                OnSuccess(currentLocation);
+                LocationServices.GetFusedLocationProviderClient(CarContext).LastLocation.AddOnSuccessListener(this);
                 CarUtil.Init = true;
             }
         }

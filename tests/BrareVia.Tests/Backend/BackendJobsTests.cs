@@ -124,6 +124,8 @@ namespace BrareVia.Tests.Backend
             Assert.Contains(status.Lanes, l => l.LaneID == 1011 && l.Type == LaneType.EntryLane);
             var custom = new CustomUserService(new CustomApiManager<IUserApi>(app.Settings, new ApiHttpClientHandler(app.Settings)), app.Runtime, app.Barrel, app.Logger);
             Assert.Equal("Flinders Lane Car Park", (await custom.GetUserStatusAsync()).HomeCarParkName);
+            Assert.Equal(Status.Success, (await app.Users.ChangeCarParkAsync(105)).Result);
+            Assert.Equal(105, (await app.Users.GetUserDetailAsync()).HomeCarParkId); // the change emptied the cached details
         }
 
         [Fact]
@@ -195,6 +197,9 @@ namespace BrareVia.Tests.Backend
             Assert.Equal(Status.Success, (await vehicles.DeleteAsync(first)).Result);
             var left = (await vehicles.GetVehiclesAsync()).Vehicles.Single();
             Assert.Equal(("XYZ789", "Work van", 3, true), (left.LicensePlate, left.Desc, left.VehicleTypeId, left.IsActive));
+            var other = await new App().SignUpAsync();
+            app.SignIn(other.Runtime.UserId, other.Settings.CurrentUser.Token);
+            Assert.Empty((await vehicles.GetVehiclesAsync()).Vehicles); // another user's list, not the cached one
         }
 
         [Fact]

@@ -9,6 +9,7 @@ using Android.Views;
 using BrareVia.Core.Models;
 using BrareVia.Tests.Bindings;
 using BravaZa.Droid.DependencyServices;
+using Xamarin.Google.Android.Play.Core.AppUpdate;
 using Xunit;
 
 namespace BrareVia.Tests.Droid
@@ -107,22 +108,22 @@ namespace BrareVia.Tests.Droid
         }
 
         [Fact]
-        public Task AndroidNewAppVer_WhenPlayHasNoUpdate_DoesNotRunTheAction() => OnAnActivity(activity =>
+        public Task AndroidNewAppVer_RunsTheAction_OnlyWhenTheStoreHasANewerVersion() => OnAnActivity(activity =>
         {
-            var console = Console.Out;
-            var written = new System.IO.StringWriter();
-            var ran = false;
-            Console.SetOut(written);
+            var ran = 0;
+            var check = new AndroidNewAppVer();
+            check.IsNewAppVersion(() => ran++);
+            Assert.Equal(0, ran);
+            PlayStore.Publish(activity.PackageName, AppPackage.VersionCode + 1);
             try
             {
-                new AndroidNewAppVer().IsNewAppVersion(() => ran = true);
+                check.IsNewAppVersion(() => ran++);
             }
             finally
             {
-                Console.SetOut(console);
+                PlayStore.Publish(activity.PackageName, AppPackage.VersionCode);
             }
-            Assert.False(ran);
-            Assert.Contains($"CheckNewVer:False:{activity.PackageName}", written.ToString()); // Play's answer was read
+            Assert.Equal(1, ran);
             return Task.CompletedTask;
         });
 
@@ -162,7 +163,7 @@ namespace BrareVia.Tests.Droid
         });
 
         [Fact]
-        public void DeviceEnvironment_DescribesTheDevice_AndOpensItsSettings()
+        public async Task DeviceEnvironment_DescribesTheDevice_OpensItsSettings_AndColoursTheStatusBar()
         {
             var device = new DeviceEnvironment();
             var locale = Java.Util.Locale.Default;
@@ -187,6 +188,14 @@ namespace BrareVia.Tests.Droid
             var intent = AndroidDevice.StartedActivities.Last();
             Assert.Equal(("android.settings.APPLICATION_DETAILS_SETTINGS", "package:com.elbeza.app.jalsalix", ActivityFlags.NewTask),
                 (intent.Action, intent.Data.ToString(), intent.Flags));
+
+            await OnAnActivity(activity =>
+            {
+                activity.Window.AddFlags(WindowManagerFlags.TranslucentStatus);
+                device.SetStatusBarColor(System.Drawing.Color.FromArgb(0, 128, 255));
+                Assert.Equal((WindowManagerFlags.DrawsSystemBarBackgrounds, new Android.Graphics.Color(0, 128, 255, 255)), (activity.Window.Attributes.Flags, activity.Window.StatusBarColor));
+                return Task.CompletedTask;
+            });
         }
     }
 

@@ -21,7 +21,7 @@ namespace BrareVia.Tests.Start
     /// <summary>
     /// The jobs from the start, as the host joins them: the phone starts the app once for the
     /// process (at the start position, over the backend replacement); each test binds the car anew,
-    /// its home screen starting for the first time.
+    /// its home screen starting for the first time, with no location known yet.
     /// </summary>
     [Collection("BackendSettings")]
     public class StartTests : IDisposable
@@ -35,6 +35,7 @@ namespace BrareVia.Tests.Start
             phone ??= Phone.Start(fixture.Server);
             AndroidDevice.SetPosition(Phone.StartLatitude, Phone.StartLongitude);
             CarUtil.Init = false;
+            CarUtil.currentLocation = null;
             car = CarHead.Bind();
         }
 

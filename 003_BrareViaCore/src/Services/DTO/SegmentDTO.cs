@@ -27,8 +27,8 @@ namespace BrareVia.Core.Services.DTO
 		[JsonProperty(PropertyName="longitude")]
 		public double Longitude { get; set; }
         /// <summary>
-        /// Reactive through Fody, so setting it raises a change notification that redraws the
-        /// shape.
+        /// Reactive through ReactiveUI's source generator ([Reactive] on a partial property), so
+        /// setting it raises a change notification that redraws the shape.
         /// </summary>
         [Reactive,JsonProperty(PropertyName = "colour")] public partial string ColorCode { get; set; }
 

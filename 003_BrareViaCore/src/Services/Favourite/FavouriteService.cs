@@ -34,10 +34,7 @@ namespace BrareVia.Core.Services.Favourite
         Task<BaseApiResponse> DeleteAsync(int stationId, CancellationToken cancellationToken = default(CancellationToken), Priority priority = Priority.UserInitiated);
         Task<FavouritesResponse> GetFavouritesAsync(CancellationToken cancellationToken = default(CancellationToken), Priority priority = Priority.UserInitiated);
     }
-}
 
-namespace BrareVia.Core.Services.Favourite
-{
     /// <summary>
     /// The user's favourite car parks, through an API client chosen by request priority.
     /// </summary>

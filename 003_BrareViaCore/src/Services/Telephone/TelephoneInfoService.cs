@@ -389,7 +389,7 @@ namespace BrareVia.Core.Services.Telephone
                 new TelephoneInfo("nr","+674","+674555XX-XXX-XXXX","Nauru"),
                 new TelephoneInfo("np","+977","+97798XX-XXX-XXXX","Nepal"),
                 new TelephoneInfo("nl","+31","+31-(6XX)-XXX-XXXX","Netherlands"),
-                new TelephoneInfo("nz","+64","+64-(0XXX)-XXX-XXXX","New Zealand"),
+                new TelephoneInfo("nz","+64","+64-(XX)-XXX-XXXX","New Zealand"),
                 new TelephoneInfo("ni","+505","+5058XX-XXX-XXXX","Nicaragua"),
                 new TelephoneInfo("ng","+234","+234XXXX-XXX-XXXX","Nigeria"),
                 new TelephoneInfo("kp","+850","+850XX-XXX-XXXX","Democratic People's Republic of Korea"),

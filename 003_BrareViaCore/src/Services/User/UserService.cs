@@ -313,7 +313,7 @@ namespace BrareVia.Core.Services.User
         /// <summary>
         /// Method to send server the new carpark information
         /// </summary>
-        public Task<BaseApiResponse> ChangeCarParkAsync(int homeCarParkId, CancellationToken cancellationToken = default(CancellationToken),
+        public async Task<BaseApiResponse> ChangeCarParkAsync(int homeCarParkId, CancellationToken cancellationToken = default(CancellationToken),
             Fusillade.Priority priority = Fusillade.Priority.UserInitiated)
         {
             // The id is sent as given, with no -1 check, unlike RegisterAsync and UpdateAsync.
@@ -322,7 +322,10 @@ namespace BrareVia.Core.Services.User
             };
             var api = _apiManager.GetApiByPriority(priority);
 
-            return HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.ChangeCarPark(request, cancellationToken), callerMethod: nameof(ChangeCarParkAsync));
+            var result = await HandleTaskWithPolicyAndFallbackAsync<BaseApiResponse>(() => api.ChangeCarPark(request, cancellationToken), callerMethod: nameof(ChangeCarParkAsync));
+            // The home car park is part of the cached details, as after UpdateAsync.
+            if (result.Result == Status.Success) _barrel.TryEmpty($"User-{_runtime.UserId}");
+            return result;
         }
 
         /// <summary>

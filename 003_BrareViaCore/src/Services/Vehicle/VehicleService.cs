@@ -23,10 +23,9 @@ namespace BrareVia.Core.Services.Vehicle
         private readonly IRuntimeEnvironment _runtime;
         private readonly IBarrel _barrel;
         /// <summary>
-        /// Built once from the user id at construction, so the list cache is per user; if the
-        /// signed-in user changes, this instance keeps pointing at the old user's entry.
+        /// Built from the signed-in user's id on each call, so the list cache is per user.
         /// </summary>
-        private readonly string _cacheKey;
+        private string _cacheKey => string.Format("Vehicles-{0}", _runtime.UserId);
 
         public VehicleService(IApiManager<IVehicleApi> apiManager, IRuntimeEnvironment runtime, IBarrel barrel, ILogger logger)
             : base(logger)
@@ -34,7 +33,6 @@ namespace BrareVia.Core.Services.Vehicle
             _apiManager = apiManager;
             _runtime = runtime;
             _barrel = barrel;
-            _cacheKey = string.Format("Vehicles-{0}", _runtime.UserId);
         }
 
         public async Task<VehicleListResponse> GetVehiclesAsync(CancellationToken cancellationToken = default(CancellationToken), Priority priority = Priority.UserInitiated, bool forceRefresh = false)
