@@ -28,16 +28,19 @@ namespace BravaZa.Droid {
 			public static int full_marker = 2130837506;
 			
 			// aapt resource value: 0x7f020003
-			public static int partner_marker = 2130837507;
+			public static int icon = 2130837507;
 			
 			// aapt resource value: 0x7f020004
-			public static int standard_marker = 2130837508;
+			public static int partner_marker = 2130837508;
 			
 			// aapt resource value: 0x7f020005
-			public static int ubipay_marker = 2130837509;
+			public static int standard_marker = 2130837509;
 			
 			// aapt resource value: 0x7f020006
-			public static int vacancy_marker = 2130837510;
+			public static int ubipay_marker = 2130837510;
+			
+			// aapt resource value: 0x7f020007
+			public static int vacancy_marker = 2130837511;
 			
 			static Drawable() {
 				global::Android.Runtime.ResourceIdManager.UpdateIdValues();

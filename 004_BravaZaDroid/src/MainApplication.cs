@@ -26,7 +26,10 @@ namespace BravaZa.Droid
             base.OnCreate();
             Xamarin.Essentials.Platform.Init(this);
             Forms.Init(this, null);
-            new App(AddPlatformServices);
+            // Each beacon notice the app sends is posted as a notification on the phone.
+            new App(AddPlatformServices).NotificationProcessor.Notifications.Subscribe(notice =>
+                ((NotificationManager)GetSystemService(NotificationService)).Notify(1, new Notification.Builder(this)
+                    .SetContentTitle(notice.Title).SetContentText(notice.Message).SetSmallIcon(Resource.Drawable.icon).Build()));
         }
 
         /// <summary>

@@ -6,8 +6,9 @@
 // classes as its manifest does. A context answers from
 // the device (AndroidDevice.cs) and from the app's own files (its manifest and Resources, read by
 // AppPackage.cs); shared preferences are kept in memory for the life of the process; the job
-// scheduler runs the job it is given once its minimum latency has passed. A view's styled attributes
-// are the values its attribute set holds (no themes).
+// scheduler runs the job it is given once its minimum latency has passed; the notification manager
+// keeps the notifications posted. A view's styled attributes are the values its attribute set holds
+// (no themes).
 using System;
 using System.Collections.Generic;
 using System.Linq;
@@ -37,11 +38,13 @@ namespace Android.Content
 		public const string AudioService = "audio";
 		public const string JobSchedulerService = "jobscheduler";
 		public const string LocationService = "location";
+		public const string NotificationService = "notification";
 
 		static readonly Dictionary<string, Java.Lang.Object> services = new Dictionary<string, Java.Lang.Object> {
 			[AudioService] = new Android.Media.AudioManager (),
 			[JobSchedulerService] = new Android.App.Job.JobScheduler (),
 			[LocationService] = new Android.Locations.LocationManager (),
+			[NotificationService] = new Android.App.NotificationManager (),
 		};
 
 		protected Context (IntPtr javaReference, JniHandleOwnership transfer) : base (javaReference, transfer) { }
@@ -405,6 +408,47 @@ namespace Android.App
 
 		public string [] Actions { get; }
 		public string [] Categories { get; set; }
+	}
+
+	/// <summary>A notification the app posts: its title, text and small icon (a resource id).</summary>
+	public sealed class Notification : Java.Lang.Object
+	{
+		Notification () { }
+
+		public string Title { get; private set; }
+		public string Text { get; private set; }
+		internal int SmallIcon { get; private set; }
+
+		public class Builder : Java.Lang.Object
+		{
+			readonly Notification notification = new Notification ();
+
+			public Builder (Android.Content.Context context) { }
+
+			public Builder SetContentTitle (string title) { notification.Title = title; return this; }
+			public Builder SetContentText (string text) { notification.Text = text; return this; }
+			public Builder SetSmallIcon (int icon) { notification.SmallIcon = icon; return this; }
+			public Notification Build () => notification;
+		}
+	}
+
+	/// <summary>The device's notifications (Context.NotificationService): each one the app posts
+	/// is kept, in order; one without a small icon of the app is refused.</summary>
+	public sealed class NotificationManager : Java.Lang.Object
+	{
+		readonly List<Notification> posted = new List<Notification> ();
+
+		internal NotificationManager () { }
+
+		public IReadOnlyList<Notification> Posted { get { lock (posted) return posted.ToArray (); } }
+
+		public void Notify (int id, Notification notification)
+		{
+			if (AppPackage.FileOf (notification.SmallIcon) == null)
+				throw new Java.Lang.IllegalArgumentException ("A notification needs a small icon of the app.");
+			lock (posted)
+				posted.Add (notification);
+		}
 	}
 
 	[Register ("android/app/ProgressDialog", DoNotGenerateAcw = true)]

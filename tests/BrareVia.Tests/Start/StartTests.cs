@@ -2,12 +2,13 @@ using System;
 using System.Collections.Generic;
 using System.Linq;
 using System.Threading.Tasks;
+using Android.App;
+using Android.Content;
 using Android.StandIn;
 using AndroidHost;
 using AndroidX.Car.App.Model;
 using BrareVia.Core.Services;
 using BrareVia.Core.Services.Dependencies;
-using BrareVia.Core.Services.DTO;
 using BrareVia.Core.Services.Payment;
 using BrareVia.Core.Services.User;
 using BrareVia.Tests.Backend;
@@ -174,24 +175,23 @@ namespace BrareVia.Tests.Start
         }
 
         [Fact]
-        public async Task BeaconJob_InTheBackground_ATriggeredBeaconSendsANoticeRequest_AndItsNoticeIsSent()
+        public async Task BeaconJob_InTheBackground_ATriggeredBeaconSendsANoticeRequest_AndItsNoticeIsPostedOnThePhone()
         {
             await phone.SignInAsync("driver@example.com", "parking123");
             ArriveAtFlindersLane();
-            var notices = new List<NoticeMessageDTO>();
-            using (App.Instance.NotificationProcessor.Notifications.Subscribe(notices.Add))
+            var notifications = (NotificationManager)phone.Application.GetSystemService(Context.NotificationService);
+            var posted = notifications.Posted.Count;
+            ActivityThread.ToBackground(phone.Activity);
+            try
             {
-                ActivityThread.ToBackground(phone.Activity);
-                try
-                {
-                    await TestHelpers.Eventually(() => { car.Do("beacon 105:1 -70"); return notices.Count; }, count => count > 0);
-                }
-                finally
-                {
-                    ActivityThread.ToForeground(phone.Activity);
-                }
+                await TestHelpers.Eventually(() => { car.Do("beacon 105:1 -70"); return notifications.Posted.Count; }, count => count > posted);
             }
-            Assert.Equal(("Carlton Lygon Car Park", "Add a card to your account to park at Carlton Lygon Car Park."), (notices[0].Title, notices[0].Message));
+            finally
+            {
+                ActivityThread.ToForeground(phone.Activity);
+            }
+            var notification = notifications.Posted.Last();
+            Assert.Equal(("Carlton Lygon Car Park", "Add a card to your account to park at Carlton Lygon Car Park."), (notification.Title, notification.Text));
         }
     }
 }
