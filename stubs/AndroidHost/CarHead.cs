@@ -1,9 +1,11 @@
 // Part of the host stand-in (stubs/AndroidHost): the car's head unit, as Android Auto's host. It
 // binds the car app service the app's manifest declares and starts the app's session on the car's
 // screen, then shows the top screen's template as text (its title, rows with their texts, actions;
-// what can be picked is numbered) with the toasts and car apps the app started, and passes the
-// driver's input on: a pick (the item's or action's click listener), search text (the search
-// callback), back (the screen manager pops the screen), the device's position, a ranged beacon.
+// what can be picked is numbered) with the toasts and car apps the app started and the notifications
+// it posted on the phone, and passes the driver's input on: a pick (the item's or action's click
+// listener), search text (the search callback), back (the screen manager pops the screen), the
+// device's position, a ranged beacon, the phone app to the background or back (through the OS's
+// activity lifecycle).
 // Screens move through their lifecycle through the screen manager, as the car host drives them;
 // the screen is shown again when it changes (ScreenManager.Changed), once the app has settled (no
 // change and no HTTP request for a moment).
@@ -32,22 +34,24 @@ namespace AndroidHost
         const string HostPackage = "com.google.android.projection.gearhead";
 
         public const string Help = "Commands: <number> picks an item or action; search <text>; back; pos <latitude> <longitude>;\n"
-            + "beacon <uuid:major:minor, or major:minor of the seeded beacons> <rssi dBm>; quit.";
+            + "beacon <uuid:major:minor, or major:minor of the seeded beacons> <rssi dBm>; phone home; phone open; quit.";
 
         readonly AndroidX.Car.App.CarAppService service;
         readonly TextWriter output;
+        readonly Phone phone;
         readonly object gate = new object();
         long changes, changesShown = -1, lastChangeTicks;
-        int busy, toastsShown, appsShown;
+        int busy, toastsShown, appsShown, notificationsShown;
         string shown;
         Timer watcher;
 
         static CarHead() => DiagnosticListener.AllListeners.Subscribe(new HttpWatch());
 
-        CarHead(AndroidX.Car.App.CarAppService service, Session session, TextWriter output)
+        CarHead(AndroidX.Car.App.CarAppService service, Session session, TextWriter output, Phone phone)
         {
             this.service = service;
             this.output = output;
+            this.phone = phone;
             Session = session;
             Screens = (ScreenManager)session.CarContext.GetCarService(CarContext.ScreenService);
             Screens.Changed += (s, e) =>
@@ -64,13 +68,13 @@ namespace AndroidHost
         public ITemplate Template => Screens.Top?.OnGetTemplate();
 
         /// <summary>Binds the app's car app service and starts its session; the first screen is pushed.</summary>
-        public static CarHead Bind(TextWriter output = null)
+        public static CarHead Bind(TextWriter output = null, Phone phone = null)
         {
             var declared = Phone.Manifest().Element("application").Elements("service").First(s => Phone.Filters(s, AndroidX.Car.App.CarAppService.ServiceInterface));
             var service = (AndroidX.Car.App.CarAppService)Activator.CreateInstance(Phone.ClassNamed((string)declared.Attribute(Phone.Xmlns + "name")));
             service.OnCreate();
             var session = service.OnAppCreate(new HostInfo(HostPackage, 10001), new Intent(AndroidX.Car.App.CarAppService.ServiceInterface));
-            var car = new CarHead(service, session, output ?? TextWriter.Null);
+            var car = new CarHead(service, session, output ?? TextWriter.Null, phone);
             car.Settle();
             return car;
         }
@@ -79,7 +83,7 @@ namespace AndroidHost
         public void Watch()
             => watcher = new Timer(_ =>
             {
-                if (Volatile.Read(ref busy) == 0 && Interlocked.Read(ref changes) != Interlocked.Read(ref changesShown) && Quiet)
+                if (Volatile.Read(ref busy) == 0 && (Interlocked.Read(ref changes) != Interlocked.Read(ref changesShown) || Notifications.Count > notificationsShown) && Quiet)
                     Show();
             }, null, 100, 100);
 
@@ -124,6 +128,12 @@ namespace AndroidHost
                     return null;
                 case "beacon":
                     return Range(words);
+                case "phone" when phone != null && words.Length == 2 && words[1] == "home":
+                    ActivityThread.ToBackground(phone.Activity);
+                    return null;
+                case "phone" when phone != null && words.Length == 2 && words[1] == "open":
+                    ActivityThread.ToForeground(phone.Activity);
+                    return null;
                 default:
                     return words.Length == 1 && int.TryParse(words[0], out var number) ? Pick(number) : Help;
             }
@@ -169,6 +179,10 @@ namespace AndroidHost
             return seed.RootElement.GetProperty("beaconUuid").GetString();
         }
 
+        /// <summary>The notifications the app posted on the phone.</summary>
+        IReadOnlyList<Android.App.Notification> Notifications
+            => ((Android.App.NotificationManager)Session.CarContext.GetSystemService(Context.NotificationService)).Posted;
+
         bool Quiet => QuietSince(0);
 
         bool QuietSince(long startTicks) => HttpWatch.InFlight == 0
@@ -183,8 +197,8 @@ namespace AndroidHost
                 Thread.Sleep(50);
         }
 
-        /// <summary>Writes the screen when it differs from the one last written, and new toasts and car
-        /// apps; false when there was nothing new.</summary>
+        /// <summary>Writes the screen when it differs from the one last written, and new toasts, car
+        /// apps and phone notifications; false when there was nothing new.</summary>
         public bool Show()
         {
             lock (gate)
@@ -206,9 +220,13 @@ namespace AndroidHost
                     output.WriteLine($"  toast: {toast.Text}");
                 foreach (var app in Session.CarContext.StartedCarApps.Skip(appsShown))
                     output.WriteLine($"  car app started: {app.Action} {app.Data} ({app.Package})");
-                written |= Session.CarContext.Toasts.Count > toastsShown || Session.CarContext.StartedCarApps.Count > appsShown;
+                var notifications = Notifications;
+                foreach (var notification in notifications.Skip(notificationsShown))
+                    output.WriteLine($"  phone notification: {notification.Title}: {notification.Text}");
+                written |= Session.CarContext.Toasts.Count > toastsShown || Session.CarContext.StartedCarApps.Count > appsShown || notifications.Count > notificationsShown;
                 toastsShown = Session.CarContext.Toasts.Count;
                 appsShown = Session.CarContext.StartedCarApps.Count;
+                notificationsShown = notifications.Count;
                 output.Flush();
                 return written;
             }
