@@ -1,5 +1,3 @@
-using System;
-
 namespace BrareVia.UI.Resources
 {
     /// <summary>
@@ -9,9 +7,6 @@ namespace BrareVia.UI.Resources
     {
         public PlatformCulture(string platformCultureString)
         {
-            if (string.IsNullOrEmpty(platformCultureString))
-                throw new ArgumentException("Expected culture identifier", nameof(platformCultureString));
-
             var name = platformCultureString.Replace("_", "-");
             var dashIndex = name.IndexOf('-');
             LanguageCode = dashIndex > 0 ? name.Substring(0, dashIndex) : name;

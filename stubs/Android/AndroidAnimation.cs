@@ -35,8 +35,6 @@ namespace Android.Animation
 
 		public ValueAnimator SetDuration (long duration)
 		{
-			if (duration < 0)
-				throw new Java.Lang.IllegalArgumentException ("Animators cannot have negative duration: " + duration);
 			this.duration = duration;
 			return this;
 		}

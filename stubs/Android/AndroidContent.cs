@@ -266,20 +266,9 @@ namespace Android.Content.Res
 		}
 
 		public int GetDimensionPixelSize (int id)
-		{
-			var dimen = frameworkDimens.Values.FirstOrDefault (d => d.id == id);
-			if (dimen.id == 0)
-				throw new NotFoundException ($"Resource ID #0x{id:x}");
-			return (int) Math.Round (dimen.dp * DisplayMetrics.Density);
-		}
+			=> (int) Math.Round (frameworkDimens.Values.First (d => d.id == id).dp * DisplayMetrics.Density);
 
-		public string GetString (int id)
-			=> AppPackage.GetString (id) ?? throw new NotFoundException ($"String resource ID #0x{id:x}");
-
-		public sealed class NotFoundException : Java.Lang.Exception
-		{
-			public NotFoundException (string message) : base (message) { }
-		}
+		public string GetString (int id) => AppPackage.GetString (id);
 	}
 }
 

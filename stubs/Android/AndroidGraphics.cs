@@ -38,9 +38,7 @@ namespace Android.Graphics
 		/// <summary>"#RRGGBB" or "#AARRGGBB".</summary>
 		public static Color ParseColor (string colorString)
 		{
-			if (colorString == null || colorString.Length != 7 && colorString.Length != 9 || colorString [0] != '#'
-				|| !uint.TryParse (colorString.Substring (1), NumberStyles.HexNumber, CultureInfo.InvariantCulture, out var argb))
-				throw new Java.Lang.IllegalArgumentException ("Unknown color");
+			var argb = uint.Parse (colorString.Substring (1), NumberStyles.HexNumber, CultureInfo.InvariantCulture);
 			if (colorString.Length == 7)
 				argb |= 0xFF000000;
 			return new Color ((int) (argb >> 16 & 0xFF), (int) (argb >> 8 & 0xFF), (int) (argb & 0xFF), (int) (argb >> 24));
@@ -65,17 +63,14 @@ namespace Android.Graphics
 
 	public sealed class Bitmap : Java.Lang.Object
 	{
-		internal Bitmap (int width, int height, bool mutable)
+		internal Bitmap (int width, int height)
 		{
 			Width = width;
 			Height = height;
-			IsMutable = mutable;
 		}
 
 		public int Width { get; }
 		public int Height { get; }
-		public bool IsMutable { get; }
-		public bool IsRecycled { get; private set; }
 
 		/// <summary>The resource the bitmap was decoded from (0 for none).</summary>
 		public int ResourceId { get; internal set; }
@@ -89,23 +84,21 @@ namespace Android.Graphics
 		public static Bitmap CreateBitmap (int width, int height, Config config)
 		{
 			if (width <= 0 || height <= 0)
-				throw new Java.Lang.IllegalArgumentException ("width and height must be > 0");
-			return new Bitmap (width, height, true);
+				throw new Java.Lang.IllegalArgumentException ($"No bitmap can be {width} by {height} pixels.");
+			return new Bitmap (width, height);
 		}
 
-		/// <summary>A part of the source, immutable as Android makes it.</summary>
+		/// <summary>A part of the source.</summary>
 		public static Bitmap CreateBitmap (Bitmap source, int x, int y, int width, int height)
 		{
 			if (x < 0 || y < 0 || width <= 0 || height <= 0 || x + width > source.Width || y + height > source.Height)
-				throw new Java.Lang.IllegalArgumentException ("x + width must be <= bitmap.width() and y + height must be <= bitmap.height()");
-			return new Bitmap (width, height, false) { ResourceId = source.ResourceId };
+				throw new Java.Lang.IllegalArgumentException ($"The part at ({x}, {y}), {width} by {height}, is not inside the {source.Width} by {source.Height} bitmap.");
+			return new Bitmap (width, height) { ResourceId = source.ResourceId };
 		}
 
 		/// <summary>Writes the bitmap to the stream (a blank image of its size: nothing is drawn).</summary>
 		public Task<bool> CompressAsync (CompressFormat format, int quality, Stream stream)
 		{
-			if (IsRecycled)
-				throw new Java.Lang.IllegalStateException ("Can't compress a recycled bitmap");
 			if (format != CompressFormat.Jpeg)
 				throw new NotSupportedException ("The stand-in writes JPEG only.");
 			var rows = new SampleRow [Height];
@@ -117,7 +110,7 @@ namespace Android.Graphics
 			return Task.FromResult (true);
 		}
 
-		public void Recycle () => IsRecycled = true;
+		public void Recycle () { }
 
 		public sealed class Config : Java.Lang.Object
 		{
@@ -158,7 +151,7 @@ namespace Android.Graphics
 				if (file.Read (header, 0, 24) < 24)
 					return null;
 			int Int32At (int offset) => header [offset] << 24 | header [offset + 1] << 16 | header [offset + 2] << 8 | header [offset + 3];
-			return new Bitmap (Int32At (16), Int32At (20), opts?.InMutable ?? false) { ResourceId = id };
+			return new Bitmap (Int32At (16), Int32At (20)) { ResourceId = id };
 		}
 	}
 
@@ -210,12 +203,7 @@ namespace Android.Graphics
 	{
 		readonly Bitmap bitmap;
 
-		public Canvas (Bitmap bitmap)
-		{
-			if (!bitmap.IsMutable)
-				throw new Java.Lang.IllegalStateException ("Immutable bitmap passed to Canvas constructor");
-			this.bitmap = bitmap;
-		}
+		public Canvas (Bitmap bitmap) { this.bitmap = bitmap; }
 
 		public int Width => bitmap.Width;
 		public int Height => bitmap.Height;

@@ -21,7 +21,7 @@ namespace Android.Hardware
 		void CheckNotReleased ()
 		{
 			if (released)
-				throw new Java.Lang.RuntimeException ("Camera is being used after Camera.release() was called");
+				throw new Java.Lang.RuntimeException ("The camera was released and takes no more calls.");
 		}
 
 		/// <summary>A copy of the camera's parameters; SetParameters applies them.</summary>

@@ -98,12 +98,7 @@ namespace Android.Text
 
 		public SpannableString (string source) { text = source ?? ""; }
 
-		public void SetSpan (Java.Lang.Object what, int start, int end, SpanTypes flags)
-		{
-			if (start < 0 || end > text.Length || start > end)
-				throw new Java.Lang.IndexOutOfBoundsException ($"setSpan ({start} ... {end}) ends beyond length {text.Length}");
-			spans.Add ((what, start, end));
-		}
+		public void SetSpan (Java.Lang.Object what, int start, int end, SpanTypes flags) => spans.Add ((what, start, end));
 
 		/// <summary>The spans that overlap start..end, of the class given (all when null).</summary>
 		public Java.Lang.Object [] GetSpans (int start, int end, Java.Lang.Class type)

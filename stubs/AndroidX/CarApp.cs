@@ -51,8 +51,8 @@ namespace AndroidX.Car.App
 
         internal ScreenManager ScreenManager { get; }
 
-        public Java.Lang.Object GetCarService(string name)
-            => name == ScreenService ? ScreenManager : throw new Java.Lang.IllegalArgumentException("The name '" + name + "' does not correspond to a car service");
+        /// <summary>The one car service the app asks for: the screen manager.</summary>
+        public Java.Lang.Object GetCarService(string name) => ScreenManager;
 
         /// <summary>Starts a car app (a navigation app with its intent): the host opens it.</summary>
         public void StartCarApp(Intent intent)

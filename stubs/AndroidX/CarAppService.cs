@@ -26,7 +26,7 @@ namespace AndroidX.Car.App
         public Session OnAppCreate(HostInfo hostInfo, Intent intent)
         {
             if (!CreateHostValidator().IsValidHost(hostInfo))
-                throw new Java.Lang.SecurityException("Car host " + hostInfo.PackageName + " is not allowed to bind to the app");
+                throw new Java.Lang.SecurityException("The app's host validator refuses the car host " + hostInfo.PackageName + ".");
             OnUnbind();
             var created = OnCreateSession();
             created.CarContext = new CarContext();

@@ -122,7 +122,7 @@ namespace Android.Gms.Location
 
         public Task LastLocation => Permitted
             ? new Task(AndroidDevice.Position, null)
-            : new Task(null, new Java.Lang.SecurityException("Client must have ACCESS_COARSE_LOCATION or ACCESS_FINE_LOCATION permission to perform any location operations."));
+            : new Task(null, new Java.Lang.SecurityException("The app holds no location permission (fine or coarse), so it gets no last location."));
 
         public Task RequestLocationUpdates(LocationRequest request, LocationCallback callback, Looper looper)
         {

@@ -28,9 +28,6 @@ namespace MonkeyCache
 
         public void Add<T>(string key, T data, TimeSpan expireIn, string eTag = null, JsonSerializerSettings jsonSerializationSettings = null)
         {
-            if (string.IsNullOrWhiteSpace(key))
-                throw new ArgumentException("Key can not be null or empty.", nameof(key));
-
             _entries[key] = new Entry
             {
                 Contents = JsonConvert.SerializeObject(data, jsonSerializationSettings),

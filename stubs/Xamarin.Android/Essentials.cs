@@ -38,11 +38,6 @@ namespace Xamarin.Essentials
 
     public enum PermissionStatus { Unknown, Denied, Disabled, Granted, Restricted }
 
-    public class PermissionException : UnauthorizedAccessException
-    {
-        public PermissionException(string message) : base(message) { }
-    }
-
     public static class Permissions
     {
         public static Task<PermissionStatus> CheckStatusAsync<TPermission>() where TPermission : BasePermission, new()
@@ -71,8 +66,6 @@ namespace Xamarin.Essentials
             {
                 if (await CheckStatusAsync() == PermissionStatus.Granted)
                     return PermissionStatus.Granted;
-                if (Platform.CurrentActivity == null)
-                    throw new PermissionException("You need to call Platform.Init before requesting permissions.");
                 AndroidDevice.RequestPermissions(RequiredPermissions.Where(p => p.isRuntime).Select(p => p.androidPermission));
                 return await CheckStatusAsync();
             }

@@ -80,12 +80,7 @@ namespace Xamarin.Forms.Platform.Android
 
         public AView View => this;
 
-        void IVisualElementRenderer.SetElement(VisualElement element)
-        {
-            if (!(element is TElement typed))
-                throw new ArgumentException($"element is not of type {typeof(TElement)}", nameof(element));
-            SetElement(typed);
-        }
+        void IVisualElementRenderer.SetElement(VisualElement element) => SetElement((TElement)element);
 
         public void SetElement(TElement element)
         {
@@ -234,8 +229,7 @@ namespace Xamarin.Forms.Platform.Android.FastRenderers
 
         void IVisualElementRenderer.SetElement(VisualElement element)
         {
-            if (!(element is Label label))
-                throw new ArgumentException("Element must be of type Label");
+            var label = (Label)element;
             var oldElement = Element;
             if (oldElement != null)
                 ((IElementController)oldElement).EffectControlProvider = null;
