@@ -148,7 +148,6 @@ namespace Android.Content
 	public interface ISharedPreferencesEditor : IJavaObject
 	{
 		void Apply ();
-		bool Commit ();
 		ISharedPreferencesEditor PutBoolean (string key, bool value);
 		ISharedPreferencesEditor PutFloat (string key, float value);
 		ISharedPreferencesEditor PutInt (string key, int value);
@@ -187,7 +186,7 @@ namespace Android.Content
 		public long GetLong (string key, long defValue) => Get (key, defValue);
 		public string GetString (string key, string defValue) => Get (key, defValue);
 
-		/// <summary>Collects changes; Apply or Commit writes them at once, removals first.</summary>
+		/// <summary>Collects changes; Apply writes them at once, removals first.</summary>
 		sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
 		{
 			readonly SharedPreferences file;
@@ -214,9 +213,7 @@ namespace Android.Content
 				return this;
 			}
 
-			public void Apply () => Commit ();
-
-			public bool Commit ()
+			public void Apply ()
 			{
 				lock (file.values) {
 					foreach (var key in removals)
@@ -229,7 +226,6 @@ namespace Android.Content
 				}
 				puts.Clear ();
 				removals.Clear ();
-				return true;
 			}
 		}
 	}

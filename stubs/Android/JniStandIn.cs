@@ -106,11 +106,6 @@ namespace Android.StandIn
 			get { lock (gate) return log.ToArray (); }
 		}
 
-		public static void ClearLog ()
-		{
-			lock (gate) log.Clear ();
-		}
-
 		public static JavaObject Get (IntPtr handle)
 		{
 			lock (gate)

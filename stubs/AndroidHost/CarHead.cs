@@ -14,7 +14,6 @@ using System.Globalization;
 using System.IO;
 using System.Linq;
 using System.Text;
-using System.Text.Json;
 using System.Threading;
 using Android.Content;
 using Android.StandIn;
@@ -36,6 +35,7 @@ namespace AndroidHost
 
         readonly AndroidX.Car.App.CarAppService service;
         readonly TextWriter output;
+        readonly string beaconUuid;
         readonly object gate = new object();
         long changes, changesShown = -1, lastChangeTicks;
         int busy, toastsShown, appsShown;
@@ -44,10 +44,11 @@ namespace AndroidHost
 
         static CarHead() => DiagnosticListener.AllListeners.Subscribe(new HttpWatch());
 
-        CarHead(AndroidX.Car.App.CarAppService service, Session session, TextWriter output)
+        CarHead(AndroidX.Car.App.CarAppService service, Session session, TextWriter output, string beaconUuid)
         {
             this.service = service;
             this.output = output;
+            this.beaconUuid = beaconUuid;
             Session = session;
             Screens = (ScreenManager)session.CarContext.GetCarService(CarContext.ScreenService);
             Screens.Changed += (s, e) =>
@@ -63,14 +64,15 @@ namespace AndroidHost
         /// <summary>The template of the screen on top.</summary>
         public ITemplate Template => Screens.Top?.OnGetTemplate();
 
-        /// <summary>Binds the app's car app service and starts its session; the first screen is pushed.</summary>
-        public static CarHead Bind(TextWriter output = null)
+        /// <summary>Binds the app's car app service and starts its session; the first screen is pushed.
+        /// A beacon given as major:minor gets the backend's seeded beacon UUID.</summary>
+        public static CarHead Bind(string beaconUuid, TextWriter output = null)
         {
             var declared = Phone.Manifest().Element("application").Elements("service").First(s => Phone.Filters(s, AndroidX.Car.App.CarAppService.ServiceInterface));
             var service = (AndroidX.Car.App.CarAppService)Activator.CreateInstance(Phone.ClassNamed((string)declared.Attribute(Phone.Xmlns + "name")));
             service.OnCreate();
-            var session = service.OnAppCreate(new HostInfo(HostPackage, 10001), new Intent(AndroidX.Car.App.CarAppService.ServiceInterface));
-            var car = new CarHead(service, session, output ?? TextWriter.Null);
+            var session = service.OnAppCreate(new HostInfo(HostPackage), new Intent(AndroidX.Car.App.CarAppService.ServiceInterface));
+            var car = new CarHead(service, session, output ?? TextWriter.Null, beaconUuid);
             car.Settle();
             return car;
         }
@@ -150,7 +152,7 @@ namespace AndroidHost
         }
 
         /// <summary>The device hears the beacon, once the app listens (its beacon job runs).</summary>
-        static string Range(string[] words)
+        string Range(string[] words)
         {
             var id = words.Length == 3 ? words[1].Split(':') : new string[0];
             if ((id.Length != 2 && id.Length != 3) || !int.TryParse(id[id.Length - 2], out var major) || !int.TryParse(id[id.Length - 1], out var minor)
@@ -158,15 +160,8 @@ namespace AndroidHost
                 return "beacon <uuid:major:minor or major:minor> <rssi>, e.g. beacon 101:1 -60";
             if (!SpinWait.SpinUntil(() => BlueCatsDevice.Listening, 5000))
                 return "No app hears beacons: the beacon job is not running (it starts from the entry screen when signed in).";
-            BlueCatsDevice.Range(new BCBeacon(id.Length == 3 ? id[0] : SeededBeaconUuid(), major, minor, rssi));
+            BlueCatsDevice.Range(new BCBeacon(id.Length == 3 ? id[0] : beaconUuid, major, minor, rssi));
             return null;
-        }
-
-        /// <summary>The beacons' UUID in the backend stand-in's seed (backend-data.json).</summary>
-        static string SeededBeaconUuid()
-        {
-            using var seed = JsonDocument.Parse(File.ReadAllText(Path.Combine(AppContext.BaseDirectory, "backend-data.json")));
-            return seed.RootElement.GetProperty("beaconUuid").GetString();
         }
 
         bool Quiet => QuietSince(0);

@@ -32,7 +32,7 @@ namespace AndroidHost
                 screen.WriteLine(login.Result == Status.Success ? $"Signed in on the phone as {args[1]}." : $"Sign-in refused: {login.ErrMsg}");
             }
 
-            using var car = CarHead.Bind(screen);
+            using var car = CarHead.Bind(backend.BeaconUuid, screen);
             screen.WriteLine("The car's screen (Android Auto) shows the app. " + CarHead.Help);
             car.Show();
             car.Watch();

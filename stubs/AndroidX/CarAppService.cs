@@ -50,17 +50,12 @@ namespace AndroidX.Car.App
         public abstract Screen OnCreateScreen(Intent intent);
     }
 
-    /// <summary>The car host that binds the app: its package and user id.</summary>
+    /// <summary>The car host that binds the app: its package.</summary>
     public sealed class HostInfo
     {
-        public HostInfo(string packageName, int uid)
-        {
-            PackageName = packageName;
-            Uid = uid;
-        }
+        public HostInfo(string packageName) { PackageName = packageName; }
 
         public string PackageName { get; }
-        public int Uid { get; }
     }
 }
 

@@ -68,22 +68,12 @@ namespace Android.Gms.Location
 
         LocationRequest() { }
 
-        public int Priority { get; private set; }
-        public long Interval { get; private set; }
-
         public static LocationRequest Create() => new LocationRequest();
 
-        public LocationRequest SetPriority(int priority)
-        {
-            Priority = priority;
-            return this;
-        }
+        /// <summary>The device reports each position as it is set, whatever the priority and interval.</summary>
+        public LocationRequest SetPriority(int priority) => this;
 
-        public LocationRequest SetInterval(long millis)
-        {
-            Interval = millis;
-            return this;
-        }
+        public LocationRequest SetInterval(long millis) => this;
     }
 
     public sealed class LocationResult : Java.Lang.Object

@@ -18,18 +18,11 @@ namespace Com.Bluecats.Sdk
 
         public enum BCAppTokenVerificationStatus { BcAppTokenVerificationStatusNotProvided, BcAppTokenVerificationStatusVerified }
 
-        static readonly Dictionary<string, string> options = new Dictionary<string, string>();
-
         public static BCStatus Status { get; private set; }
         public static BCAppTokenVerificationStatus AppTokenVerificationStatus { get; private set; }
-        public static bool IsInForeground { get; private set; }
 
-        public static void SetOptions(IDictionary<string, string> sdkOptions)
-        {
-            lock (options)
-                foreach (var option in sdkOptions)
-                    options[option.Key] = option.Value;
-        }
+        /// <summary>The stand-in has no options to change.</summary>
+        public static void SetOptions(IDictionary<string, string> sdkOptions) { }
 
         public static void StartPurringWithAppToken(Context context, string appToken)
         {
@@ -37,26 +30,21 @@ namespace Com.Bluecats.Sdk
             Status = BCStatus.BcStatusPurring;
         }
 
-        public static void DidEnterForeground() => IsInForeground = true;
+        public static void DidEnterForeground() { }
     }
 
     public enum BCLogTag { BcLogTagDefault, BcLogTagSdk, BcLogTagSystem, BcLogTagSdkStatistics }
 
     public enum BCLogLevel { BcLogLevelDebug }
 
+    /// <summary>The stand-in logs nothing of its own, so a log level changes nothing.</summary>
     public sealed class BCLogManager
     {
-        readonly Dictionary<BCLogTag, BCLogLevel> levels = new Dictionary<BCLogTag, BCLogLevel>();
-
         BCLogManager() { }
 
         public static BCLogManager Instance { get; } = new BCLogManager();
 
-        public void SetLogLevel(BCLogTag tag, BCLogLevel level)
-        {
-            lock (levels)
-                levels[tag] = level;
-        }
+        public void SetLogLevel(BCLogTag tag, BCLogLevel level) { }
     }
 
     /// <summary>How near a beacon is.</summary>
@@ -96,7 +84,7 @@ namespace Com.Bluecats.Sdk
         /// <summary>The signal at one metre, for the distance estimate.</summary>
         const int MeasuredPower = -59;
 
-        public BCBeacon(string proximityUuid, int? major, int? minor, int rssi, string serialNumber = null, string name = null)
+        public BCBeacon(string proximityUuid, int? major, int? minor, int rssi)
         {
             ProximityUUIDString = proximityUuid;
             Major = major.HasValue ? new Java.Lang.Integer(major.Value) : null;
@@ -106,8 +94,6 @@ namespace Com.Bluecats.Sdk
             Proximity = rssi >= -55 ? BCBeaconBCProximity.BcProximityImmediate
                 : rssi >= -75 ? BCBeaconBCProximity.BcProximityNear
                 : BCBeaconBCProximity.BcProximityFar;
-            SerialNumber = serialNumber;
-            Name = name;
         }
 
         public Java.Lang.Integer RSSI { get; }
@@ -117,8 +103,8 @@ namespace Com.Bluecats.Sdk
         public string ProximityUUIDString { get; }
         public Java.Lang.Integer Major { get; }
         public Java.Lang.Integer Minor { get; }
-        public string SerialNumber { get; }
-        public string Name { get; }
+        public string SerialNumber => null;
+        public string Name => null;
         public BCBeaconBCProximity Proximity { get; }
     }
 

@@ -17,10 +17,11 @@ namespace BrareViaApi
     {
         readonly WebApplication _app;
 
-        BackendServer(WebApplication app, string baseUrl)
+        BackendServer(WebApplication app, string baseUrl, string beaconUuid)
         {
             _app = app;
             BaseUrl = baseUrl;
+            BeaconUuid = beaconUuid;
         }
 
         /// <summary>"http://127.0.0.1:port", for BRAREVIA_BASE_URL.</summary>
@@ -32,6 +33,9 @@ namespace BrareViaApi
         /// <summary>The same server (its PromisePay stand-in), for PROMISEPAY_BASE_URL.</summary>
         public string PromisePayBaseUrl => BaseUrl;
 
+        /// <summary>The seeded beacons' UUID (backend-data.json).</summary>
+        public string BeaconUuid { get; }
+
         /// <summary>Binds 127.0.0.1 at the port given (0: a free one) and serves until disposed.</summary>
         public static async Task<BackendServer> StartAsync(int port = 0)
         {
@@ -40,10 +44,11 @@ namespace BrareViaApi
             builder.Services.AddSingleton<IHostLifetime, PlainLifetime>();
             builder.WebHost.UseUrls($"http://127.0.0.1:{port}");
             var app = builder.Build();
-            Endpoints.Map(app, BackendState.Load());
+            var state = BackendState.Load();
+            Endpoints.Map(app, state);
             await app.StartAsync();
             var address = app.Services.GetRequiredService<IServer>().Features.Get<IServerAddressesFeature>().Addresses.First();
-            return new BackendServer(app, address.TrimEnd('/'));
+            return new BackendServer(app, address.TrimEnd('/'), state.BeaconUuid);
         }
 
         public async ValueTask DisposeAsync()

@@ -35,7 +35,7 @@ namespace BrareVia.Tests.Start
             phone ??= Phone.Start(fixture.Server);
             AndroidDevice.SetPosition(Phone.StartLatitude, Phone.StartLongitude);
             CarUtil.Init = false;
-            car = CarHead.Bind();
+            car = CarHead.Bind(fixture.Server.BeaconUuid);
         }
 
         public void Dispose()
