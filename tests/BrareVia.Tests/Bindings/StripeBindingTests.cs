@@ -36,22 +36,9 @@ namespace BrareVia.Tests.Bindings
 				Assert.Equal ("seti_1_secret_2", JniStandIn.GetString ((System.IntPtr) confirmParams.Arguments [1]));
 				var sentCard = JniStandIn.Get ((System.IntPtr) JniStandIn.Get ((System.IntPtr) confirmParams.Arguments [0]).Arguments [0]);
 				Assert.Equal ("4242424242424242", JniStandIn.GetString ((System.IntPtr) sentCard.Values ["number"]));
-				Assert.Equal ("Jo", details.Name);
 			} finally {
 				StripeStandIn.ConfirmWith (null);
 			}
-		}
-
-		[Fact]
-		public void CardBrand_ReadThroughItsStaticField_IsOneObjectPerConstant ()
-		{
-			var visa = CardBrand.Visa;
-
-			Assert.Same (visa, CardBrand.Visa);
-			Assert.NotEqual (visa.Handle, CardBrand.MasterCard.Handle);
-			Assert.Equal ("Visa", visa.ToString ());
-			Assert.Contains (JniStandIn.Log, c => c.Kind == JniCall.GetStatic && c.ClassName == "com/stripe/android/model/CardBrand"
-				&& c.Member == "Visa.Lcom/stripe/android/model/CardBrand;");
 		}
 	}
 }

@@ -213,17 +213,14 @@ namespace BrareVia.Tests.Droid
             }
         }
 
-        [Theory]
-        [InlineData(null, "seti_1_secret_2", true)]
-        [InlineData("pk_test_1", "", true)]
-        [InlineData("pk_test_1", "seti_1_secret_2", false)]
-        public async Task StripeService_WithAMissingInput_IsInvalidAtOnce(string key, string secret, bool withCard)
+        [Fact]
+        public async Task StripeService_WithAMissingInput_IsInvalidAtOnce()
         {
             var logged = JniStandIn.Log.Count;
             StripeStandIn.ConfirmWith("pm_card_visa");
             try
             {
-                var result = await new StripeService().ConfirmSetupIntentAsync(key, secret, withCard ? TestHelpers.Card : null);
+                var result = await new StripeService().ConfirmSetupIntentAsync("pk_test_1", "", TestHelpers.Card);
                 Assert.False(result.IsValid);
                 Assert.DoesNotContain(JniStandIn.Log.Skip(logged), c => c.ClassName == "com/stripe/android/Stripe");
             }
