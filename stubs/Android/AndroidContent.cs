@@ -151,7 +151,6 @@ namespace Android.Content
 	public interface ISharedPreferencesEditor : IJavaObject
 	{
 		void Apply ();
-		bool Commit ();
 		ISharedPreferencesEditor PutBoolean (string key, bool value);
 		ISharedPreferencesEditor PutFloat (string key, float value);
 		ISharedPreferencesEditor PutInt (string key, int value);
@@ -190,7 +189,7 @@ namespace Android.Content
 		public long GetLong (string key, long defValue) => Get (key, defValue);
 		public string GetString (string key, string defValue) => Get (key, defValue);
 
-		/// <summary>Collects changes; Apply or Commit writes them at once, removals first.</summary>
+		/// <summary>Collects changes; Apply writes them at once, removals first.</summary>
 		sealed class Editor : Java.Lang.Object, ISharedPreferencesEditor
 		{
 			readonly SharedPreferences file;
@@ -217,9 +216,7 @@ namespace Android.Content
 				return this;
 			}
 
-			public void Apply () => Commit ();
-
-			public bool Commit ()
+			public void Apply ()
 			{
 				lock (file.values) {
 					foreach (var key in removals)
@@ -232,7 +229,6 @@ namespace Android.Content
 				}
 				puts.Clear ();
 				removals.Clear ();
-				return true;
 			}
 		}
 	}
@@ -269,20 +265,9 @@ namespace Android.Content.Res
 		}
 
 		public int GetDimensionPixelSize (int id)
-		{
-			var dimen = frameworkDimens.Values.FirstOrDefault (d => d.id == id);
-			if (dimen.id == 0)
-				throw new NotFoundException ($"Resource ID #0x{id:x}");
-			return (int) Math.Round (dimen.dp * DisplayMetrics.Density);
-		}
+			=> (int) Math.Round (frameworkDimens.Values.First (d => d.id == id).dp * DisplayMetrics.Density);
 
-		public string GetString (int id)
-			=> AppPackage.GetString (id) ?? throw new NotFoundException ($"String resource ID #0x{id:x}");
-
-		public sealed class NotFoundException : Java.Lang.Exception
-		{
-			public NotFoundException (string message) : base (message) { }
-		}
+		public string GetString (int id) => AppPackage.GetString (id);
 	}
 }
 

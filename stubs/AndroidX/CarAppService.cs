@@ -26,7 +26,7 @@ namespace AndroidX.Car.App
         public Session OnAppCreate(HostInfo hostInfo, Intent intent)
         {
             if (!CreateHostValidator().IsValidHost(hostInfo))
-                throw new Java.Lang.SecurityException("Car host " + hostInfo.PackageName + " is not allowed to bind to the app");
+                throw new Java.Lang.SecurityException("The app's host validator refuses the car host " + hostInfo.PackageName + ".");
             OnUnbind();
             var created = OnCreateSession();
             created.CarContext = new CarContext();
@@ -50,17 +50,12 @@ namespace AndroidX.Car.App
         public abstract Screen OnCreateScreen(Intent intent);
     }
 
-    /// <summary>The car host that binds the app: its package and user id.</summary>
+    /// <summary>The car host that binds the app: its package.</summary>
     public sealed class HostInfo
     {
-        public HostInfo(string packageName, int uid)
-        {
-            PackageName = packageName;
-            Uid = uid;
-        }
+        public HostInfo(string packageName) { PackageName = packageName; }
 
         public string PackageName { get; }
-        public int Uid { get; }
     }
 }
 

@@ -69,22 +69,12 @@ namespace Android.Gms.Location
 
         LocationRequest() { }
 
-        public int Priority { get; private set; }
-        public long Interval { get; private set; }
-
         public static LocationRequest Create() => new LocationRequest();
 
-        public LocationRequest SetPriority(int priority)
-        {
-            Priority = priority;
-            return this;
-        }
+        /// <summary>The device reports each position as it is set, whatever the priority and interval.</summary>
+        public LocationRequest SetPriority(int priority) => this;
 
-        public LocationRequest SetInterval(long millis)
-        {
-            Interval = millis;
-            return this;
-        }
+        public LocationRequest SetInterval(long millis) => this;
     }
 
     public sealed class LocationResult : Java.Lang.Object
@@ -123,7 +113,7 @@ namespace Android.Gms.Location
 
         public Task LastLocation => Permitted
             ? new Task(AndroidDevice.Position, null)
-            : new Task(null, new Java.Lang.SecurityException("Client must have ACCESS_COARSE_LOCATION or ACCESS_FINE_LOCATION permission to perform any location operations."));
+            : new Task(null, new Java.Lang.SecurityException("The app holds no location permission (fine or coarse), so it gets no last location."));
 
         public Task RequestLocationUpdates(LocationRequest request, LocationCallback callback, Looper looper)
         {

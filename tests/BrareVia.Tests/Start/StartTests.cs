@@ -37,7 +37,7 @@ namespace BrareVia.Tests.Start
             AndroidDevice.SetPosition(Phone.StartLatitude, Phone.StartLongitude);
             CarUtil.Init = false;
             CarUtil.currentLocation = null;
-            car = CarHead.Bind();
+            car = CarHead.Bind(fixture.Server.BeaconUuid);
         }
 
         public void Dispose()
