@@ -109,6 +109,8 @@ namespace BrareVia.Core.Models
                 Name = lane.Name;
                 ShortName = lane.ShortName;
                 BeaconSensitivity = lane.BeaconSensitivity;
+                LaneSensitivity = lane.LaneSensitivity;
+                Closest = lane.Closest;
                 MinRSSI = lane.MinRSSI;
                 MinDetectionSecs = lane.MinDetectionSecs;
                 MaxDetectionSecs = lane.MaxDetectionSecs;
