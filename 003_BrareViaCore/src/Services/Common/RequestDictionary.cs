@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Newtonsoft.Json;
 
 namespace BrareVia.Core.Services.Common
@@ -27,9 +28,9 @@ namespace BrareVia.Core.Services.Common
                 Add("devicePlatform", runtimeEnvironment.DevicePlatform ?? string.Empty);
                 Add("deviceIdiom", runtimeEnvironment.DeviceIdiom ?? string.Empty);
                 Add("deviceType", runtimeEnvironment.DeviceType ?? string.Empty);
-                // ToString uses the current culture, so 51.5 may become "51,5" on some devices.
-                Add("currentLatitude", runtimeEnvironment.CurrentLatitude.ToString());
-                Add("currentLongitude", runtimeEnvironment.CurrentLongitude.ToString());
+                // Coordinates use the invariant culture, so 51.5 is always sent as "51.5".
+                Add("currentLatitude", Convert.ToString(runtimeEnvironment.CurrentLatitude, CultureInfo.InvariantCulture));
+                Add("currentLongitude", Convert.ToString(runtimeEnvironment.CurrentLongitude, CultureInfo.InvariantCulture));
                 // This is "0" when no user is set.
                 Add("userID", runtimeEnvironment.UserId.ToString());
             }
