@@ -130,6 +130,9 @@ namespace BrareVia.Core.Services.DTO
             if (objectType != typeof(MultiPolygon))
                 return null;
 
+            if (reader.TokenType == JsonToken.StartObject)
+                return JObject.Load(reader).ToObject<MultiPolygon>();
+
             // A null token or an empty string gives a null polygon, not an exception.
             if (reader.Value == null)
                 return null;
