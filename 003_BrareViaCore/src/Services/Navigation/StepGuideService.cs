@@ -283,8 +283,8 @@ namespace BrareVia.Core.Services.Navigation
             // The bands are contiguous over [0, int.MaxValue). A negative distance matches no band
             // and leaves this null, so callers must clamp to 0 first.
             DistanceRoundingThreshold currentThreshold = CurrentDistanceThreshold(_currentDistanceToNextStep);
-            // This is null for the lowest band (0-5) and for the top band, because no band ends at
-            // 10000. Those two bands use the nearest-rounding branch below.
+            // This is null for the lowest band (0-5). That band and the top band use the
+            // nearest-rounding branch below.
             DistanceRoundingThreshold previousThreshold = _distanceroundingThresholds.FirstOrDefault(x => x.UpperThreshold == currentThreshold.LowerThreshold);
 
             int remainder;
@@ -311,7 +311,7 @@ namespace BrareVia.Core.Services.Navigation
             // lower band's interval. Example: 137 m is in the 100-500 band (interval 50), giving
             // division 2 and remainder 37. Since 37 >= 10, the result is 150. At 105 m the
             // remainder is 5, below 10, so the result is 100.
-            if (previousThreshold != null)
+            if (previousThreshold != null && currentThreshold.UpperThreshold != int.MaxValue)
             {
                 if (remainder >= previousThreshold.RoundingInterval)
                 {
