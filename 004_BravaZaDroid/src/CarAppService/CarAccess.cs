@@ -163,9 +163,9 @@ namespace BravaZa.Droid.CarAppService
         /// </summary>
         private async Task OnLaneAccessAsync(Lane lane)
         {
+            var originalStatus = _currentStatus;
             try
             {
-                var originalStatus = _currentStatus;
                 _accessingLane = lane;
                 TryUpdateAccessStatus(AccessStatus.Processing);
 
@@ -194,16 +194,16 @@ namespace BravaZa.Droid.CarAppService
 
                 if (enterResponse != null && enterResponse.Result == Status.Failure)
                 {
-                    // A refused entry resets the status directly, skipping TryUpdateAccessStatus,
-                    // so nothing is synced to the listener and beacon detection is never paused.
+                    // A refused entry restores and syncs the status; beacon detection was never
+                    // paused.
                     _currentStatus = originalStatus;
+                    App.Instance.AccessStatusListener?.SyncAccessStatusData(GetAccessStatusDataForStatus(originalStatus));
                     CarUtil.ShowAlert(screen.CarContext, enterResponse.ErrMsg, null);
                     return;
                 }
 
-                // Beacon detection stays paused for the lane delay and is enabled again only on
-                // the paths that reach the end; an exit failure returns first and leaves it
-                // paused.
+                // Beacon detection stays paused for the lane delay; an exit failure enables it
+                // again before returning.
                 App.Instance.AccessStatusListener?.DisableForBeaconRange();
 
                 _reservedBay = !string.IsNullOrEmpty(enterResponse?.ReservedBay) ? enterResponse?.ReservedBay : null;
@@ -234,6 +234,8 @@ namespace BravaZa.Droid.CarAppService
                     if (exitResponse.Result == Status.Failure)
                     {
                         _currentStatus = originalStatus;
+                        App.Instance.AccessStatusListener?.SyncAccessStatusData(GetAccessStatusDataForStatus(originalStatus));
+                        App.Instance.AccessStatusListener?.EnableForBeaconRange();
                         CarUtil.ShowAlert(screen.CarContext, exitResponse.ErrMsg, null);
                         return;
                     }
@@ -265,6 +267,9 @@ namespace BravaZa.Droid.CarAppService
             {
                 ContainerExtension.Resolve<ILogger>(App.Container)
                     .TrackError(ex);
+                _currentStatus = originalStatus;
+                App.Instance.AccessStatusListener?.SyncAccessStatusData(GetAccessStatusDataForStatus(originalStatus));
+                App.Instance.AccessStatusListener?.EnableForBeaconRange();
             }
         }
 
@@ -341,9 +346,9 @@ namespace BravaZa.Droid.CarAppService
             /// </summary>
             private async Task OnLaneAccessAsync(Lane lane)
             {
+                var originalStatus = handler._currentStatus;
                 try
                 {
-                    var originalStatus = handler._currentStatus;
                     handler._accessingLane = lane;
                     handler.TryUpdateAccessStatus(AccessStatus.Processing);
 
@@ -372,6 +377,7 @@ namespace BravaZa.Droid.CarAppService
                     if (enterResponse != null && enterResponse.Result == Status.Failure)
                     {
                         handler._currentStatus = originalStatus;
+                        App.Instance.AccessStatusListener?.SyncAccessStatusData(handler.GetAccessStatusDataForStatus(originalStatus));
                         CarUtil.ShowAlert(handler.screen.CarContext, enterResponse.ErrMsg, null);
                         return;
                     }
@@ -407,9 +413,11 @@ namespace BravaZa.Droid.CarAppService
                     {
                         if (exitResponse.Result == Status.Failure)
                         {
-                            // Exit refusal restores the status without syncing and returns before
-                            // beacons are enabled again.
+                            // Exit refusal restores and syncs the status and enables beacons again
+                            // before returning.
                             handler._currentStatus = originalStatus;
+                            App.Instance.AccessStatusListener?.SyncAccessStatusData(handler.GetAccessStatusDataForStatus(originalStatus));
+                            App.Instance.AccessStatusListener?.EnableForBeaconRange();
                             CarUtil.ShowAlert(handler.screen.CarContext, exitResponse.ErrMsg, null);
                             return;
                         }
@@ -438,10 +446,13 @@ namespace BravaZa.Droid.CarAppService
                 }
                 catch (Exception ex)
                 {
-                    // Any failure, including a network error from the service, is only logged; the
-                    // status may stay at Processing.
+                    // Any failure, including a network error from the service, is logged; the
+                    // earlier status is restored and beacons are enabled again.
                     ContainerExtension.Resolve<ILogger>(App.Container)
                         .TrackError(ex);
+                    handler._currentStatus = originalStatus;
+                    App.Instance.AccessStatusListener?.SyncAccessStatusData(handler.GetAccessStatusDataForStatus(originalStatus));
+                    App.Instance.AccessStatusListener?.EnableForBeaconRange();
                 }
 
             }
