@@ -125,6 +125,7 @@ namespace BravaZa.Droid.CarAppService
         /// </summary>
         private async Task PresentPopupTemplate(AccessStatusData accessStatusData, bool isForInitial = false)
         {
+            RefreshAccessData(accessStatusData);
             var laneTemplate = CreateLanesFoundTemplate(accessStatusData);
             screen.itemList = laneTemplate;
             screen.Invalidate();
@@ -172,10 +173,10 @@ namespace BravaZa.Droid.CarAppService
 
         private async Task OnLaneAccessAsync(Lane lane)
         {
+            // take a copy of the current status so we can revert on failure
+            var originalState = _currentStatus;
             try
             {
-                // take a copy of the current status so we can revert on failure
-                var originalState = _currentStatus;
                 _accessingLane = lane;
                 TryUpdateAccessStatus(BrareVia.UI.Views.AccessStatus.LaneSelected);
                 AccessEnterResponse enterResponse = null;
@@ -199,13 +200,13 @@ namespace BravaZa.Droid.CarAppService
                     enterResponse.Result == Status.Failure)
                 {
                     _currentStatus = originalState;
+                    BrareVia.App.Instance.AccessStatusListener?.SyncAccessStatusData(GetAccessStatusDataForStatus(originalState));
                     CarUtil.ShowAlert(screen.CarContext, enterResponse.ErrMsg, null);
                     return;
                 }
 
                 // Beacon ranging stays off until the lane delay has run out, so the car cannot set
-                // off a second entry or exit straight away. An exception before the re-enable line
-                // leaves it off.
+                // off a second entry or exit straight away.
                 BrareVia.App.Instance.AccessStatusListener?.DisableForBeaconRange();
                 _reservedBay = string.IsNullOrEmpty(enterResponse?.ReservedBay) ? null : enterResponse?.ReservedBay;
                 TryUpdateAccessStatus(BrareVia.UI.Views.AccessStatus.LaneResponseAvailable);
@@ -230,6 +231,8 @@ namespace BravaZa.Droid.CarAppService
                     if (exitResponse.Result == Status.Failure)
                     {
                         _currentStatus = originalState;
+                        BrareVia.App.Instance.AccessStatusListener?.SyncAccessStatusData(GetAccessStatusDataForStatus(originalState));
+                        BrareVia.App.Instance.AccessStatusListener?.EnableForBeaconRange();
                         CarUtil.ShowAlert(screen.CarContext, exitResponse.ErrMsg, null);
                         return;
                     }
@@ -255,6 +258,9 @@ namespace BravaZa.Droid.CarAppService
             catch (Exception e)
             {
                 App.Container.Resolve<ILogger>().TrackError(e);
+                _currentStatus = originalState;
+                BrareVia.App.Instance.AccessStatusListener?.SyncAccessStatusData(GetAccessStatusDataForStatus(originalState));
+                BrareVia.App.Instance.AccessStatusListener?.EnableForBeaconRange();
             }
         }
 
@@ -285,10 +291,12 @@ namespace BravaZa.Droid.CarAppService
 
             /// <summary>
             /// Exceptions are caught and logged here because nothing awaits the main-thread call,
-            /// so any error would otherwise be lost.
+            /// so any error would otherwise be lost; the earlier status is restored and beacons are
+            /// enabled again.
             /// </summary>
             private async Task OnLaneAccessAsync(Lane lane)
             {
+                var originalState = handler._currentStatus;
                 try
                 {
                     await RefreshUserCheck(lane);
@@ -296,12 +304,14 @@ namespace BravaZa.Droid.CarAppService
                 catch (Exception e)
                 {
                     App.Container.Resolve<ILogger>().TrackError(e);
+                    handler._currentStatus = originalState;
+                    BrareVia.App.Instance.AccessStatusListener?.SyncAccessStatusData(handler.GetAccessStatusDataForStatus(originalState));
+                    BrareVia.App.Instance.AccessStatusListener?.EnableForBeaconRange();
                 }
             }
 
             /// <summary>
-            /// Runs the same steps as the handler's own OnLaneAccessAsync, except that a failed
-            /// exit shows no alert.
+            /// Runs the same steps as the handler's own OnLaneAccessAsync.
             /// </summary>
             private async Task RefreshUserCheck(Lane lane)
             {
@@ -332,6 +342,7 @@ namespace BravaZa.Droid.CarAppService
                 {
                     // revert the access state to what we saw at the start of this process
                     handler._currentStatus = originalState;
+                    BrareVia.App.Instance.AccessStatusListener?.SyncAccessStatusData(handler.GetAccessStatusDataForStatus(originalState));
                     // if we failed on a non-FarePass related manner from the camera, we want to shout about it
                     CarUtil.ShowAlert(handler.screen.CarContext, enteringSuccess.ErrMsg, null);
                     // we are done, no more processing
@@ -359,6 +370,15 @@ namespace BravaZa.Droid.CarAppService
                 }
                 else if (exitResponse != null)
                 {
+                    if (exitResponse.Result == Status.Failure)
+                    {
+                        handler._currentStatus = originalState;
+                        BrareVia.App.Instance.AccessStatusListener?.SyncAccessStatusData(handler.GetAccessStatusDataForStatus(originalState));
+                        CarUtil.ShowAlert(handler.screen.CarContext, exitResponse.ErrMsg, null);
+                        BrareVia.App.Instance.AccessStatusListener?.EnableForBeaconRange();
+                        return;
+                    }
+
                     handler._appSettings.LocalCachedInCarPark = false;
                     handler._lastEntryTime = exitResponse.EntryTime;
                     handler._secondsInCarPark = exitResponse.SecondsInCarPark;
