@@ -722,6 +722,7 @@ namespace BravaZa.Droid.CarAppService
         public void OnSuccess(Java.Lang.Object result)
         {
             // Process result.
+            if (result == null) return;
             this.currentLocation = (Location)result;
             Console.WriteLine("currentLocation:" + this.currentLocation.Longitude + ":" + this.currentLocation.Latitude);
             Invalidate(); // Ask CarAppLayer service to refresh the page
