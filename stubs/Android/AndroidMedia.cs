@@ -45,6 +45,9 @@ namespace Android.Media
 			return loaded.ContainsKey (soundID) ? ++lastStreamId : 0;
 		}
 
+		/// <summary>Frees the pool; its sounds are no longer loaded.</summary>
+		public void Release () => loaded.Clear ();
+
 		public class Builder : Java.Lang.Object
 		{
 			public Builder SetMaxStreams (int maxStreams) => this;

@@ -29,6 +29,7 @@ namespace BravaZa.Droid.Controls
     RelativeLayout mainLayout;
     TextureView liveView;
     Camera camera;
+    SoundPool shutterSoundPool;
 
     public event EventHandler<PhotoTakenEventArgs> OnPhotoTaken;
 
@@ -75,6 +76,8 @@ namespace BravaZa.Droid.Controls
             // The shutter sound plays only in normal ringer mode, never when silent or on vibrate.
             if (audioManager.RingerMode == RingerMode.Normal)
             {
+                shutterSoundPool?.Release();
+                shutterSoundPool = null;
                 SoundPool soundPool;
                 if ((int)Build.VERSION.SdkInt >= 21)
                 {
@@ -91,6 +94,7 @@ namespace BravaZa.Droid.Controls
                 // has not finished.
                 await Task.Delay(100);
                 soundPool.Play(shutterSound, 1f, 1f, 0, 0, 1);
+                shutterSoundPool = soundPool;
             }
             camera.StartPreview();
 
@@ -113,7 +117,11 @@ namespace BravaZa.Droid.Controls
     protected override void Dispose(bool disposing)
     {
       if (disposing)
+      {
         camera?.Release();
+        shutterSoundPool?.Release();
+        shutterSoundPool = null;
+      }
 
       base.Dispose(disposing);
     }
