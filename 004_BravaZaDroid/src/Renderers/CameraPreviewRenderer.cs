@@ -55,13 +55,15 @@ namespace BravaZa.Droid.Renderers
 
         protected override void Dispose(bool disposing)
         {
-            // Base Dispose is not called here.
+            // Base Dispose runs after the native preview is released.
             if (disposing)
             {
                 // Cleanup
                 this.nativeCameraPreview.OnPhotoTaken -= OnPhotoTaken;
                 this.nativeCameraPreview.Dispose();
             }
+
+            base.Dispose(disposing);
         }
 
         private async Task TakePhotoAsync()
