@@ -13,6 +13,8 @@ namespace BravaZa.Droid.Renderers
 {
     public class TouchGestureLabelRenderer : Xamarin.Forms.Platform.Android.FastRenderers.LabelRenderer
     {
+        private bool _releasedSent;
+
         public TouchGestureLabelRenderer(Context context) : base(context)
         {
         }
@@ -44,6 +46,7 @@ namespace BravaZa.Droid.Renderers
             {
                 case MotionEventActions.Down:
                     {
+                        _releasedSent = false;
                         // Each pressed recognizer runs its OnPressed callback and then its
                         // command, in that order.
                         foreach (var pressedGestureRecognizer in Element.GestureRecognizers
@@ -65,7 +68,7 @@ namespace BravaZa.Droid.Renderers
                 case MotionEventActions.Up:
                     {
                         foreach (var pressedGestureRecognizer in Element.GestureRecognizers
-                            .Where(x => x.GetType() == typeof(ReleasedGestureRecognizer)))
+                            .Where(x => !_releasedSent && x.GetType() == typeof(ReleasedGestureRecognizer)))
                         {
                             if (pressedGestureRecognizer is ReleasedGestureRecognizer recognizer)
                             {
@@ -87,10 +90,13 @@ namespace BravaZa.Droid.Renderers
                         break;
                     }
 
-                // Each Move event fires the released recognizers, so one drag can release many
-                // times before the final Up.
+                // A Move that leaves the label fires the released recognizers once; the final Up
+                // then does not fire them again.
                 case MotionEventActions.Move:
                     {
+                        if (_releasedSent || (e.Event.GetX() >= 0 && e.Event.GetX() <= Control.Width
+                            && e.Event.GetY() >= 0 && e.Event.GetY() <= Control.Height)) break;
+                        _releasedSent = true;
                         foreach (var pressedGestureRecognizer in Element.GestureRecognizers
                            .Where(x => x.GetType() == typeof(ReleasedGestureRecognizer)))
                         {
