@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using Android;
 using Android.App;
 using Android.Content;
@@ -232,9 +233,9 @@ namespace BravaZa.Droid.CarAppService
             {
                 try
                 {
-                    // The coordinates are formatted with the current culture, so a locale using
-                    // comma decimals yields a different geo URI.
-                    var gmmIntentUri = Android.Net.Uri.Parse(string.Format("geo:{0},{1}", address.Latitude, address.Longitude));
+                    // The coordinates use the invariant culture, so a locale using comma decimals
+                    // gives the same geo URI.
+                    var gmmIntentUri = Android.Net.Uri.Parse(string.Format(CultureInfo.InvariantCulture, "geo:{0},{1}", address.Latitude, address.Longitude));
                     var mapIntent = new Intent("androidx.car.app.action.NAVIGATE", gmmIntentUri);
                     mapIntent.SetPackage("com.google.android.apps.maps");
                      screen.CarContext.StartCarApp(mapIntent);
