@@ -46,8 +46,7 @@ namespace BrareViaApi
         public string Str(string key) => Body.TryGetValue(key, StringComparison.OrdinalIgnoreCase, out var t) && t.Type != JTokenType.Null ? (string)t : null;
         public int? Int(string key) => int.TryParse(Str(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var v) ? v : null;
         public long? Long(string key) => long.TryParse(Str(key), NumberStyles.Integer, CultureInfo.InvariantCulture, out var v) ? v : null;
-        // RequestDictionary writes numbers with the device's culture, so "51,5" is read as 51.5.
-        public double? Num(string key) => double.TryParse(Str(key)?.Replace(',', '.'), NumberStyles.Float, CultureInfo.InvariantCulture, out var v) ? v : null;
+        public double? Num(string key) => double.TryParse(Str(key), NumberStyles.Float, CultureInfo.InvariantCulture, out var v) ? v : null;
         public DateTime? Date(string key) => DateTime.TryParse(Str(key), CultureInfo.InvariantCulture, DateTimeStyles.RoundtripKind, out var v) ? v : null;
         public T Get<T>(string key) => Body.TryGetValue(key, StringComparison.OrdinalIgnoreCase, out var t) && t.Type != JTokenType.Null ? t.ToObject<T>() : default;
     }
