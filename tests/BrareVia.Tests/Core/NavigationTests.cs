@@ -77,6 +77,16 @@ namespace BrareVia.Tests.Core
             Assert.Equal(1, approaching);
             Assert.Equal(1, entering);
             Assert.Equal(1, arrived);
+
+            // Above 10 km the distance rounds to the nearest 1000 m: 12,400 m left gives 12,000.
+            var oneLongStep = Leg();
+            oneLongStep.Steps.RemoveAt(1);
+            oneLongStep.Steps[0].DistanceToNextStep.ValueInMeters = 15000;
+            rounded.Clear();
+            guide.StartRoute(oneLongStep);
+            guide.PumpCurrentLocation(Start.GetSecondPositionByBearingAndDistance(45, 2600));
+            guide.StopRoute();
+            Assert.Equal(new[] { 15000, 12000 }, rounded);
         }
 
         [Fact]

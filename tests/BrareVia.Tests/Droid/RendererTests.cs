@@ -97,15 +97,17 @@ namespace BrareVia.Tests.Droid
         }
 
         [Fact]
-        public void TouchGestureLabel_FiresPressedOnDown_ReleasedAndTappedOnUp()
+        public void TouchGestureLabel_FiresPressedOnDown_ReleasedAndTappedOnUp_NotOnAMoveInside()
         {
             var calls = new List<string>();
             var label = new TouchGestureLabel { LabelTappedCommand = new Command<string>(p => calls.Add("tapped " + p)), LabelTappedCommandParameter = "L" };
             label.GestureRecognizers.Add(new PressedGestureRecognizer { Command = new Command<string>(p => calls.Add("pressed " + p)), CommandParameter = "P" });
             label.GestureRecognizers.Add(new ReleasedGestureRecognizer { Command = new Command(() => calls.Add("released")) });
             var view = Render<TouchGestureLabelRenderer>(label);
+            view.Layout(0, 0, 100, 40);
 
             view.DispatchTouchEvent(MotionEvent.Obtain(0, 0, MotionEventActions.Down, 4, 4, 0));
+            view.DispatchTouchEvent(MotionEvent.Obtain(0, 40, MotionEventActions.Move, 6, 5, 0));
             Assert.Equal(new[] { "pressed P" }, calls);
             view.DispatchTouchEvent(MotionEvent.Obtain(0, 80, MotionEventActions.Up, 4, 4, 0));
             Assert.Equal(new[] { "pressed P", "released", "tapped L" }, calls);

@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Threading.Tasks;
 using Android.App;
@@ -30,6 +31,7 @@ namespace BrareVia.Tests.Start
         const string FlindersLane = "45 Flinders Lane, Melbourne VIC 3000 Melbourne";
         static Phone phone;
         readonly CarHead car;
+        readonly CultureInfo culture = CultureInfo.CurrentCulture;
 
         public StartTests(BackendFixture fixture)
         {
@@ -44,6 +46,7 @@ namespace BrareVia.Tests.Start
         {
             car.Dispose();
             phone.SignOut();
+            CultureInfo.CurrentCulture = culture;
         }
 
         void Pick(string title) => Assert.Null(car.Pick(title));
@@ -111,6 +114,8 @@ namespace BrareVia.Tests.Start
         [Fact]
         public void CarParkDetails_Navigate_AndArrivalWithin50m_OpensOneEntryScreen()
         {
+            // On a device whose culture writes decimal commas.
+            CultureInfo.CurrentCulture = new CultureInfo("de-DE");
             Pick(FlindersLane);
             Assert.Equal("AlertLongScreen", car.Screens.Top.Marker);
             Pick("Got it");
@@ -161,7 +166,7 @@ namespace BrareVia.Tests.Start
         }
 
         [Fact]
-        public async Task Alert_ARefusedEntry_IsShownWithTheBackendsMessage_AndClosed()
+        public async Task Alert_ARefusedEntryOrExit_IsShownWithTheBackendsMessage_AndClosed_AndRangingGoesOn()
         {
             await SignInAsNewUserAsync(withCard: false);
             ArriveAtFlindersLane();
@@ -173,6 +178,12 @@ namespace BrareVia.Tests.Start
 
             Pick("Close");
             Assert.Equal("EntryScreen", car.Screens.Top.Marker);
+
+            Pick("Flinders Lane Exit");
+            Assert.Equal("You are not parked in Flinders Lane Car Park.", Assert.IsType<MessageTemplate>(car.Template).Message);
+            Pick("Close");
+            car.Do("beacon 103:1 -70");
+            Assert.Equal(new[] { "Hello", "Southgate Ave Entry", "Southgate Ave Exit" }, Assert.IsType<PaneTemplate>(car.Template).Pane.Rows.Select(r => r.Title));
         }
 
         [Fact]
