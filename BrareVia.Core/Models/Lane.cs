@@ -69,7 +69,7 @@ namespace BrareVia.Core.Models
         /// </summary>
         public long GetMinDetectionSecs()
         {
-            return MinDetectionSecs != null ? (long) MinDetectionSecs : (long) 5;
+            return MinDetectionSecs != null ? (long) MinDetectionSecs : 5;
         }
 
         /// <summary>
@@ -85,7 +85,7 @@ namespace BrareVia.Core.Models
         /// </summary>
         public long GetRetrySecs()
         {
-            return RetrySecs != null ? (long)RetrySecs : (long) 3;
+            return RetrySecs != null ? (long)RetrySecs : 3;
         }
 
         #region Constructors
