@@ -57,8 +57,7 @@ namespace BrareVia.Core.Helpers
                             Price = price.Price
                         });
                     }
-                    var newRate = new Rate(rate.Label, rate.Notes, prices);
-                    rates.Add(newRate);
+                    rates.Add(new Rate(rate.Label, rate.Notes, prices));
                 }
             }
             return rates;

@@ -41,8 +41,7 @@ namespace BrareVia.Core.Helpers
             var result = new CacheResult<T> { Payload = default(T), IsSucess = true };
             try
             {
-                var payload = barrel.Get<T>(key, jsonSerializationSettings);
-                result.Payload = payload;
+                result.Payload = barrel.Get<T>(key, jsonSerializationSettings);
             }
             catch
             {

@@ -117,8 +117,7 @@ namespace BrareVia.Core.Models
                 RetrySecs = lane.RetrySecs;
                 lane.LaneBeacons.ForEach(b =>
                 {
-                    var clonedB = b.Clone();
-                    LaneBeacons.Add(clonedB);
+                    LaneBeacons.Add(b.Clone());
                 });
             }
         }

@@ -27,7 +27,7 @@ namespace BrareVia.Core.Services
         {
             // Null values are left out of request bodies. Dates are written as local time in
             // "yyyy-MM-ddTHH:mm:ss" form, without an offset or fractions.
-            var api = RestService.For<T>(httpClient,
+            return RestService.For<T>(httpClient,
                 new RefitSettings {
                     TransportExceptionFactory = Helpers.RefitHelpers.TransportException,
                     ContentSerializer = new NewtonsoftJsonContentSerializer(new JsonSerializerSettings
@@ -37,8 +37,6 @@ namespace BrareVia.Core.Services
                         DateFormatString = "yyyy-MM-ddTHH:mm:ss"
                     })
                 });
-
-            return api;
         }
 
         public T GetApiByPriority(Priority priority)
