@@ -55,10 +55,10 @@ namespace BrareVia.Core.Services.Payment
 
             // Failures never throw to the caller: a null card, a null response or any exception
             // all return this instance with IsValid false.
-            var defaultException = new CardAccountsDTO { IsValid = false };
+            var invalidAccount = new CardAccountsDTO { IsValid = false };
 
             if (creditCard is null)
-                return defaultException;
+                return invalidAccount;
 
             try
             {
@@ -100,7 +100,7 @@ namespace BrareVia.Core.Services.Payment
                 // The method name logged here is the public entry point, not this private one.
                 _logger.TrackError(e, "PaymentService", "CreateAccountAsync");
             }
-            return defaultException;
+            return invalidAccount;
         }
 
         private Task<CardAccountsDTO> CreateStripeAccountAsync(string publishableKey, string token, CreditCardDTO creditCard)
