@@ -59,13 +59,13 @@ namespace BrareVia.Core.Services.DTO
                 var listLocation = new List<LatLngDTO>();
                 // Each element is cast to JObject, so an array holding a number or a string throws
                 // here.
-                foreach (JObject ja in jArrObj)
+                foreach (JObject jPoint in jArrObj)
                 {
-                    var jObj = CreateLatLngBy(ja);
+                    var latLng = CreateLatLngBy(jPoint);
                     // Points that failed to read are dropped, so the list can be shorter than the
                     // array.
-                    if (jObj != null)
-                        listLocation.Add(jObj);
+                    if (latLng != null)
+                        listLocation.Add(latLng);
                 }
 
                 targetLocation = listLocation;
