@@ -147,21 +147,21 @@ namespace BrareVia.Core.Services.DTO
         }
         public override void WriteJson(JsonWriter writer, object value, JsonSerializer serializer)
         {
-            var jObject = JToken.FromObject(value);
+            var jToken = JToken.FromObject(value);
             // Arrays and primitive values are written unchanged.
-            if (jObject.Type != JTokenType.Object)
+            if (jToken.Type != JTokenType.Object)
             {
-                jObject.WriteTo(writer);
+                jToken.WriteTo(writer);
                 return;
             }
 
-            var joCopy = (JObject)jObject;
-            var properties = joCopy.Properties().Select(p => p.Name).ToList();
+            var jObject = (JObject)jToken;
+            var properties = jObject.Properties().Select(p => p.Name).ToList();
             // A "Keys" array of the original property names is added first, so the output has one
             // more property than the input object.
-            joCopy.AddFirst(new JProperty("Keys", new JArray(properties)));
+            jObject.AddFirst(new JProperty("Keys", new JArray(properties)));
 
-            joCopy.WriteTo(writer);
+            jObject.WriteTo(writer);
         }
     }
 }
