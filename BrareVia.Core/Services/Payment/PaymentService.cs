@@ -79,7 +79,7 @@ namespace BrareVia.Core.Services.Payment
 
                 // The 15000 ms timeout is the outer policy, so it bounds all three retry attempts
                 // together rather than each attempt.
-                var policy = ApiPolicyHelper.GetTimeoutPolicy<CreateAccountResponse>(15000).WrapAsync(ApiPolicyHelper.GetWaitAndRetryPolicy<CreateAccountResponse>(3));
+                var policy = ApiPolicyHelper.GetTimeoutPolicy<CreateAccountResponse>(DEFAULT_TIMEOUT_DURATION).WrapAsync(ApiPolicyHelper.GetWaitAndRetryPolicy<CreateAccountResponse>(3));
                 var response = await HandleTaskWithPolicyAsync(() => api.CreateAccounts(tokenParam, creditCard), policy, "CreateAssemblyAccountAsync").ConfigureAwait(false);
 
                 if (response != null)

@@ -240,7 +240,7 @@ namespace BrareVia.Core.Services.User
                 request.Add("homeCarParkID", registerData.HomeCarParkId.ToString());
 
             // Wrap the post request
-            var policy = Policy.WrapAsync(ApiPolicyHelper.GetTimeoutPolicy<CreateUserResponse>(15000),
+            var policy = Policy.WrapAsync(ApiPolicyHelper.GetTimeoutPolicy<CreateUserResponse>(DEFAULT_TIMEOUT_DURATION),
              ApiPolicyHelper.GetWaitAndRetryPolicy<CreateUserResponse>(3));
 
             var createResult = await HandleTaskWithPolicyAndFallbackAsync(() => api.Create(request, cancellationToken), policy, callerMethod: nameof(RegisterAsync));
