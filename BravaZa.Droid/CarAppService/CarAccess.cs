@@ -34,9 +34,9 @@ namespace BravaZa.Droid.CarAppService
         private double _currentCost;
         private int _secondsInCarPark;
         private IDisposable _summaryInRefreshSub;
-        private readonly IUserService _userService = ContainerExtension.Resolve<IUserService>(App.Container);
-        private readonly IAppSettings _appSettings = ContainerExtension.Resolve<IAppSettings>(App.Container);
-        private readonly ICarParkService _carParkService = ContainerExtension.Resolve<ICarParkService>(App.Container);
+        private readonly IUserService _userService = App.Container.Resolve<IUserService>();
+        private readonly IAppSettings _appSettings = App.Container.Resolve<IAppSettings>();
+        private readonly ICarParkService _carParkService = App.Container.Resolve<ICarParkService>();
         private ReactiveCommand<long, Unit> _refreshSummaryIn;
         private readonly ReactiveCommand<Unit, Unit> _cancelRefresh;
 
@@ -265,7 +265,7 @@ namespace BravaZa.Droid.CarAppService
             }
             catch (Exception ex)
             {
-                ContainerExtension.Resolve<ILogger>(App.Container)
+                App.Container.Resolve<ILogger>()
                     .TrackError(ex);
                 _currentStatus = originalStatus;
                 App.Instance.AccessStatusListener?.SyncAccessStatusData(GetAccessStatusDataForStatus(originalStatus));
@@ -448,7 +448,7 @@ namespace BravaZa.Droid.CarAppService
                 {
                     // Any failure, including a network error from the service, is logged; the
                     // earlier status is restored and beacons are enabled again.
-                    ContainerExtension.Resolve<ILogger>(App.Container)
+                    App.Container.Resolve<ILogger>()
                         .TrackError(ex);
                     handler._currentStatus = originalStatus;
                     App.Instance.AccessStatusListener?.SyncAccessStatusData(handler.GetAccessStatusDataForStatus(originalStatus));

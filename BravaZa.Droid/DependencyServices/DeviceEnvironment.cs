@@ -138,7 +138,7 @@ namespace BravaZa.Droid.DependencyServices
             // the set colour does not show.
             window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             window.ClearFlags(WindowManagerFlags.TranslucentStatus);
-            window.SetStatusBarColor(Xamarin.Essentials.ColorExtensions.ToPlatformColor(color));
+            window.SetStatusBarColor(color.ToPlatformColor());
         }
 
         public void OpenSettingsApp(string appBundleId)

@@ -177,7 +177,7 @@ namespace BravaZa.Droid.Services
                 var beaconModels = new List<Beacon>();
                 Array.ForEach(beacons.ToArray(), beacon =>
                 {
-                    beaconModels.Add(BCBeaconExtension.ToModel(beacon));
+                    beaconModels.Add(beacon.ToModel());
                 });
 
                 if (App.Instance.AccessStatusListener != null)
