@@ -111,8 +111,7 @@ namespace BravaZa.Droid.CarAppService
         private async Task PresentPopupTemplate(AccessStatusData accessStatusData, bool isForInitial = false)
         {
             
-            ItemList itemList = CreateLanesFoundTemplate(accessStatusData);
-            screen.itemList = itemList;
+            screen.itemList = CreateLanesFoundTemplate(accessStatusData);
             screen.lanes = accessStatusData.Lanes.Take(6).ToList();
 
             screen.Invalidate();
@@ -130,7 +129,7 @@ namespace BravaZa.Droid.CarAppService
             return GetLaneButtons(accessStatusData);
         }
 
-        public AndroidX.Car.App.Model.ItemList GetLaneButtons(AccessStatusData accessStatusData)
+        public ItemList GetLaneButtons(AccessStatusData accessStatusData)
         {
             List<Lane> lanes = accessStatusData.Lanes;
             // Same six-lane cap as Initialise, so the grid and screen.lanes agree on which lanes
@@ -152,9 +151,7 @@ namespace BravaZa.Droid.CarAppService
                 builder.AddItem(gridItembuilder.Build());
             }
 
-            var list = builder.Build();
-
-            return list;
+            return builder.Build();
         }
 
         /// <summary>
