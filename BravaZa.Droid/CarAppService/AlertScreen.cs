@@ -37,7 +37,7 @@ namespace BravaZa.Droid.CarAppService
 
         public void OnClick()
         {
-            ScreenManager sc = CarContext.GetCarService("screen") as ScreenManager;
+            ScreenManager sc = CarContext.GetCarService(CarContext.ScreenService) as ScreenManager;
             sc.Pop();
         }
     }

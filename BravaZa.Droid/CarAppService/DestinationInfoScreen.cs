@@ -136,7 +136,7 @@ namespace BravaZa.Droid.CarAppService
         /// </summary>
         public void OnSuccess(Java.Lang.Object result)
         {
-            ScreenManager sc = CarContext.GetCarService("screen") as ScreenManager;
+            ScreenManager sc = CarContext.GetCarService(CarContext.ScreenService) as ScreenManager;
             currentLocation = (Location)result;
             if (currentLocation != null && selectedStation != null)
             {
@@ -183,7 +183,7 @@ namespace BravaZa.Droid.CarAppService
             }
             public override void OnLocationResult(LocationResult result)
             {
-                ScreenManager sc = screen.CarContext.GetCarService("screen") as ScreenManager;
+                ScreenManager sc = screen.CarContext.GetCarService(CarContext.ScreenService) as ScreenManager;
                 // Keeps the last non-null location of the batch; a batch with only nulls leaves
                 // the previous value.
                 foreach (Location location in result.Locations)

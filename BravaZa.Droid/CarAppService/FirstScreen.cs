@@ -117,7 +117,7 @@ namespace BravaZa.Droid.CarAppService
             }
             public void OnClick()
             {
-                ScreenManager sc = carContext.GetCarService("screen") as ScreenManager;
+                ScreenManager sc = carContext.GetCarService(CarContext.ScreenService) as ScreenManager;
                 sc.Push(new SearchScreen(carContext));
             }
         }
@@ -130,7 +130,7 @@ namespace BravaZa.Droid.CarAppService
             }
             public void OnClick()
             {
-                ScreenManager sc = carContext.GetCarService("screen") as ScreenManager;
+                ScreenManager sc = carContext.GetCarService(CarContext.ScreenService) as ScreenManager;
                 sc.Push(new AboutScreen(carContext));
             }
         }
@@ -143,7 +143,7 @@ namespace BravaZa.Droid.CarAppService
             }
             public void OnClick()
             {
-                ScreenManager sc = carContext.GetCarService("screen") as ScreenManager;
+                ScreenManager sc = carContext.GetCarService(CarContext.ScreenService) as ScreenManager;
                 sc.Push(new SampleScreen(carContext));
             }
         }
