@@ -434,8 +434,7 @@ namespace BravaZa.Droid.CarAppService
 
         public void OnClick()
         {
-            // 0 is CarToast's short duration.
-            CarToast.MakeText(searchScreen.CarContext, "Hello!", 0).Show();
+            CarToast.MakeText(searchScreen.CarContext, "Hello!", CarToast.LengthShort).Show();
         }
     }
 

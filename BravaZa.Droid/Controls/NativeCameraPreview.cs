@@ -79,7 +79,7 @@ namespace BravaZa.Droid.Controls
                 shutterSoundPool?.Release();
                 shutterSoundPool = null;
                 SoundPool soundPool;
-                if ((int)Build.VERSION.SdkInt >= 21)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
                 {
                     soundPool = new SoundPool.Builder()
                                                     .SetMaxStreams(1)

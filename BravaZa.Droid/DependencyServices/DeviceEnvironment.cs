@@ -130,7 +130,7 @@ namespace BravaZa.Droid.DependencyServices
         public void SetStatusBarColor(Color color)
         {
             // Status bar colouring needs API 21 or later; older devices are left as they are.
-            if ((int)Android.OS.Build.VERSION.SdkInt < 21)
+            if (Android.OS.Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
                 return;
 
             var window = Platform.CurrentActivity.Window;
