@@ -63,7 +63,7 @@ namespace BravaZa.Droid.Controls
       var aspectRatio = (decimal)Height / Width;
 
       var image = Bitmap.CreateBitmap(liveView.Bitmap,
-          0, 0, liveView.Bitmap.Width, (int)((decimal)liveView.Bitmap.Width * aspectRatio));
+          0, 0, liveView.Bitmap.Width, (int)(liveView.Bitmap.Width * aspectRatio));
       byte[] imageBytes;
       using (var imageStream = new MemoryStream()) 
       {

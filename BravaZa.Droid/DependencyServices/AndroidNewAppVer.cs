@@ -40,7 +40,7 @@ namespace BravaZa.Droid.DependencyServices
             public void OnSuccess(Java.Lang.Object p0)
             {
                 // Any result that is not an AppUpdateInfo is ignored.
-                if (!(p0 as Xamarin.Google.Android.Play.Core.AppUpdate.AppUpdateInfo is Xamarin.Google.Android.Play.Core.AppUpdate.AppUpdateInfo info))
+                if (!(p0 is Xamarin.Google.Android.Play.Core.AppUpdate.AppUpdateInfo info))
                     return;
 
                 var availability = info.UpdateAvailability();

@@ -92,7 +92,7 @@ namespace BravaZa.Droid.Helpers
                 BeaconID = beaconID,
                 Name = beacon.Name,
                 RSSI = ((Java.Lang.Number)beacon.RSSI).LongValue(),
-                Proximity = (long)beacon.Proximity.Value,
+                Proximity = beacon.Proximity.Value,
                 Accuracy = (decimal)((Java.Lang.Number)beacon.Accuracy).DoubleValue(),
                 MeasuredPowerAt1Meter = 1
             };
