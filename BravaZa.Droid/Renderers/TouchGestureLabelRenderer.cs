@@ -67,10 +67,10 @@ namespace BravaZa.Droid.Renderers
 
                 case MotionEventActions.Up:
                     {
-                        foreach (var pressedGestureRecognizer in Element.GestureRecognizers
+                        foreach (var releasedGestureRecognizer in Element.GestureRecognizers
                             .Where(x => !_releasedSent && x.GetType() == typeof(ReleasedGestureRecognizer)))
                         {
-                            if (pressedGestureRecognizer is ReleasedGestureRecognizer recognizer)
+                            if (releasedGestureRecognizer is ReleasedGestureRecognizer recognizer)
                             {
                                 recognizer.OnReleased();
                                 if (recognizer.Command != null)
@@ -97,10 +97,10 @@ namespace BravaZa.Droid.Renderers
                         if (_releasedSent || (e.Event.GetX() >= 0 && e.Event.GetX() <= Control.Width
                             && e.Event.GetY() >= 0 && e.Event.GetY() <= Control.Height)) break;
                         _releasedSent = true;
-                        foreach (var pressedGestureRecognizer in Element.GestureRecognizers
+                        foreach (var releasedGestureRecognizer in Element.GestureRecognizers
                            .Where(x => x.GetType() == typeof(ReleasedGestureRecognizer)))
                         {
-                            if (pressedGestureRecognizer is ReleasedGestureRecognizer recognizer)
+                            if (releasedGestureRecognizer is ReleasedGestureRecognizer recognizer)
                             {
                                 recognizer.OnReleased();
                                 if (recognizer.Command != null)
