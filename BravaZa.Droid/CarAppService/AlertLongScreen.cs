@@ -43,9 +43,9 @@ namespace BravaZa.Droid.CarAppService
             var action = new Action.Builder();
             action.SetTitle("Got it");
             action.SetOnClickListener(this);
-            var as1 = new ActionStrip.Builder();
-            as1.AddAction(action.Build());
-            paneBuilder.SetActionStrip(as1.Build());
+            var actionStripBuilder = new ActionStrip.Builder();
+            actionStripBuilder.AddAction(action.Build());
+            paneBuilder.SetActionStrip(actionStripBuilder.Build());
 
             return paneBuilder.Build();
 
