@@ -24,9 +24,7 @@ namespace BravaZa.Droid.DependencyServices
         {
             get
             {
-                var result = Com.Bluecats.Sdk.BlueCatsSDK.Status == Com.Bluecats.Sdk.BlueCatsSDK.BCStatus.BcStatusPurring;
-
-                return result;
+                return Com.Bluecats.Sdk.BlueCatsSDK.Status == Com.Bluecats.Sdk.BlueCatsSDK.BCStatus.BcStatusPurring;
             }
         }
 
