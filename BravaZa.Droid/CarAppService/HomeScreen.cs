@@ -157,7 +157,7 @@ namespace BravaZa.Droid.CarAppService
         private ItemList.Builder BuildItemList()
         {
             var builder = new ItemList.Builder();
-            var contactAddressesLabel = 1;
+            var stationLabel = 1;
             if (stations == null) return builder;
             if (stations != null && stations.Count > 0)
             {
@@ -172,7 +172,7 @@ namespace BravaZa.Droid.CarAppService
                         var title = $"{station.Address} {station.Suburb}";
                         rowBuilder.SetTitle(title);
                         var marker = new PlaceMarker.Builder()
-                       .SetColor(CarColor.Green).SetLabel((contactAddressesLabel++).ToString()).Build();
+                       .SetColor(CarColor.Green).SetLabel((stationLabel++).ToString()).Build();
                         var place = new Place.Builder(
                             CarLocation.Create(
                             station.Latitude,
@@ -758,11 +758,11 @@ namespace BravaZa.Droid.CarAppService
     /// </summary>
     public class NameLocationCallback : LocationCallback
     {
-        NamesOnMapScreen homeScreen;
+        NamesOnMapScreen screen;
 
-        public NameLocationCallback(NamesOnMapScreen _homeScreen)
+        public NameLocationCallback(NamesOnMapScreen _screen)
         {
-            homeScreen = _homeScreen;
+            screen = _screen;
         }
 
         public override void OnLocationResult(LocationResult result)
@@ -773,11 +773,11 @@ namespace BravaZa.Droid.CarAppService
             {
                 if (loc != null)
                 {
-                    homeScreen.currentLocation = loc;
+                    screen.currentLocation = loc;
                 }
             }
 
-            homeScreen.Invalidate();
+            screen.Invalidate();
         }
     }
 }
