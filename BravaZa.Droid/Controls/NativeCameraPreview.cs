@@ -63,7 +63,7 @@ namespace BravaZa.Droid.Controls
       var aspectRatio = (decimal)Height / Width;
 
       var image = Bitmap.CreateBitmap(liveView.Bitmap,
-          0, 0, liveView.Bitmap.Width, (int)((decimal)liveView.Bitmap.Width * aspectRatio));
+          0, 0, liveView.Bitmap.Width, (int)(liveView.Bitmap.Width * aspectRatio));
       byte[] imageBytes;
       using (var imageStream = new MemoryStream()) 
       {
@@ -79,7 +79,7 @@ namespace BravaZa.Droid.Controls
                 shutterSoundPool?.Release();
                 shutterSoundPool = null;
                 SoundPool soundPool;
-                if ((int)Build.VERSION.SdkInt >= 21)
+                if (Build.VERSION.SdkInt >= BuildVersionCodes.Lollipop)
                 {
                     soundPool = new SoundPool.Builder()
                                                     .SetMaxStreams(1)

@@ -130,7 +130,7 @@ namespace BravaZa.Droid.DependencyServices
         public void SetStatusBarColor(Color color)
         {
             // Status bar colouring needs API 21 or later; older devices are left as they are.
-            if ((int)Android.OS.Build.VERSION.SdkInt < 21)
+            if (Android.OS.Build.VERSION.SdkInt < BuildVersionCodes.Lollipop)
                 return;
 
             var window = Platform.CurrentActivity.Window;
@@ -138,7 +138,7 @@ namespace BravaZa.Droid.DependencyServices
             // the set colour does not show.
             window.AddFlags(WindowManagerFlags.DrawsSystemBarBackgrounds);
             window.ClearFlags(WindowManagerFlags.TranslucentStatus);
-            window.SetStatusBarColor(Xamarin.Essentials.ColorExtensions.ToPlatformColor(color));
+            window.SetStatusBarColor(color.ToPlatformColor());
         }
 
         public void OpenSettingsApp(string appBundleId)
