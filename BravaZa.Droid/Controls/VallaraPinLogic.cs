@@ -373,7 +373,7 @@ namespace BravaZa.Droid.Controls
             }
 
             // The animator is reused, so handlers are attached per run; they are removed again
-            // only when a later request cancels this one.
+            // when the run ends or a later request cancels it.
             _updateMessage = updateMessage;
             _postionAnimator.SetDuration((long)updateMessage.Duration.TotalMilliseconds);
             _postionAnimator.Update += OnPostionAnimatorUpdate;
@@ -383,6 +383,8 @@ namespace BravaZa.Droid.Controls
 
         private void OnAnimationEnd(object sender, EventArgs e)
         {
+            _postionAnimator.Update -= OnPostionAnimatorUpdate;
+            _postionAnimator.AnimationEnd -= OnAnimationEnd;
             _updateMessage.Callback.OnFinished();
         }
 

@@ -1,6 +1,7 @@
 using System;
 using System.Collections.Generic;
 using System.Linq;
+using System.Threading;
 using System.Threading.Tasks;
 using Android.Gms.Maps.Model;
 using Android.StandIn;
@@ -69,14 +70,15 @@ namespace BrareVia.Tests.Droid
 
         sealed class MoveCallback : ICurrLocPositionUpdateCallback
         {
-            public readonly TaskCompletionSource<bool> Finished = new TaskCompletionSource<bool>();
+            public readonly TaskCompletionSource<bool> Finished = new TaskCompletionSource<bool>(TaskCreationOptions.RunContinuationsAsynchronously);
             public bool Canceled;
+            public int FinishedCount;
             public void OnCanceled() => Canceled = true;
-            public void OnFinished() => Finished.TrySetResult(true);
+            public void OnFinished() { Interlocked.Increment(ref FinishedCount); Finished.TrySetResult(true); }
         }
 
         [Fact]
-        public async Task CurrentLocationPin_MovesToTheNewPosition_AndReportsFinished_TheMoveItReplacedReportsCancelled()
+        public async Task CurrentLocationPin_MovesToTheNewPosition_AndReportsFinishedOnce_TheMoveItReplacedReportsCancelled()
         {
             var pin = new Pin { Label = "me", Tag = "currLoc", Position = new Position(-37.8136, 144.9631) };
             var map = new VallaraMap();
@@ -94,6 +96,13 @@ namespace BrareVia.Tests.Droid
             Assert.False(replaced.Finished.Task.IsCompleted);
             var position = ((Marker)pin.NativeObject).Position;
             Assert.Equal((-37.8200, 144.9700), (Math.Round(position.Latitude, 6), Math.Round(position.Longitude, 6)));
+
+            // A move after one that finished reports finished once.
+            var next = new MoveCallback();
+            map.OnAnimateCurrLocPin(new CurrLocPositionUpdateMessage { Duration = TimeSpan.FromMilliseconds(100), NewLatitude = -37.8100, NewLongitude = 144.9600, Callback = next });
+            await next.Finished.Task.WaitAsync(TimeSpan.FromSeconds(5));
+            await Task.Delay(100);
+            Assert.Equal((1, 1), (move.FinishedCount, next.FinishedCount));
         }
 
         [Fact]
